@@ -497,7 +497,7 @@ namespace Nortadex.Composer.MultiSensor
                         {
                             // The baud text comes from a settings-bound combo box. Convert.ToInt32
                             // throws if it is not numeric.
-                            cmds.Open(Nortadex.Composer.Commands.Commands.MessageType.CommandResponse, Nortadex.Composer.Commands.Constants.CommTypes.RS232, Nortadex.Composer.Commands.Constants.ProtocolTypes.Classic, cbPort.Text, Convert.ToInt32(cbBaudRate.Text), errorMsgQ, cmdMsgQ);
+                            cmds.Open(Nortadex.Composer.Commands.Commands.MessageType.Nortadex, Nortadex.Composer.Commands.Constants.CommTypes.RS232, Nortadex.Composer.Commands.Constants.ProtocolTypes.NORTADEX, cbPort.Text, Convert.ToInt32(cbBaudRate.Text), errorMsgQ, cmdMsgQ);
                             connectionType = Nortadex.Composer.Commands.Constants.CommTypes.RS232;
  
                             break;
@@ -506,15 +506,15 @@ namespace Nortadex.Composer.MultiSensor
                         {
                             // The DeviceNet drivers take no port or baud rate, so an empty port
                             // and 0 are passed.
-                            cmds.Open(Nortadex.Composer.Commands.Commands.MessageType.CommandResponse, Nortadex.Composer.Commands.Constants.CommTypes.DeviceNetAnybus, Nortadex.Composer.Commands.Constants.ProtocolTypes.Ascii, "", 0, errorMsgQ, cmdMsgQ);
-                            connectionType = Nortadex.Composer.Commands.Constants.CommTypes.DeviceNetAnybus;
+                            cmds.Open(Nortadex.Composer.Commands.Commands.MessageType.Nortadex, Nortadex.Composer.Commands.Constants.CommTypes.ANYBUS_PCI, Nortadex.Composer.Commands.Constants.ProtocolTypes.ANYBUS, "", 0, errorMsgQ, cmdMsgQ);
+                            connectionType = Nortadex.Composer.Commands.Constants.CommTypes.ANYBUS_PCI;
                           
                             break;
                         }
                     case "DeviceNet Bechoff":
                         {
-                            cmds.Open(Nortadex.Composer.Commands.Commands.MessageType.CommandResponse, Nortadex.Composer.Commands.Constants.CommTypes.DeviceNetBechoff, Nortadex.Composer.Commands.Constants.ProtocolTypes.AsciiBechoff, "", 0, errorMsgQ, cmdMsgQ);
-                            connectionType = Nortadex.Composer.Commands.Constants.CommTypes.DeviceNetBechoff;
+                            cmds.Open(Nortadex.Composer.Commands.Commands.MessageType.Nortadex, Nortadex.Composer.Commands.Constants.CommTypes.BECHOFF_PCI, Nortadex.Composer.Commands.Constants.ProtocolTypes.DEVICENET, "", 0, errorMsgQ, cmdMsgQ);
+                            connectionType = Nortadex.Composer.Commands.Constants.CommTypes.BECHOFF_PCI;
   
                             break;
                         }
@@ -1040,7 +1040,7 @@ namespace Nortadex.Composer.MultiSensor
                         cbPort.Enabled = false;
                         for (int i = 0; i < maxSensors; i++)
                         {
-                            sensors[i].UpdateGuiControls(user, Nortadex.Composer.Commands.Constants.CommTypes.DeviceNetAnybus);
+                            sensors[i].UpdateGuiControls(user, Nortadex.Composer.Commands.Constants.CommTypes.ANYBUS_PCI);
                         }
                     }
                     break;
@@ -1050,7 +1050,7 @@ namespace Nortadex.Composer.MultiSensor
                         cbPort.Enabled = false;
                         for (int i = 0; i < maxSensors; i++)
                         {
-                            sensors[i].UpdateGuiControls(user, Nortadex.Composer.Commands.Constants.CommTypes.DeviceNetBechoff);
+                            sensors[i].UpdateGuiControls(user, Nortadex.Composer.Commands.Constants.CommTypes.BECHOFF_PCI);
                         }
 
                     }
@@ -1122,10 +1122,10 @@ namespace Nortadex.Composer.MultiSensor
                     commType = Nortadex.Composer.Commands.Constants.CommTypes.RS232;
                     break;
                 case "DeviceNet Anybus":
-                    commType = Nortadex.Composer.Commands.Constants.CommTypes.DeviceNetAnybus;
+                    commType = Nortadex.Composer.Commands.Constants.CommTypes.ANYBUS_PCI;
                     break;
                 case "DeviceNet Bechoff":
-                    commType = Nortadex.Composer.Commands.Constants.CommTypes.DeviceNetBechoff;
+                    commType = Nortadex.Composer.Commands.Constants.CommTypes.BECHOFF_PCI;
                     break;
                 // An unrecognised device name leaves the sensor controls unchanged, although the
                 // save options above have already been updated.

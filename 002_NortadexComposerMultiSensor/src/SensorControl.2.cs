@@ -93,9 +93,14 @@ namespace Nortadex.Composer.MultiSensor
 
         private uint S0OriginalBits = 0x3FE00000;
 
-        private Constants.CommTypes commType = Constants.CommTypes.Serial;
+        private Constants.CommTypes commType = Constants.CommTypes.RS232;
 
         private IContainer components = null;
+
+        // Backing fields of the properties below.
+        private bool m, n, t, u, v, w, z, aa, ab, ac, ad, ae, af, ag, ah, ai, aj, ak, al, am;
+        private string o, p, q;
+        private int r, s, an, ao;
 
         /// <summary>
         /// conveys via a property whether or not the new s0 command is being used

@@ -8,7 +8,6 @@ using System.Windows.Forms.DataVisualization;
 using System.Windows.Forms.DataVisualization.Charting;
 using Nortadex.Utilities;
 using Nortadex.Utilities.MsgQueue;
-using Nortadex.Utilities.FileUtils;
 using Nortadex.Composer.Commands;
 using ZedGraph;
 
@@ -29,7 +28,7 @@ namespace Nortadex.Composer.MultiSensor {
                 rawData = true;    // signed 32-bit value
                 if (tcData.TabPages.Contains(tab11Points)) {
                     if (cmds.CommType != Constants.CommTypes.Ksas && cmds.CommType != Constants.CommTypes.KsasOctal) {
-                        if (cmds.GetTrackFreqAmplitudeData(Convert.ToInt32(sensor), out freqtemp, out amptemp, ref rawData)) {  // get current frequency/amplitude data
+                        if (cmds.GetTrackFreqAmplitudeData(Convert.ToInt32(sensor), ref freqtemp, ref amptemp, ref rawData)) {  // get current frequency/amplitude data
                             txtFreq1.Text = freqtemp[0].ToString("F5");
                             txtFreq2.Text = freqtemp[1].ToString("F5");
                             txtFreq3.Text = freqtemp[2].ToString("F5");
@@ -156,7 +155,7 @@ namespace Nortadex.Composer.MultiSensor {
                 }
                 catch {
                     // Any write error is queued as a warning, and the sample row is lost.
-                    errorMsgQ.Add(Constants.LogLevel.Warning + "\tsensor " + sensor + " Error writing to file");
+                    errorMsgQ.Add(Constants.LogLevel.HIGH + "\tsensor " + sensor + " Error writing to file");
                 }
             }
             // Event and annotation text is cleared on every call, even when saving is disabled or
@@ -562,10 +561,10 @@ namespace Nortadex.Composer.MultiSensor {
             if (cmds.CommType != Constants.CommTypes.Ksas && cmds.CommType != Constants.CommTypes.KsasOctal) {
                 // The first request passes 1 and later ones pass 0. Chunks are charted until eof
                 // comes back false or a request fails.
-                if (cmds.GetSweepFreqAmplitudeData(Convert.ToInt32(sensor), 1, out freq, out power, out pointsRead, out eof)) {  // get current frequency/amplitude data
+                if (cmds.GetSweepFreqAmplitudeData(Convert.ToInt32(sensor), 1, ref freq, ref power, ref pointsRead, ref eof)) {  // get current frequency/amplitude data
                     ChartDiaphragmTest(freq, power, pointsRead);
                     do {
-                        if (cmds.GetSweepFreqAmplitudeData(Convert.ToInt32(sensor), 0, out freq, out power, out pointsRead, out eof)) {  // get current frequency/amplitude data
+                        if (cmds.GetSweepFreqAmplitudeData(Convert.ToInt32(sensor), 0, ref freq, ref power, ref pointsRead, ref eof)) {  // get current frequency/amplitude data
                             ChartDiaphragmTest(freq, power, pointsRead);
                         }
                         else {
@@ -576,7 +575,7 @@ namespace Nortadex.Composer.MultiSensor {
             }
             
             // get the data for peaks;
-            if (cmds.GetSweepPeakCount(Convert.ToInt32(sensor), out pointsRead)) {
+            if (cmds.GetSweepPeakCount(Convert.ToInt32(sensor), ref pointsRead)) {
                 float max = 0;
                 string row;
                 lstDiaphragmPeakData.Items.Clear();
@@ -591,7 +590,7 @@ namespace Nortadex.Composer.MultiSensor {
                     int rejectFlag = 0;
                     int rejectArrows = 0;
                     
-                    bool peak = cmds.GetSweepPeakData(Convert.ToInt32(sensor), ii, out peakFrequency, out noiseAmp, out signalAmp, out detectors, out phase, out rejectFlag,out rejectArrows);
+                    bool peak = cmds.GetSweepPeakData(Convert.ToInt32(sensor), ii, ref peakFrequency, ref noiseAmp, ref signalAmp, ref detectors, ref phase, ref rejectFlag,ref rejectArrows);
                     // The detectors value packs two digits: the ones digit goes in one column and
                     // the rest in the next. For example, 23 shows as 3 and then 2. The row is tab
                     // separated, with one trailing tab after the last field.
@@ -628,7 +627,7 @@ namespace Nortadex.Composer.MultiSensor {
 
             // Only the first two parameters fill text boxes. Selecting a command enables that
             // row's controls.
-            spCmd.GetParams((string)spCmdCtrls[id].SelectedItem, out p1, out p2, out p3);
+            spCmd.GetParams((string)spCmdCtrls[id].SelectedItem, ref p1, ref p2, ref p3);
             spParmACtrls[id].Text = p1;
             spParmBCtrls[id].Text = p2;
 

@@ -6,10 +6,10 @@ using System.Text;
 using System.Windows.Forms;
 using ZedGraph;
 using System.Windows.Forms.DataVisualization.Charting;
-using Composer.Commands;
+using Nortadex.Composer.Commands;
 using System.Xml.Serialization;
 using System.Globalization;
-using Utilities.Logger;
+using Nortadex.Utilities.Logger;
 
 namespace Nortadex.Composer.MultiSensor
 {
@@ -620,7 +620,7 @@ namespace Nortadex.Composer.MultiSensor
             }
         }
 
-        private Utilities.ScreenDump.ScreenCaptureControl screenCaptureCntrl;
+        private Utilities.ScreeDump.ScreenDump screenCaptureCntrl;
 
         private void btnAnnotation_Click(object sender, EventArgs e)
         {

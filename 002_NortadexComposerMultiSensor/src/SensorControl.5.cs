@@ -176,7 +176,7 @@ namespace Nortadex.Composer.MultiSensor
 
         private bool DeviceNetSelected(Constants.CommTypes commType)
         {
-            if (commType == Constants.CommTypes.DEVICE_NET || commType == Constants.CommTypes.DEVICE_NET_SCANNER)
+            if (commType == Constants.CommTypes.BECHOFF_PCI || commType == Constants.CommTypes.ANYBUS_PCI)
                 return true;
             else
                 return false;
@@ -244,7 +244,7 @@ namespace Nortadex.Composer.MultiSensor
             {
                 // DeviceNet scanner links skip this reset, matching the charts that are not drawn
                 // on that link.
-                if (cmds.CommType != Constants.CommTypes.DEVICE_NET_SCANNER)
+                if (cmds.CommType != Constants.CommTypes.ANYBUS_PCI)
                 {
                     txtFreq1.Text = ""; txtFreq2.Text = ""; txtFreq3.Text = ""; txtFreq4.Text = ""; txtFreq5.Text = ""; txtFreq6.Text = "";
                     txtFreq7.Text = ""; txtFreq8.Text = ""; txtFreq9.Text = ""; txtFreq10.Text = ""; txtFreq11.Text = "";
@@ -379,8 +379,8 @@ namespace Nortadex.Composer.MultiSensor
         private void CheckDeviceNet()
         {
             // Both DeviceNet variants lose the sweep, point, parameter and diaphragm tabs.
-            if ((cmds.CommType == Constants.CommTypes.DEVICE_NET_SCANNER) ||
-                (cmds.CommType == Constants.CommTypes.DEVICE_NET))
+            if ((cmds.CommType == Constants.CommTypes.ANYBUS_PCI) ||
+                (cmds.CommType == Constants.CommTypes.BECHOFF_PCI))
             {
                 tcData.TabPages.Remove(tabSweep);
                 tcData.TabPages.Remove(tab11Points);
@@ -585,7 +585,7 @@ namespace Nortadex.Composer.MultiSensor
         {
             // The chart is only drawn off the DeviceNet scanner, but the graph event is raised on
             // every link.
-            if (cmds.CommType != Constants.CommTypes.DEVICE_NET_SCANNER)
+            if (cmds.CommType != Constants.CommTypes.ANYBUS_PCI)
             {
                 // hh is the 12-hour clock, with no AM or PM marker.
                 lblAmplitudeTime.Text = DateTime.Now.ToString("hh:mm:ss");
@@ -672,7 +672,7 @@ namespace Nortadex.Composer.MultiSensor
 
         public void WriteConcentration(float concen)
         {
-            if (cmds.CommType != Constants.CommTypes.DEVICE_NET_SCANNER)
+            if (cmds.CommType != Constants.CommTypes.ANYBUS_PCI)
             {
                 lblConcentrationTime.Text = DateTime.Now.ToString("hh:mm:ss");
                 // Only the first concentration series is fed from here.

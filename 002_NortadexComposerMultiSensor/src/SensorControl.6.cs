@@ -6,8 +6,7 @@ using System.Windows.Forms.DataVisualization.Charting; //To use charts
 using System.IO;    //To write file.
 using System.Diagnostics;   //Needed for Debug.Print
 using Nortadex.Composer.Commands;
-using Nortadex.Composer.Plugin;  //To use IComposerPlugin in Plugin class
-using Nortadex.Utilities.ScreenDump;  //To use screen copy to clipboard
+using Nortadex.Utilities.ScreeDump;  //To use screen copy to clipboard
 
 namespace Nortadex.Composer.MultiSensor 
 {

@@ -12,43 +12,43 @@ namespace Nortadex.Composer.MultiSensor {
 		#region Events
 
 		protected virtual void OnGraphAmplitude(GraphEventArgs e) {
-			GraphEventHandler handler = a;
+			GraphEventHandler handler = GraphAmplitude;
 			if (handler != null)
 				handler(this, e);
 		}
 
 		protected virtual void OnGraphConcentration(GraphEventArgs e) {
-			GraphEventHandler handler = b;
+			GraphEventHandler handler = GraphConcentration;
 			if (handler != null)
 				handler(this, e);
 		}
 
 		protected virtual void OnGraphFrequency(GraphEventArgs e) {
-			GraphEventHandler handler = c;
+			GraphEventHandler handler = GraphFrequency;
 			if (handler != null)
 				handler(this, e);
 		}
 
 		protected virtual void OnGraphPWM1(GraphEventArgs e) {
-			GraphEventHandler handler = d;
+			GraphEventHandler handler = GraphPWM1;
 			if (handler != null)
 				handler(this, e);
 		}
 
 		protected virtual void OnGraphPWM2(GraphEventArgs e) {
-			GraphEventHandler handler = f;
+			GraphEventHandler handler = GraphPWM2;
 			if (handler != null)
 				handler(this, e);
 		}
 
 		protected virtual void OnGraphTemperature1(GraphEventArgs e) {
-			GraphEventHandler handler = g;
+			GraphEventHandler handler = GraphTemperature1;
 			if (handler != null)
 				handler(this, e);
 		}
 
 		protected virtual void OnGraphTemperature2(GraphEventArgs e) {
-			GraphEventHandler handler = h;
+			GraphEventHandler handler = GraphTemperature2;
 			if (handler != null)
 				handler(this, e);
 		}

@@ -59,12 +59,6 @@ namespace Nortadex.Composer.MultiSensor
         // Control settings for Setup Controller
         private decimal originalSetpoint1Value, originalSetpoint2Value;
 
-        // Control settings for Media Gain
-        private decimal originalGainValue;
-
-        // Control settings for Diaphram Control
-        private decimal originalDepthValue;
-
         // Chart Data members
         // Graph the Frequency, PWM and Temperature data
 

@@ -349,7 +349,7 @@ namespace Nortadex.Composer.Commands
 		/// </summary>
 		public enum CommTypes
 		{
-			NONE, RS232, UDP, ANYBUS_PCI, BECHOFF_PCI
+			NONE, RS232, UDP, ANYBUS_PCI, BECHOFF_PCI, Ethernet, Simulator_ETH, Ksas, KsasOctal, Emulation, EL100
 		}
 
 		// Exception Classes
