@@ -1,5 +1,8 @@
 using System;
+using System.IO;
+using Nortadex.Utilities.Logger;
 using Nortadex.Utilities.MemoryCopy;
+using Nortadex.Utilities.MsgQueue;
 using Xunit;
 
 namespace Nortadex.Tests
@@ -15,6 +18,55 @@ namespace Nortadex.Tests
             copy.Copy(src, 1, dst, 0, 3);
             Assert.Equal(new byte[] { 2, 3, 4, 0 }, dst);
             Assert.Throws<ArgumentOutOfRangeException>(() => copy.Copy(src, 2, dst, 0, 3));
+            Assert.Throws<ArgumentOutOfRangeException>(() => copy.Copy(src, -1, dst, 0, 1));
+        }
+
+        [Fact]
+        public void ZeroCountCopiesNothingWhateverTheIndexes()
+        {
+            byte[] dst = new byte[2];
+            new MemoryCopy().Copy(new byte[] { 9, 9 }, 5, dst, 7, 0);
+            Assert.Equal(new byte[2], dst);
+        }
+    }
+
+    public class MsgQueueTests
+    {
+        [Fact]
+        public void GivesMessagesOldestFirstThenNull()
+        {
+            var queue = new MsgQueue();
+            queue.AddNoTod("first");
+            queue.Add("second");
+            Assert.Equal("first", queue.Get());
+            Assert.EndsWith(" \tsecond", queue.Get());
+            Assert.False(queue.Available);
+            Assert.Null(queue.Get());
+        }
+    }
+
+    public class LoggerTests
+    {
+        [Fact]
+        public void WritesTodaysFileAndDeletesExpiredOnes()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "loggertest" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            DateTime old = DateTime.Now.AddDays(-10), recent = DateTime.Now.AddDays(-2);
+            string oldFile = Path.Combine(dir, "Log_" + old.Year + "_" + old.Month + "_" + old.Day + ".CSV");
+            string recentFile = Path.Combine(dir, "Log_" + recent.Year + "_" + recent.Month + "_" + recent.Day + ".CSV");
+            File.WriteAllText(oldFile, "");
+            File.WriteAllText(recentFile, "");
+
+            var logger = new Logger(dir, "Log", 7, Logger.extCSV);
+            Assert.True(logger.Save("hello"));
+
+            DateTime now = DateTime.Now;
+            string today = Path.Combine(dir, "Log_" + now.Year + "_" + now.Month + "_" + now.Day + ".CSV");
+            Assert.EndsWith(",hello", File.ReadAllText(today).TrimEnd());
+            Assert.False(File.Exists(oldFile));
+            Assert.True(File.Exists(recentFile));
+            Directory.Delete(dir, true);
         }
     }
 }
