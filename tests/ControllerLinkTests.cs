@@ -1,0 +1,127 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using ComposerController;
+using Nortadex.Composer.Commands;
+using Nortadex.Utilities.MsgQueue;
+using Xunit;
+
+namespace Nortadex.Tests
+{
+    // The serial link of 003 (Commands, ComposerCommands, MsgXmit, Comm) over a pseudo-terminal pair:
+    // the program's side opens Port through Mono's SerialPort (stubs/ptyshim is preloaded by the
+    // test project), the device's side is played by the controller stand-in or by the test.
+    public sealed class PtyPair : IDisposable
+    {
+        readonly Process socat;
+        readonly string dir = Path.Combine(Path.GetTempPath(), "pty-" + Guid.NewGuid().ToString("N"));
+        public readonly string Port;
+        public readonly FileStream Device;
+
+        public PtyPair()
+        {
+            Directory.CreateDirectory(dir);
+            Port = Path.Combine(dir, "port");
+            string device = Path.Combine(dir, "device");
+            socat = Process.Start(new ProcessStartInfo("socat",
+                "pty,raw,echo=0,link=" + device + " pty,raw,echo=0,link=" + Port) { UseShellExecute = false });
+            for (int i = 0; i < 250 && !(File.Exists(device) && File.Exists(Port)); i++)
+                Thread.Sleep(20);
+            Device = new FileStream(device, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
+        }
+
+        public void Dispose()
+        {
+            socat.Kill();
+            socat.WaitForExit();
+            Device.Dispose();
+            Directory.Delete(dir, true);
+        }
+    }
+
+    public class ControllerLinkTests
+    {
+        static Commands Open(string port, MsgQueue errors)
+        {
+            var cmds = new Commands(errors, new MsgQueue());
+            cmds.Open(Commands.MessageType.Nortadex, Constants.CommTypes.RS232, Constants.ProtocolTypes.NORTADEX,
+                port, 9600, errors, new MsgQueue());
+            return cmds;
+        }
+
+        [Fact]
+        public void ConnectsAndPollsTheControllerStandIn()
+        {
+            string readings = Path.GetTempFileName();
+            File.WriteAllText(readings, "[controller]\nversion = Test Composer Controller 01.00.60\n" +
+                "[card 2]\nversion = Test Sensor Card 01.02.05\nmode = 3\nconcentration = 12.5\n" +
+                "temperature1 = 45.25\ntemperature2 = 50.5\nfrequency = 1234.5\nsample = 7\nrav = 0.25\n" +
+                "drive = 2\ngain = 3\nheater1_status = 2\nsteady = 1\nsetpoint1 = 45\nsetpoint2 = 20\n");
+            using (var pty = new PtyPair())
+            {
+                var controller = new Controller(Card.Load(readings));
+                Task.Run(() => ComposerController.Program.Serve(controller, pty.Device));
+                var cmds = Open(pty.Port, new MsgQueue());
+                string version = "";
+
+                Assert.True(cmds.Version(0, ref version));
+                Assert.Equal("Test Composer Controller 01.00.60", version.TrimEnd('\0'));
+                Assert.True(cmds.Version(2, ref version));
+                Assert.Equal("Test Sensor Card 01.02.05", version.TrimEnd('\0'));
+
+                Assert.True(cmds.SetS0Bits(2, 0x7FFFFFF8));
+                Assert.True(cmds.GetCurrentData(2));
+                Assert.Equal(new object[] { 3u, 12.5f, 45.25f, 50.5f, 1234.5f, (byte)8, 0.25f, (byte)32, (ushort)2 },
+                    new object[] { cmds.MeasMode, cmds.Concnetration, cmds.Temperature1, cmds.Temperature2,
+                        cmds.Frequency, cmds.SampleNumber, cmds.RAV, cmds.Gain, cmds.HeaterStatus1 });
+                Assert.Equal(0xC400, cmds.SensorStatus());
+
+                float setpoint1 = 0, setpoint2 = 0;
+                Assert.True(cmds.SetSetpointTemp(2, 41.5f, 22f));
+                Assert.True(cmds.GetSetpointTemp(2, ref setpoint1, ref setpoint2));
+                Assert.Equal(new[] { 41.5f, 22f }, new[] { setpoint1, setpoint2 });
+
+                cmds.Close();
+            }
+            File.Delete(readings);
+        }
+
+        // The test plays the device: it takes the Q0 request for sensor 1 (04 00 51 00 01 00 52) and
+        // answers with the given bytes, or not at all. A good answer would be
+        // 0A 00 51 00 01 00 CC 00 00 00 34 42 94 (45.0, DEVICE.md).
+        [Theory]
+        [InlineData("0A 00 51 00 01 00 CC 00 00 00 34 42 95", -201, "Comm Error - Checksum error on received data message")]
+        [InlineData("0A 00 51 01 01 00 CC 00 00 00 34 42 95", -202, "Comm Error - Transmit / Receive Command error")]
+        [InlineData(null, -100, "Comm. Error - Communication Timeout")]
+        [InlineData("07 00 51 00 01 00 40 00 0C 9E", -12, "Invalid Sensor Number")]
+        public async Task ABadReplyFailsTheCommandAndIsLogged(string reply, int code, string text)
+        {
+            using (var pty = new PtyPair())
+            {
+                var device = Task.Run(() =>
+                {
+                    var request = new byte[7];
+                    for (int n = 0; n < 7; )
+                        n += pty.Device.Read(request, n, 7 - n);
+                    if (reply != null)
+                        pty.Device.Write(reply.Split(' ').Select(h => Convert.ToByte(h, 16)).ToArray(), 0, reply.Split(' ').Length);
+                    return BitConverter.ToString(request);
+                });
+                var errors = new MsgQueue();
+                var cmds = Open(pty.Port, errors);
+                float setpoint = 0;
+
+                Assert.False(cmds.GetSetpointTemp1(1, ref setpoint));
+                Assert.Equal("04-00-51-00-01-00-52", await device);
+                string logged = "";
+                for (string line; (line = errors.Get()) != null; )
+                    logged = line;
+                Assert.EndsWith("HIGH\tQ0 sensor 1\tError" + code + "  " + text, logged);
+                cmds.Close();
+            }
+        }
+    }
+}
