@@ -12,7 +12,7 @@ namespace ComposerController
     {
         public string Version = "";
         // Every "key = number" of the card's section; set commands write here too.
-        public readonly Dictionary<string, double> Values = new Dictionary<string, double>();
+        readonly Dictionary<string, double> values = new Dictionary<string, double>();
         // "sweep = frequency amplitude", "peak = frequency amplitude q gain bad saturated valid_ratio",
         // "track = frequency amplitude": one line each, in file order.
         public readonly List<float[]> Sweep = new List<float[]>(), Peaks = new List<float[]>(), Track = new List<float[]>();
@@ -22,8 +22,8 @@ namespace ComposerController
 
         public double this[string key]
         {
-            get { double v; return Values.TryGetValue(key, out v) ? v : 0; }
-            set { Values[key] = value; }
+            get { double v; return values.TryGetValue(key, out v) ? v : 0; }
+            set { values[key] = value; }
         }
 
         // A value as the replies carry it: a few are worked out from others.
