@@ -8,6 +8,6 @@ cd 002_NortadexComposerMultiSensor/bin/Debug/net48
 # The code's paths use backslashes; Mono maps them.
 export MONO_IOMAP=all
 if [ -z "${DISPLAY:-}" ]; then
-    exec xvfb-run -a -s "-screen 0 1280x1024x24" mono Nortadex.Composer.MultiSensor.exe "$@"
+    exec xvfb-run -a -s "-screen 0 1600x1000x24" mono Nortadex.Composer.MultiSensor.exe "$@"
 fi
 exec mono Nortadex.Composer.MultiSensor.exe "$@"
