@@ -1,13 +1,28 @@
 #!/usr/bin/env bash
 # Builds the MultiSensor program if needed and starts it under Mono on the current display
-# (under Xvfb when there is none).
+# (under Xvfb when there is none). Given a readings file, it first starts the controller
+# stand-in (stubs/ComposerController) on a pseudo-terminal and prints the port to type into
+# the program's Port box.
+# Usage: start.sh [READINGS_FILE]
 set -e
 cd "$(dirname "$0")"
+root=$(pwd)
 dotnet build -nologo -v q 002_NortadexComposerMultiSensor >/dev/null
+if [ -n "${1:-}" ]; then
+    dotnet build -nologo -v q stubs/ComposerController >/dev/null
+    coproc CONTROLLER { stubs/ComposerController/start-controller.sh "$1"; }
+    controller_pid=$CONTROLLER_PID
+    trap 'kill $controller_pid 2>/dev/null || true' EXIT
+    read -r port <&"${CONTROLLER[0]}"
+    echo "Controller stand-in: type $port into the Port box"
+    # Lets Mono's SerialPort open the pseudo-terminal.
+    export LD_PRELOAD=$root/stubs/ptyshim/libptyshim.so
+fi
 cd 002_NortadexComposerMultiSensor/bin/Debug/net48
 # The code's paths use backslashes; Mono maps them.
 export MONO_IOMAP=all
 if [ -z "${DISPLAY:-}" ]; then
-    exec xvfb-run -a -s "-screen 0 1600x1000x24" mono Nortadex.Composer.MultiSensor.exe "$@"
+    xvfb-run -a -s "-screen 0 1600x1000x24" mono Nortadex.Composer.MultiSensor.exe
+else
+    mono Nortadex.Composer.MultiSensor.exe
 fi
-exec mono Nortadex.Composer.MultiSensor.exe "$@"
