@@ -13,8 +13,11 @@ namespace Nortadex.Tests
     /// </summary>
     static class Gui
     {
+        public static readonly List<Exception> Errors = new List<Exception>();
+
         public static MultiSensor Start()
         {
+            Errors.Clear();
             var form = new MultiSensor();
             form.Show();
             Pump();
@@ -78,6 +81,10 @@ namespace Nortadex.Tests
 
         public GuiFixture()
         {
+            // An exception in a handler is kept for the test to see, instead of closing every
+            // window as Mono does when nobody handles it.
+            Application.ThreadException += (s, e) => Gui.Errors.Add(e.Exception);
+            Nortadex.Composer.MultiSensor.Properties.Settings.Default.Reset();
             string here = AppDomain.CurrentDomain.BaseDirectory;
             Environment.CurrentDirectory = here;
             foreach (string name in new[] { "Users.xml", "GasConstants.xml" })

@@ -65,7 +65,10 @@ namespace Nortadex.Tests
             {
                 Gui.Find<ComboBox>(form, "cbPort").Text = "/tmp/port-under-test";
                 Gui.Find<ComboBox>(form, "cbBaudRate").Text = "9600";
-                Gui.Find<TabControl>(form, "tabSensors").TabPages[1].Controls.OfType<SensorControl>().Single().AmplitudeYAxisMax = 7.5m;
+                // A range below the chart's default one, as Auto Scale leaves it for a sensor near 1234 Hz.
+                SensorControl sensor = Gui.Find<TabControl>(form, "tabSensors").TabPages[0].Controls.OfType<SensorControl>().Single();
+                sensor.FrequencyYAxisMin = 234.57m;
+                sensor.FrequencyYAxisMax = 2234.57m;
                 form.Close();
             }
             Nortadex.Composer.MultiSensor.Properties.Settings.Default.Reload();
@@ -74,7 +77,9 @@ namespace Nortadex.Tests
                 Assert.Equal("/tmp/port-under-test", Gui.Find<ComboBox>(form, "cbPort").Text);
                 Assert.Equal("9600", Gui.Find<ComboBox>(form, "cbBaudRate").Text);
                 Assert.Equal("RS-232", Gui.Find<ComboBox>(form, "cbCommDevice").Text);
-                Assert.Equal(7.5m, Gui.Find<TabControl>(form, "tabSensors").TabPages[1].Controls.OfType<SensorControl>().Single().AmplitudeYAxisMax);
+                SensorControl sensor = Gui.Find<TabControl>(form, "tabSensors").TabPages[0].Controls.OfType<SensorControl>().Single();
+                Assert.Equal(new[] { 234.57m, 2234.57m }, new[] { sensor.FrequencyYAxisMin, sensor.FrequencyYAxisMax });
+                Assert.Empty(Gui.Errors);
                 form.Close();
             }
         }

@@ -140,12 +140,6 @@ namespace Nortadex.Composer.MultiSensor
 
             txtApplicationVersion.Text = ApplicationVersion();
 
-            tabSensor1.Controls.Add(sensor1);
-            tabSensor2.Controls.Add(sensor2);
-            tabSensor3.Controls.Add(sensor3);
-            tabSensor4.Controls.Add(sensor4);
-            tabSensor5.Controls.Add(sensor5);
-
             // Per-sensor chart ranges and feature flags are restored from user settings. They are
             // written back in FormClosing, so the two lists must stay matched.
             sensor1.AmplitudeYAxisMax               = Properties.Settings.Default.AmplitudeYAxisMax1; 
@@ -255,6 +249,15 @@ namespace Nortadex.Composer.MultiSensor
             sensor5.EnableGain                      = Properties.Settings.Default.EnableGain5;
             sensor5.EnableLegacySensor              = Properties.Settings.Default.LegacySensor5;
             sensor5.Depth                           = Properties.Settings.Default.Depth5;
+
+            // The sensors join their tabs after their saved chart ranges are set: a sensor on the
+            // shown tab loads at once, and its loaded charts would hold each range inside the
+            // other's default limits, refusing a saved range that lies beyond them.
+            tabSensor1.Controls.Add(sensor1);
+            tabSensor2.Controls.Add(sensor2);
+            tabSensor3.Controls.Add(sensor3);
+            tabSensor4.Controls.Add(sensor4);
+            tabSensor5.Controls.Add(sensor5);
 
             //-----------------------------------------------------
             // Mono charts begin at 0. Multi charts should start at 1

@@ -1,0 +1,129 @@
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using ComposerController;
+using Nortadex.Composer.MultiSensor;
+using Xunit;
+
+namespace Nortadex.Tests
+{
+    /// <summary>
+    /// The program on the RS-232 link: the main window and its sensor tabs against the controller
+    /// stand-in on a pseudo-terminal, as the operator drives them.
+    /// </summary>
+    public sealed class ProgramOnLink : System.IDisposable
+    {
+        public readonly PtyPair Pty = new PtyPair();
+        public readonly MultiSensor Form;
+        readonly string readings = Path.GetTempFileName();
+
+        public ProgramOnLink(string controllerVersion)
+        {
+            File.WriteAllText(readings, "[controller]\nversion = Test Composer Controller " + controllerVersion + "\n" +
+                "[card 1]\nversion = Test Sensor Card 01.02.05\nmode = 3\nconcentration = 12.3456\n" +
+                "temperature1 = 45.25\ntemperature2 = 50.5\nfrequency = 1234.567\namplitude = 3.21\nq = 412.5\n" +
+                "r2 = 99.87\nstd_error = 0.012\nrav = 0.004\nheater1_pwm = 37.5\nheater2_pwm = 41.25\nsample = 1\n" +
+                "drive = 2\ngain = 3\nsteady = 1\nsetpoint1 = 45\nsetpoint2 = 5\ncarrier_weight = 28.01\ncarrier_gamma = 1.4\n" +
+                "precursor_weight = 102.03\nprecursor_gamma = 1.1215\nheater1_p_gain = 10\n" +
+                "[card 2]\nversion = Test Sensor Card 00.09.20\nmode = 0\ndrive = 1\nsetpoint1 = 40\nsetpoint2 = 5\n");
+            Task.Run(() => ComposerController.Program.Serve(new Controller(Card.Load(readings)), Pty.Device));
+            Form = Gui.Start();
+            Gui.LogIn(Form, "Laboratory", "laboratory");
+            Gui.Find<ComboBox>(Form, "cbPort").Text = Pty.Port;
+        }
+
+        public CheckBox Comm
+        {
+            get { return Gui.Find<CheckBox>(Form, "chkEnableComm"); }
+        }
+
+        public SensorControl Sensor(int number)
+        {
+            return Gui.Find<TabControl>(Form, "tabSensors").TabPages[number - 1].Controls.OfType<SensorControl>().Single();
+        }
+
+        public void Dispose()
+        {
+            Comm.Checked = false;
+            Form.Close();
+            Form.Dispose();
+            Pty.Dispose();
+            File.Delete(readings);
+        }
+    }
+
+    [Collection("GUI")]
+    public class ProgramLinkTests
+    {
+        [Fact]
+        public void ConnectsEnablesCardsAndShowsThePolledReadings()
+        {
+            using (var link = new ProgramOnLink("01.00.60"))
+            {
+                link.Comm.Checked = true;
+                Assert.Equal(Color.LimeGreen, link.Comm.BackColor);
+                Assert.StartsWith("Test Composer Controller 01.00.60", Gui.Find<TextBox>(link.Form, "txtControllerVersion").Text);
+
+                SensorControl card1 = link.Sensor(1);
+                card1.SensorCardEanbled = true;
+                Assert.StartsWith("Test Sensor Card 01.02.05", Gui.Find<TextBox>(card1, "txtSensorVersion").Text);
+                Assert.Equal(new[] { 45m, 5m }, new[] { card1.Setpoint1, card1.Setpoint2 });
+                Assert.Equal("Nitrogen", card1.CarrierGas);
+                Assert.Equal("R134a", card1.PrecursorGas);
+                Assert.Equal(10m, Gui.Find<NumericUpDown>(card1, "numHeater1PGain").Value);
+
+                Assert.True(card1.ProcessComposerData());
+                Assert.True(card1.ProcessComposerData());
+                Assert.Equal("Track", Gui.Find<TextBox>(card1, "txtSensorMode").Text);
+                Assert.Equal("1234.567", Gui.Find<TextBox>(card1, "txtFrequency").Text);
+                var concentration = Gui.Find<TextBox>(card1, "txtConcentration");
+                Assert.Equal("12.3456", concentration.Text);
+                Assert.Equal(Color.LimeGreen, concentration.BackColor);
+                Assert.Equal("45.250", Gui.Find<TextBox>(card1, "txtTemperature1").Text);
+                Assert.Equal("412.5", Gui.Find<TextBox>(card1, "txtQ").Text);
+                Assert.Equal("0.004", Gui.Find<TextBox>(card1, "txtRav").Text);
+                Assert.Equal("37.50", Gui.Find<TextBox>(card1, "txtHeater1Pwm").Text);
+                // From card version 1.00.00 the S0 gain byte holds gain * 10 + drive.
+                Assert.Equal(2m, Gui.Find<NumericUpDown>(card1, "numDrive").Value);
+                Assert.Equal("3", Gui.Find<TextBox>(card1, "txtGain").Text);
+
+                SensorControl card2 = link.Sensor(2);
+                card2.SensorCardEanbled = true;
+                Assert.Equal(new[] { 40m, 5m }, new[] { card2.Setpoint1, card2.Setpoint2 });
+                Assert.True(card2.ProcessComposerData());
+                Assert.Equal("Idle", Gui.Find<TextBox>(card2, "txtSensorMode").Text);
+                Assert.Equal(1m, Gui.Find<NumericUpDown>(card2, "numDrive").Value);
+
+                link.Comm.Checked = false;
+                Assert.False(card1.SensorCardEanbled);
+                link.Comm.Checked = true;
+                Assert.Equal(Color.LimeGreen, link.Comm.BackColor);
+                Assert.Empty(Gui.Errors);
+            }
+        }
+
+        [Fact]
+        public void AnOldControllerAsksBeforeConnecting()
+        {
+            using (var link = new ProgramOnLink("00.01.09"))
+            {
+                Assert.Equal("Version Error", Gui.CloseDialogOf(() => link.Comm.Checked = true));
+                Assert.False(link.Comm.Checked);
+                Assert.Equal(Color.Tomato, link.Comm.BackColor);
+            }
+        }
+
+        [Fact]
+        public void APortThatDoesNotExistLeavesCommOff()
+        {
+            using (var link = new ProgramOnLink("01.00.60"))
+            {
+                Gui.Find<ComboBox>(link.Form, "cbPort").Text = "/tmp/no-such-port";
+                Assert.Equal("Communication Error", Gui.CloseDialogOf(() => link.Comm.Checked = true));
+                Assert.False(link.Comm.Checked);
+            }
+        }
+    }
+}
