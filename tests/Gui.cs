@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Nortadex.Composer.MultiSensor;
@@ -21,8 +22,22 @@ namespace Nortadex.Tests
             var form = new MultiSensor();
             form.Show();
             Pump();
+            // Xvfb has no window manager to give the window the keyboard focus a user's click would.
+            IntPtr display = XOpenDisplay(IntPtr.Zero);
+            XSetInputFocus(display, form.Handle, 2, IntPtr.Zero);
+            XCloseDisplay(display);
+            Pump();
             return form;
         }
+
+        [System.Runtime.InteropServices.DllImport("libX11.so.6")]
+        static extern IntPtr XOpenDisplay(IntPtr name);
+
+        [System.Runtime.InteropServices.DllImport("libX11.so.6")]
+        static extern int XSetInputFocus(IntPtr display, IntPtr window, int revertTo, IntPtr time);
+
+        [System.Runtime.InteropServices.DllImport("libX11.so.6")]
+        static extern int XCloseDisplay(IntPtr display);
 
         public static T Find<T>(Control root, string name) where T : Control
         {
@@ -39,8 +54,11 @@ namespace Nortadex.Tests
             }
         }
 
-        /// <summary>Runs the action, closes the dialog it opens and returns the dialog's caption.</summary>
-        public static string CloseDialogOf(Action action)
+        /// <summary>
+        /// Runs the action, closes the dialog it opens (with the button of that text, if given)
+        /// and returns the dialog's caption.
+        /// </summary>
+        public static string CloseDialogOf(Action action, string button = null)
         {
             string caption = null;
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
@@ -51,7 +69,11 @@ namespace Nortadex.Tests
                     if (open.Modal)
                     {
                         caption = open.Text;
-                        open.Close();
+                        Button answer = open.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == button);
+                        if (answer != null)
+                            answer.PerformClick();
+                        else
+                            open.Close();
                         timer.Stop();
                         return;
                     }
@@ -73,12 +95,11 @@ namespace Nortadex.Tests
 
     /// <summary>
     /// The program reads Users.xml and GasConstants.xml beside its executable, which in a test run
-    /// is the test host's own folder: they are put there for the GUI tests and removed after them.
+    /// is the test host's own folder: the GUI tests put them there. They stay, since test runs
+    /// in parallel share that folder.
     /// </summary>
-    public class GuiFixture : IDisposable
+    public class GuiFixture
     {
-        readonly List<string> copied = new List<string>();
-
         public GuiFixture()
         {
             // An exception in a handler is kept for the test to see, instead of closing every
@@ -90,15 +111,16 @@ namespace Nortadex.Tests
             foreach (string name in new[] { "Users.xml", "GasConstants.xml" })
             {
                 string target = Path.Combine(Application.StartupPath, name);
-                if (File.Exists(target)) continue;
-                File.Copy(Path.Combine(here, name), target);
-                copied.Add(target);
+                try
+                {
+                    if (!File.Exists(target) || File.ReadAllText(target) != File.ReadAllText(Path.Combine(here, name)))
+                        File.Copy(Path.Combine(here, name), target, true);
+                }
+                catch (IOException)
+                {
+                    // another test run is writing the same file
+                }
             }
-        }
-
-        public void Dispose()
-        {
-            copied.ForEach(File.Delete);
         }
     }
 

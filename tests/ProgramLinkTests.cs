@@ -17,9 +17,10 @@ namespace Nortadex.Tests
     {
         public readonly PtyPair Pty = new PtyPair();
         public readonly MultiSensor Form;
+        public readonly System.Collections.Generic.Dictionary<int, Card> Cards;
         readonly string readings = Path.GetTempFileName();
 
-        public ProgramOnLink(string controllerVersion)
+        public ProgramOnLink(string controllerVersion, string moreReadings = "")
         {
             File.WriteAllText(readings, "[controller]\nversion = Test Composer Controller " + controllerVersion + "\n" +
                 "[card 1]\nversion = Test Sensor Card 01.02.05\nmode = 3\nconcentration = 12.3456\n" +
@@ -27,11 +28,22 @@ namespace Nortadex.Tests
                 "r2 = 99.87\nstd_error = 0.012\nrav = 0.004\nheater1_pwm = 37.5\nheater2_pwm = 41.25\nsample = 1\n" +
                 "drive = 2\ngain = 3\nsteady = 1\nsetpoint1 = 45\nsetpoint2 = 5\ncarrier_weight = 28.01\ncarrier_gamma = 1.4\n" +
                 "precursor_weight = 102.03\nprecursor_gamma = 1.1215\nheater1_p_gain = 10\n" +
-                "[card 2]\nversion = Test Sensor Card 00.09.20\nmode = 0\ndrive = 1\nsetpoint1 = 40\nsetpoint2 = 5\n");
-            Task.Run(() => ComposerController.Program.Serve(new Controller(Card.Load(readings)), Pty.Device));
+                moreReadings + "\n[card 2]\nversion = Test Sensor Card 00.09.20\nmode = 0\ndrive = 1\nsetpoint1 = 40\nsetpoint2 = 5\n");
+            Cards = Card.Load(readings);
+            tap = new Tap(Pty.Device);
+            Task.Run(() => ComposerController.Program.Serve(new Controller(Cards), tap));
+            Nortadex.Composer.MultiSensor.Properties.Settings.Default.Reset();
             Form = Gui.Start();
             Gui.LogIn(Form, "Laboratory", "laboratory");
             Gui.Find<ComboBox>(Form, "cbPort").Text = Pty.Port;
+        }
+
+        readonly Tap tap;
+
+        /// <summary>Whether the program sent a frame that starts with these bytes (command, subcommand, sensor, program, data).</summary>
+        public bool Sent(string frameStart)
+        {
+            return tap.Sent.Contains(frameStart);
         }
 
         public CheckBox Comm
@@ -52,6 +64,40 @@ namespace Nortadex.Tests
             Pty.Dispose();
             File.Delete(readings);
         }
+    }
+
+    /// <summary>Passes the device's end of the link to the stand-in and keeps what the program sent.</summary>
+    sealed class Tap : Stream
+    {
+        readonly Stream inner;
+        readonly MemoryStream sent = new MemoryStream();
+
+        public Tap(Stream inner)
+        {
+            this.inner = inner;
+        }
+
+        public string Sent
+        {
+            get { lock (sent) return System.BitConverter.ToString(sent.ToArray()); }
+        }
+
+        public override int Read(byte[] buffer, int offset, int count)
+        {
+            int n = inner.Read(buffer, offset, count);
+            lock (sent) sent.Write(buffer, offset, n);
+            return n;
+        }
+
+        public override void Write(byte[] buffer, int offset, int count) { inner.Write(buffer, offset, count); }
+        public override void Flush() { inner.Flush(); }
+        public override bool CanRead { get { return true; } }
+        public override bool CanWrite { get { return true; } }
+        public override bool CanSeek { get { return false; } }
+        public override long Length { get { throw new System.NotSupportedException(); } }
+        public override long Position { get { throw new System.NotSupportedException(); } set { throw new System.NotSupportedException(); } }
+        public override long Seek(long offset, SeekOrigin origin) { throw new System.NotSupportedException(); }
+        public override void SetLength(long value) { throw new System.NotSupportedException(); }
     }
 
     [Collection("GUI")]

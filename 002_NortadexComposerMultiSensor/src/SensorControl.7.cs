@@ -116,6 +116,8 @@ namespace Nortadex.Composer.MultiSensor {
 
 			// edit controls
 			chkSdCardHeaterEnabled.Visible = user.HeaterSdCard;
+			chkHeater1Enabled.Visible = user.HeaterControl;
+			chkHeater2Enabled.Visible = user.HeaterControl;
 			chkEnableTracking.Visible = true;
 			grpPID.Visible = user.HeaterGain;
 			lblR2.Visible = user.LabData;
