@@ -211,5 +211,42 @@ namespace Nortadex.Tests
                 Assert.StartsWith("1\t1234.5\t3.2\t", (string)Gui.Find<ListBox>(card1, "lstPeakData").Items[0]);
             }
         }
+
+        [Fact]
+        public void SensorParameterWordsAndRowsAreSent()
+        {
+            using (var link = new ProgramOnLink("01.00.60"))
+            {
+                // The names come from SensorParams.xml in the Documents folder (the test host's home).
+                SensorControl card1 = Connect(link, 1);
+                Focus<ComboBox>(card1, "cbParamName").SelectedItem = "Depth";
+                Assert.Equal(new[] { "46170000", "00000064" }, new[] { "txtSPWord1", "txtSPWord2" }.Select(n => Gui.Find<TextBox>(card1, n).Text));
+                Gui.Find<Button>(card1, "btnSPSend").PerformClick();
+                Assert.True(link.Sent("44-0F-01-00-46-17-00-00-00-00-00-64"));
+                Assert.Equal(100.0, link.Cards[1]["depth"]);
+
+                Focus<ComboBox>(card1, "cbSPCmd3").SelectedItem = "Drive";
+                Assert.Equal("00000002", Gui.Find<TextBox>(card1, "txtSPParmB3").Text);
+                Gui.Find<TextBox>(card1, "txtSPParmB3").Text = "3";
+                Click(card1, "chkSPEnabled3");
+                Gui.Find<Button>(card1, "btnSPSendAll").PerformClick();
+                Assert.Equal(3.0, link.Cards[1]["drive"]);
+            }
+        }
+
+        [Fact]
+        public void TheDiaphragmTestSendsItsSettingsAndShowsTheSweep()
+        {
+            using (var link = new ProgramOnLink("01.00.60", Points))
+            {
+                SensorControl card1 = Connect(link, 1);
+                Focus<NumericUpDown>(card1, "numDiaphragmStartFreq").Value = 1200;
+                Gui.Find<Button>(card1, "btnDiaphragmTest").PerformClick();
+                Assert.True(link.Sent("44-19-01-00-01"));
+                Assert.Equal(1200f, System.BitConverter.ToSingle(link.Cards[1].Diaphragm, 20));
+                Assert.Single(Gui.Find<ListBox>(card1, "lstDiaphragmPeakData").Items);
+                Assert.Equal(3, Gui.Find<System.Windows.Forms.DataVisualization.Charting.Chart>(card1, "chartDiaphragmTest").Series["DiaphragmTest"].Points.Count);
+            }
+        }
     }
 }
