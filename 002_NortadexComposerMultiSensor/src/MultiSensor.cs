@@ -907,8 +907,7 @@ namespace Nortadex.Composer.MultiSensor
 
                 string[] itemsSections = item.Split('\t');
                 // Queue items are tab-separated. Field 1 is the level, and fields 2 and 3 hold the
-                // text. "LOW" needs at least three fields and "HIGH" needs four, or the index
-                // throws.
+                // text; field 3 (the error) is there only in failed commands' items.
                 string logLevel = itemsSections[1];
 
                 
@@ -950,7 +949,7 @@ namespace Nortadex.Composer.MultiSensor
 
                             // At "HIGH" both text fields are kept for the log. At "LOW" only field
                             // 2 is kept.
-                            errorMessages = errorMessages  + itemsSections[2] + itemsSections[3];
+                            errorMessages = errorMessages  + itemsSections[2] + (itemsSections.Length > 3 ? itemsSections[3] : "");
                         }
                         break;
                 }
