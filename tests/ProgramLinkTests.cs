@@ -19,7 +19,7 @@ namespace Nortadex.Tests
         public readonly MultiSensor Form;
         readonly string readings = Path.GetTempFileName();
 
-        public ProgramOnLink(string controllerVersion)
+        public ProgramOnLink(string controllerVersion, string moreReadings = "")
         {
             File.WriteAllText(readings, "[controller]\nversion = Test Composer Controller " + controllerVersion + "\n" +
                 "[card 1]\nversion = Test Sensor Card 01.02.05\nmode = 3\nconcentration = 12.3456\n" +
@@ -27,7 +27,7 @@ namespace Nortadex.Tests
                 "r2 = 99.87\nstd_error = 0.012\nrav = 0.004\nheater1_pwm = 37.5\nheater2_pwm = 41.25\nsample = 1\n" +
                 "drive = 2\ngain = 3\nsteady = 1\nsetpoint1 = 45\nsetpoint2 = 5\ncarrier_weight = 28.01\ncarrier_gamma = 1.4\n" +
                 "precursor_weight = 102.03\nprecursor_gamma = 1.1215\nheater1_p_gain = 10\n" +
-                "[card 2]\nversion = Test Sensor Card 00.09.20\nmode = 0\ndrive = 1\nsetpoint1 = 40\nsetpoint2 = 5\n");
+                "[card 2]\nversion = Test Sensor Card 00.09.20\nmode = 0\ndrive = 1\nsetpoint1 = 40\nsetpoint2 = 5\n" + moreReadings);
             Task.Run(() => ComposerController.Program.Serve(new Controller(Card.Load(readings)), Pty.Device));
             Form = Gui.Start();
             Gui.LogIn(Form, "Laboratory", "laboratory");

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using Nortadex.Utilities.Logger;
 using Nortadex.Utilities.MemoryCopy;
 using Nortadex.Utilities.MsgQueue;
@@ -66,6 +67,28 @@ namespace Nortadex.Tests
             Assert.EndsWith(",hello", File.ReadAllText(today).TrimEnd());
             Assert.False(File.Exists(oldFile));
             Assert.True(File.Exists(recentFile));
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void AtANewDayTheLogMovesToThatDaysFileAndExpiredOnesGo()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "loggertest" + Guid.NewGuid().ToString("N"));
+            var logger = new Logger(dir, "Log", 7, Logger.extCSV);
+            // As if the logger had been started eight days ago and had run since.
+            DateTime started = DateTime.Now.AddDays(-8);
+            string startFile = Path.Combine(dir, "Log_" + started.Year + "_" + started.Month + "_" + started.Day + ".CSV");
+            typeof(Logger).GetField("fileName", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(logger, Path.GetFileNameWithoutExtension(startFile));
+            Assert.True(logger.Save("then"));
+            Assert.True(File.Exists(startFile));
+
+            // The logger's one-minute timer.
+            typeof(Logger).GetMethod("OnTimedEvent", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(logger, new object[] { null, null });
+            Assert.True(logger.Save("now"));
+
+            DateTime now = DateTime.Now;
+            Assert.EndsWith(",now", File.ReadAllText(Path.Combine(dir, "Log_" + now.Year + "_" + now.Month + "_" + now.Day + ".CSV")).TrimEnd());
+            Assert.False(File.Exists(startFile));
             Directory.Delete(dir, true);
         }
     }
