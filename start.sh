@@ -10,7 +10,7 @@ root=$(pwd)
 dotnet build -nologo -v q 002_NortadexComposerMultiSensor >/dev/null
 if [ -n "${1:-}" ]; then
     dotnet build -nologo -v q stubs/ComposerController >/dev/null
-    coproc CONTROLLER { stubs/ComposerController/start-controller.sh "$1"; }
+    coproc CONTROLLER { exec stubs/ComposerController/start-controller.sh "$1"; }
     controller_pid=$CONTROLLER_PID
     trap 'kill $controller_pid 2>/dev/null || true' EXIT
     read -r port <&"${CONTROLLER[0]}"
