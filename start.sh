@@ -2,7 +2,8 @@
 # Builds the MultiSensor program if needed and starts it under Mono on the current display
 # (under Xvfb when there is none). Given a readings file, it first starts the controller
 # stand-in (stubs/ComposerController) on a pseudo-terminal and prints the port to type into
-# the program's Port box.
+# the program's Port box; the stand-in answers on the DeviceNet cards' memory too, and the
+# cards' drivers are marked installed (/system32) so the program offers both DeviceNet devices.
 # Usage: start.sh [READINGS_FILE]
 set -e
 cd "$(dirname "$0")"
@@ -15,6 +16,14 @@ if [ -n "${1:-}" ]; then
     trap 'kill $controller_pid 2>/dev/null || true' EXIT
     read -r port <&"${CONTROLLER[0]}"
     echo "Controller stand-in: type $port into the Port box"
+    # The program offers the DeviceNet cards when their drivers are in <Windows>\system32, which
+    # is /system32 under Mono. Empty files do: what it loads are the stand-ins in stubs/.
+    if { [ -e /system32/hmsabs.dll ] && [ -e /system32/AdsDll.dll ]; } ||
+        { mkdir -p /system32 && touch /system32/hmsabs.dll /system32/AdsDll.dll; } 2>/dev/null; then
+        echo "or choose DeviceNet Anybus / DeviceNet Bechoff (memory ${COMPOSER_DPM:-/tmp/composer-dpm})"
+    else
+        echo "(cannot create /system32/hmsabs.dll and AdsDll.dll: DeviceNet is not offered)"
+    fi
     # Lets Mono's SerialPort open the pseudo-terminal.
     export LD_PRELOAD=$root/stubs/ptyshim/libptyshim.so
 fi

@@ -15,7 +15,6 @@ namespace ComposerController
     public class Controller
     {
         const ushort CommSuccess = 0xC000;    // long status form (0x4000) + success (0x8000)
-        const int MaxData = 191;              // the host takes L' <= 197 (MsgXmit.cs:230)
 
         // Query / update pairs (Q n reads what U n wrote); f f32, I u32, i i32, s i16, h u16, b byte.
         static readonly Dictionary<int, string> QU = new Dictionary<int, string>
@@ -53,10 +52,13 @@ namespace ComposerController
         }
 
         readonly Dictionary<int, Card> cards;
+        readonly int MaxData;                 // data bytes the link carries in one reply
 
-        public Controller(Dictionary<int, Card> cards)
+        // On RS-232 the host takes L' <= 197 (MsgXmit.cs:230): 191 data bytes.
+        public Controller(Dictionary<int, Card> cards, int maxData = 191)
         {
             this.cards = cards;
+            MaxData = maxData;
         }
 
         public byte[] Answer(byte[] request)

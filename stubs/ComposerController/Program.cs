@@ -1,10 +1,12 @@
-// A stand-in for the Composer controller and its sensor cards (a device): the serial side.
-// Usage: mono ComposerController.exe READINGS_FILE PORT
-// PORT is one end of a pseudo-terminal pair (socat); the program opens the other end.
+// A stand-in for the Composer controller and its sensor cards (a device): the serial side, and the
+// start of both sides. Usage: mono ComposerController.exe READINGS_FILE PORT
+// PORT is one end of a pseudo-terminal pair (socat); the program opens the other end. The same cards
+// answer on the DeviceNet cards' memory too (DualPortMemory.cs).
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
 
 namespace ComposerController
 {
@@ -17,7 +19,10 @@ namespace ComposerController
                 Console.Error.WriteLine("usage: mono ComposerController.exe READINGS_FILE PORT");
                 return 2;
             }
-            var controller = new Controller(Card.Load(args[0]));
+            var cards = Card.Load(args[0]);
+            var controller = new Controller(cards);
+            new Thread(() => DualPortMemory.Serve(new Controller(cards, DualPortMemory.MaxData), DualPortMemory.DefaultPath))
+                { IsBackground = true }.Start();
             using (var port = new FileStream(args[1], FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1))
                 Serve(controller, port);
             return 0;

@@ -2,6 +2,7 @@
 # Starts the stand-in for the Composer controller and its sensor cards (a device) on one end of a
 # pseudo-terminal pair, and prints the other end: the port the program opens (its Port box).
 # The program's mono process needs LD_PRELOAD=<repo>/stubs/ptyshim/libptyshim.so to open it.
+# The stand-in also answers on the DeviceNet cards' memory, $COMPOSER_DPM or /tmp/composer-dpm.
 # Usage: start-controller.sh READINGS_FILE [PORT]   (PORT defaults to /tmp/composer-port)
 # Runs until killed; stops socat and the stand-in with it.
 set -euo pipefail
