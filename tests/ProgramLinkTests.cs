@@ -10,16 +10,17 @@ using Xunit;
 namespace Nortadex.Tests
 {
     /// <summary>
-    /// The program on the RS-232 link: the main window and its sensor tabs against the controller
-    /// stand-in on a pseudo-terminal, as the operator drives them.
+    /// The program on a link: the main window and its sensor tabs against the controller stand-in,
+    /// on a pseudo-terminal (RS-232) or on a DeviceNet card's memory, as the operator drives them.
     /// </summary>
     public sealed class ProgramOnLink : System.IDisposable
     {
-        public readonly PtyPair Pty = new PtyPair();
+        public readonly PtyPair Pty;
+        readonly CardMemory memory;
         public readonly MultiSensor Form;
         readonly string readings = Path.GetTempFileName();
 
-        public ProgramOnLink(string controllerVersion)
+        public ProgramOnLink(string controllerVersion, string device = "RS-232")
         {
             File.WriteAllText(readings, "[controller]\nversion = Test Composer Controller " + controllerVersion + "\n" +
                 "[card 1]\nversion = Test Sensor Card 01.02.05\nmode = 3\nconcentration = 12.3456\n" +
@@ -28,10 +29,18 @@ namespace Nortadex.Tests
                 "drive = 2\ngain = 3\nsteady = 1\nsetpoint1 = 45\nsetpoint2 = 5\ncarrier_weight = 28.01\ncarrier_gamma = 1.4\n" +
                 "precursor_weight = 102.03\nprecursor_gamma = 1.1215\nheater1_p_gain = 10\n" +
                 "[card 2]\nversion = Test Sensor Card 00.09.20\nmode = 0\ndrive = 1\nsetpoint1 = 40\nsetpoint2 = 5\n");
-            Task.Run(() => ComposerController.Program.Serve(new Controller(Card.Load(readings)), Pty.Device));
+            if (device == "RS-232")
+            {
+                Pty = new PtyPair();
+                Task.Run(() => ComposerController.Program.Serve(new Controller(Card.Load(readings)), Pty.Device));
+            }
+            else
+                memory = new CardMemory(readings);
             Form = Gui.Start();
             Gui.LogIn(Form, "Laboratory", "laboratory");
-            Gui.Find<ComboBox>(Form, "cbPort").Text = Pty.Port;
+            Gui.Find<ComboBox>(Form, "cbCommDevice").Text = device;
+            if (Pty != null)
+                Gui.Find<ComboBox>(Form, "cbPort").Text = Pty.Port;
         }
 
         public CheckBox Comm
@@ -47,9 +56,11 @@ namespace Nortadex.Tests
         public void Dispose()
         {
             Comm.Checked = false;
+            Gui.Find<ComboBox>(Form, "cbCommDevice").Text = "RS-232";   // the device the window saves
             Form.Close();
             Form.Dispose();
-            Pty.Dispose();
+            Pty?.Dispose();
+            memory?.Dispose();
             File.Delete(readings);
         }
     }
