@@ -10,17 +10,18 @@ using Xunit;
 namespace Nortadex.Tests
 {
     /// <summary>
-    /// The program on the RS-232 link: the main window and its sensor tabs against the controller
-    /// stand-in on a pseudo-terminal, as the operator drives them.
+    /// The program on a link: the main window and its sensor tabs against the controller stand-in,
+    /// on a pseudo-terminal (RS-232) or on a DeviceNet card's memory, as the operator drives them.
     /// </summary>
     public sealed class ProgramOnLink : System.IDisposable
     {
-        public readonly PtyPair Pty = new PtyPair();
+        public readonly PtyPair Pty;
+        readonly CardMemory memory;
         public readonly MultiSensor Form;
         public readonly System.Collections.Generic.Dictionary<int, Card> Cards;
         readonly string readings = Path.GetTempFileName();
 
-        public ProgramOnLink(string controllerVersion, string moreReadings = "")
+        public ProgramOnLink(string controllerVersion, string moreReadings = "", string device = "RS-232")
         {
             File.WriteAllText(readings, "[controller]\nversion = Test Composer Controller " + controllerVersion + "\n" +
                 "[card 1]\nversion = Test Sensor Card 01.02.05\nmode = 3\nconcentration = 12.3456\n" +
@@ -30,12 +31,20 @@ namespace Nortadex.Tests
                 "precursor_weight = 102.03\nprecursor_gamma = 1.1215\nheater1_p_gain = 10\n" +
                 moreReadings + "\n[card 2]\nversion = Test Sensor Card 00.09.20\nmode = 0\ndrive = 1\nsetpoint1 = 40\nsetpoint2 = 5\n");
             Cards = Card.Load(readings);
-            tap = new Tap(Pty.Device);
-            Task.Run(() => ComposerController.Program.Serve(new Controller(Cards), tap));
+            if (device == "RS-232")
+            {
+                Pty = new PtyPair();
+                tap = new Tap(Pty.Device);
+                Task.Run(() => ComposerController.Program.Serve(new Controller(Cards), tap));
+            }
+            else
+                memory = new CardMemory(readings);
             Nortadex.Composer.MultiSensor.Properties.Settings.Default.Reset();
             Form = Gui.Start();
             Gui.LogIn(Form, "Laboratory", "laboratory");
-            Gui.Find<ComboBox>(Form, "cbPort").Text = Pty.Port;
+            Gui.Find<ComboBox>(Form, "cbCommDevice").Text = device;
+            if (Pty != null)
+                Gui.Find<ComboBox>(Form, "cbPort").Text = Pty.Port;
         }
 
         readonly Tap tap;
@@ -59,9 +68,11 @@ namespace Nortadex.Tests
         public void Dispose()
         {
             Comm.Checked = false;
+            Gui.Find<ComboBox>(Form, "cbCommDevice").Text = "RS-232";   // the device the window saves
             Form.Close();
             Form.Dispose();
-            Pty.Dispose();
+            Pty?.Dispose();
+            memory?.Dispose();
             File.Delete(readings);
         }
     }
