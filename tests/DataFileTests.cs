@@ -219,7 +219,7 @@ namespace Nortadex.Tests
                 card.ProcessComposerData();
 
                 string[] table = Table(Directory.GetFiles(dir).Single());
-                Assert.Contains(",Heater 1 I Gain ,,0,", table[2]);
+                Assert.Contains(",Heater 1 I Gain ,,0,Heater 1 P Gain ,,10,", table[2]);
                 Assert.EndsWith(",gas bottle changed,", table[2]);
                 Assert.EndsWith(",,,", table[3]);
                 Assert.Empty(Application.OpenForms.OfType<frmAnnotation>());

@@ -25,9 +25,9 @@ namespace Nortadex.Composer.MultiSensor
             // Event text accumulates across clicks; each entry ends with a comma so it lines up as
             // CSV fields.
             eventMessages += "Heater 1 I Gain ,," + numHeater1IGain.Value + ",";
-            eventMessages += "Heater 1 P Gain ,," + numHeater1DGain.Value + ",";
+            eventMessages += "Heater 1 P Gain ,," + numHeater1PGain.Value + ",";
             eventMessages += "Heater 2 I Gain ,," + numHeater2IGain.Value + ",";
-            eventMessages += "Heater 2 P Gain ,," + numHeater2DGain.Value + ",";
+            eventMessages += "Heater 2 P Gain ,," + numHeater2PGain.Value + ",";
         }
 
         private void timerComposerData_Tick(object sender, EventArgs e)
