@@ -100,7 +100,15 @@ namespace System.Windows.Forms.DataVisualization.Charting
         }
     }
 
-    public class ChartArea
+    /// <summary>A chart's area or series: found by its name in the chart's collection.</summary>
+    public abstract class ChartNamedElement
+    {
+        internal Chart Chart { get; set; }
+
+        public string Name { get; set; }
+    }
+
+    public class ChartArea : ChartNamedElement
     {
         public ChartArea()
         {
@@ -109,10 +117,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
             AxisX.Area = this;
             AxisY.Area = this;
         }
-
-        internal Chart Chart { get; set; }
-
-        public string Name { get; set; }
 
         public Axis AxisX { get; private set; }
 
@@ -226,7 +230,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         }
     }
 
-    public class Series
+    public class Series : ChartNamedElement
     {
         public Series()
         {
@@ -234,10 +238,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
             BorderWidth = 1;
             Points = new DataPointCollection(this);
         }
-
-        internal Chart Chart { get; set; }
-
-        public string Name { get; set; }
 
         public string ChartArea { get; set; }
 
@@ -254,36 +254,43 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public DataPointCollection Points { get; private set; }
     }
 
-    public class ChartAreaCollection
+    public class NamedElementCollection<T> where T : ChartNamedElement
     {
         private readonly Chart chart;
 
-        internal ChartAreaCollection(Chart chart)
+        internal NamedElementCollection(Chart chart)
         {
             this.chart = chart;
-            Items = new List<ChartArea>();
+            Items = new List<T>();
         }
 
-        internal List<ChartArea> Items { get; private set; }
+        internal List<T> Items { get; private set; }
 
-        public ChartArea this[string name]
+        public T this[string name]
         {
             get
             {
-                ChartArea area = Items.Find(a => a.Name == name);
-                if (area == null)
+                T element = Items.Find(e => e.Name == name);
+                if (element == null)
                 {
-                    throw new ArgumentException("No chart area named '" + name + "'.");
+                    throw new ArgumentException("Nothing named '" + name + "' in the chart.");
                 }
-                return area;
+                return element;
             }
         }
 
-        public void Add(ChartArea area)
+        public void Add(T element)
         {
-            area.Chart = chart;
-            Items.Add(area);
+            element.Chart = chart;
+            Items.Add(element);
             chart.Invalidate();
+        }
+    }
+
+    public class ChartAreaCollection : NamedElementCollection<ChartArea>
+    {
+        internal ChartAreaCollection(Chart chart) : base(chart)
+        {
         }
     }
 
@@ -297,36 +304,10 @@ namespace System.Windows.Forms.DataVisualization.Charting
         }
     }
 
-    public class SeriesCollection
+    public class SeriesCollection : NamedElementCollection<Series>
     {
-        private readonly Chart chart;
-
-        internal SeriesCollection(Chart chart)
+        internal SeriesCollection(Chart chart) : base(chart)
         {
-            this.chart = chart;
-            Items = new List<Series>();
-        }
-
-        internal List<Series> Items { get; private set; }
-
-        public Series this[string name]
-        {
-            get
-            {
-                Series series = Items.Find(s => s.Name == name);
-                if (series == null)
-                {
-                    throw new ArgumentException("No series named '" + name + "'.");
-                }
-                return series;
-            }
-        }
-
-        public void Add(Series series)
-        {
-            series.Chart = chart;
-            Items.Add(series);
-            chart.Invalidate();
         }
     }
 
