@@ -1,6 +1,7 @@
 // A stand-in for the Composer controller and its sensor cards (a device): the serial side.
 // Usage: mono ComposerController.exe READINGS_FILE PORT
 // PORT is one end of a pseudo-terminal pair (socat); the program opens the other end.
+// mono ComposerController.exe --maint READINGS_FILE PORT: a card's maintenance port (MaintPort.cs).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -12,6 +13,8 @@ namespace ComposerController
     {
         public static int Main(string[] args)
         {
+            if (args.Length == 3 && args[0] == "--maint")
+                return MaintPort.Run(args[1], args[2]);
             if (args.Length != 2)
             {
                 Console.Error.WriteLine("usage: mono ComposerController.exe READINGS_FILE PORT");

@@ -1,0 +1,110 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+using ComposerController;
+using Nortadex.Composer.Commands;
+using Nortadex.Utilities.MsgQueue;
+using Xunit;
+
+namespace Nortadex.Tests
+{
+    // Commands in MaintPort mode (SensorCard.cs): one card's maintenance port over a pseudo-terminal
+    // pair, played by the maintenance-port stand-in or by the test.
+    public class MaintPortTests
+    {
+        static Commands Open(string port)
+        {
+            return new Commands(Commands.MessageType.MaintPort, Constants.CommTypes.RS232, Constants.ProtocolTypes.NORTADEX,
+                port, 9600, new MsgQueue(), new MsgQueue());
+        }
+
+        // The test plays the card: it records each line the host sends and answers it with its echo
+        // and reply(line), until the port closes.
+        static List<string> Card(PtyPair pty, Func<string, string> reply)
+        {
+            var seen = new List<string>();
+            Task.Run(() =>
+            {
+                var line = new StringBuilder();
+                for (int b; (b = pty.Device.ReadByte()) >= 0; )
+                {
+                    if (b != '\n')
+                    {
+                        line.Append((char)b);
+                        continue;
+                    }
+                    string request = line.ToString().TrimEnd('\r');
+                    line.Clear();
+                    lock (seen)
+                        seen.Add(request);
+                    byte[] answer = Encoding.ASCII.GetBytes(request + "\r\n" + reply(request) + "\r\n");
+                    pty.Device.Write(answer, 0, answer.Length);
+                }
+            });
+            return seen;
+        }
+
+        [Fact]
+        public void ReadsAndSetsACardOnItsMaintenancePort()
+        {
+            string readings = Path.GetTempFileName();
+            File.WriteAllText(readings, "[card 3]\nversion = Test Sensor Card 01.02.05\n" +
+                "temperature1 = 45.25\ntemperature2 = 50.5\nsetpoint1 = 45\n");
+            using (var pty = new PtyPair())
+            {
+                Task.Run(() => new MaintPort(ComposerController.Card.Load(readings)[3], pty.Device).Serve());
+                var card = Open(pty.Port);
+                string version = "";
+                float temperature1 = 0, temperature2 = 0, setpoint = 0;
+
+                card.Version(0, ref version);
+                Assert.Equal("Test Sensor Card 01.02.05", version);
+                card.GetTemp(ref temperature1, ref temperature2);
+                Assert.Equal(new[] { 45.25f, 50.5f }, new[] { temperature1, temperature2 });
+                card.SetSetpointTemp1(47.5f);
+                card.GetSetpointTemp1(ref setpoint);
+                Assert.Equal(47.5f, setpoint);
+                card.Close();
+            }
+            File.Delete(readings);
+        }
+
+        [Fact]
+        public void ASetIsSentAgainUntilTheCardEchoesItsValue()
+        {
+            using (var pty = new PtyPair())
+            {
+                int sets = 0;
+                // 47.5 is 423E0000; the first answer carries another value.
+                List<string> seen = Card(pty, line => line.StartsWith("M 33") && sets++ == 0 ? "M:33000000 42340000" : "M:" + line.Substring(2));
+                var card = Open(pty.Port);
+
+                card.SetSetpointTemp1(47.5f);
+                lock (seen)
+                    Assert.Equal(new[] { "M 24000000 00000000", "M 33000000 423E0000", "M 33000000 423E0000" }, seen);
+                card.Close();
+            }
+        }
+
+        [Fact]
+        public async Task AbortEndsTheWaitForAnEcho()
+        {
+            using (var pty = new PtyPair())
+            {
+                List<string> seen = Card(pty, line => line.StartsWith("M 33") ? "M:33000000 00000000" : "M:" + line.Substring(2));
+                var card = Open(pty.Port);
+
+                Task<bool> set = Task.Run(() => card.SetSetpointTemp1(47.5f));
+                SpinWait.SpinUntil(() => seen.Count >= 3, 5000);
+                Assert.False(set.IsCompleted);
+                card.Abort();
+                Assert.Same(set, await Task.WhenAny(set, Task.Delay(5000)));
+                Assert.True(await set);
+                card.Close();
+            }
+        }
+    }
+}
