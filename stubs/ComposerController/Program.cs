@@ -2,6 +2,7 @@
 // start of both sides. Usage: mono ComposerController.exe READINGS_FILE PORT
 // PORT is one end of a pseudo-terminal pair (socat); the program opens the other end. The same cards
 // answer on the DeviceNet cards' memory too (DualPortMemory.cs).
+// mono ComposerController.exe --maint READINGS_FILE PORT: a card's maintenance port (MaintPort.cs).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -14,6 +15,8 @@ namespace ComposerController
     {
         public static int Main(string[] args)
         {
+            if (args.Length == 3 && args[0] == "--maint")
+                return MaintPort.Run(args[1], args[2]);
             if (args.Length != 2)
             {
                 Console.Error.WriteLine("usage: mono ComposerController.exe READINGS_FILE PORT");
