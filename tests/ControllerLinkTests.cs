@@ -52,6 +52,15 @@ namespace Nortadex.Tests
             return cmds;
         }
 
+        /// <summary>A set of both setpoints, read back from the card.</summary>
+        internal static void SetpointsComeBack(Commands cmds, int card)
+        {
+            float setpoint1 = 0, setpoint2 = 0;
+            Assert.True(cmds.SetSetpointTemp(card, 41.5f, 22f));
+            Assert.True(cmds.GetSetpointTemp(card, ref setpoint1, ref setpoint2));
+            Assert.Equal(new[] { 41.5f, 22f }, new[] { setpoint1, setpoint2 });
+        }
+
         [Fact]
         public void ConnectsAndPollsTheControllerStandIn()
         {
@@ -79,10 +88,7 @@ namespace Nortadex.Tests
                         cmds.Frequency, cmds.SampleNumber, cmds.RAV, cmds.Gain, cmds.HeaterStatus1 });
                 Assert.Equal(0xC400, cmds.SensorStatus());
 
-                float setpoint1 = 0, setpoint2 = 0;
-                Assert.True(cmds.SetSetpointTemp(2, 41.5f, 22f));
-                Assert.True(cmds.GetSetpointTemp(2, ref setpoint1, ref setpoint2));
-                Assert.Equal(new[] { 41.5f, 22f }, new[] { setpoint1, setpoint2 });
+                SetpointsComeBack(cmds, 2);
 
                 cmds.Close();
             }

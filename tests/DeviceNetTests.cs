@@ -74,10 +74,7 @@ namespace Nortadex.Tests
                 Assert.True(cmds.SetS0Bits(2, 0x7FFFFFF8));
                 Assert.True(cmds.GetCurrentData(2));
                 Assert.Equal(new object[] { 3u, 12.5f, (byte)8 }, new object[] { cmds.MeasMode, cmds.Concnetration, cmds.SampleNumber });
-                float setpoint1 = 0, setpoint2 = 0;
-                Assert.True(cmds.SetSetpointTemp(2, 41.5f, 22f));
-                Assert.True(cmds.GetSetpointTemp(2, ref setpoint1, ref setpoint2));
-                Assert.Equal(new[] { 41.5f, 22f }, new[] { setpoint1, setpoint2 });
+                ControllerLinkTests.SetpointsComeBack(cmds, 2);
                 cmds.Close();
             }
             File.Delete(readings);
