@@ -9,6 +9,9 @@ set -e
 cd "$(dirname "$0")"
 root=$(pwd)
 dotnet build -nologo -v q 002_NortadexComposerMultiSensor >/dev/null
+# The Sensor Param tabs take their names from SensorParams.xml in the Documents folder (the home
+# folder under Mono): the shipped one is put there when none is, never over one.
+[ -e "$HOME/SensorParams.xml" ] || cp 002_NortadexComposerMultiSensor/SensorParams.xml "$HOME/"
 if [ -n "${1:-}" ]; then
     dotnet build -nologo -v q stubs/ComposerController >/dev/null
     # exec: the coproc's pid is then the stand-in's own, which the trap below stops.

@@ -97,7 +97,7 @@ namespace Nortadex.Tests
 
         // The test plays the device: it takes the Q0 request for sensor 1 (04 00 51 00 01 00 52) and
         // answers with the given bytes, or not at all. A good answer would be
-        // 0A 00 51 00 01 00 CC 00 00 00 34 42 94 (45.0, DEVICE.md).
+        // 0A 00 51 00 01 00 CC 00 00 00 34 42 94 (45.0).
         [Theory]
         [InlineData("0A 00 51 00 01 00 CC 00 00 00 34 42 95", -201, "Comm Error - Checksum error on received data message")]
         [InlineData("0A 00 51 01 01 00 CC 00 00 00 34 42 95", -202, "Comm Error - Transmit / Receive Command error")]

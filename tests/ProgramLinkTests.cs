@@ -67,10 +67,13 @@ namespace Nortadex.Tests
 
         public void Dispose()
         {
-            Comm.Checked = false;
-            Gui.Find<ComboBox>(Form, "cbCommDevice").Text = "RS-232";   // the device the window saves
-            Form.Close();
-            Form.Dispose();
+            if (!Form.IsDisposed)
+            {
+                Comm.Checked = false;
+                Gui.Find<ComboBox>(Form, "cbCommDevice").Text = "RS-232";   // the device the window saves
+                Form.Close();
+                Form.Dispose();
+            }
             Pty?.Dispose();
             memory?.Dispose();
             File.Delete(readings);
@@ -157,6 +160,37 @@ namespace Nortadex.Tests
                 Assert.False(card1.SensorCardEanbled);
                 link.Comm.Checked = true;
                 Assert.Equal(Color.LimeGreen, link.Comm.BackColor);
+                Assert.Empty(Gui.Errors);
+            }
+        }
+
+        [Fact]
+        public void ClosingWhileACardPollsEndsTheMessageLoop()
+        {
+            using (var link = new ProgramOnLink("01.00.60"))
+            {
+                link.Comm.Checked = true;
+                link.Sensor(1).SensorCardEanbled = true;
+                // A click on the close box is taken in by the next pump; while a card polls, that is
+                // mostly the poll's own DoEvents, where this timer ticks too.
+                var close = new Timer { Interval = 10 };
+                close.Tick += (s, e) =>
+                {
+                    if (System.Environment.StackTrace.Contains("timerComposerData_Tick"))
+                    {
+                        close.Stop();
+                        link.Form.Close();
+                    }
+                };
+                // An exception in a tick leaves Application.Run: a loop that never ends fails the test.
+                var limit = new Timer { Interval = 5000 };
+                limit.Tick += (s, e) => { limit.Stop(); throw new System.TimeoutException("the window closed, the program runs on"); };
+                close.Start();
+                limit.Start();
+                Application.Run(link.Form);
+                limit.Dispose();
+                close.Dispose();
+                Assert.True(link.Form.IsDisposed);
                 Assert.Empty(Gui.Errors);
             }
         }

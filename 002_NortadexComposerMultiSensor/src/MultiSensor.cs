@@ -645,8 +645,17 @@ namespace Nortadex.Composer.MultiSensor
              }
         }
 
+        bool closeOutsidePump;
         private void MultiSensor_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // Under Mono a window closed inside a DoEvents call (the poll pumps messages between
+            // cards) leaves the program running: that pump takes the quit message that would end
+            // Application.Run. Such a close is made again by timerAppEvent, outside any pump.
+            if (new System.Diagnostics.StackTrace().ToString().Contains("DoEvents"))
+            {
+                e.Cancel = closeOutsidePump = true;
+                return;
+            }
             // Every value restored at load is saved here. Properties left out of this list would
             // reset on the next start.
             Properties.Settings.Default.AmplitudeYAxisMax1          = sensor1.AmplitudeYAxisMax;
@@ -774,6 +783,11 @@ namespace Nortadex.Composer.MultiSensor
         {
             // This pumps the message queue every 50 ms, alongside the DoEvents calls made inside
             // the long handlers.
+            if (closeOutsidePump)
+            {
+                Close();
+                return;
+            }
             Application.DoEvents();
         }
 

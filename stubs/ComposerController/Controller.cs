@@ -1,6 +1,6 @@
 // A stand-in for the Composer controller and its sensor cards (a device), not the device itself.
 // Answer maps one request frame to one reply frame, whatever carries them (serial port here).
-// Written from what 003_NortadexComposerCommands sends and decodes (/work/shared/DEVICE.md):
+// Written from what 003_NortadexComposerCommands sends and decodes:
 // request  [0..1] L = 4 + n | [2] command | [3] subcommand | [4] sensor | [5] program | n data | checksum
 // reply    [0..1] L' = 6 + m | [2..5] echoed | [6..7] status, high byte first | m data | checksum
 // The checksum is the sum of the bytes from [2] to the one before it, mod 256.
@@ -34,7 +34,7 @@ namespace ComposerController
             (9, "heater1_d_gain:f"), (8, "heater1_i_gain:f"), (7, "heater1_p_gain:f"),
             (6, "heater2_d_gain:f"), (5, "heater2_i_gain:f"), (4, "heater2_p_gain:f"), (3, "rav:f"),
         };
-        // Guess (DEVICE.md): without bit 30 in the last U20 mask S0 has the fixed layout that the
+        // Guess: without bit 30 in the last U20 mask S0 has the fixed layout that the
         // 7-argument GetCurrentData reads; the card's init sends U20 0x3FE00000 and reads that.
         const string S0Fixed = "mode:I concentration:f temperature1:f temperature2:f :I heater1_status:s heater2_status:s";
         const string D10 = "mode:I frequency:f amplitude:f q:f r2:f std_error:f concentration_fraction:f temperature1:f temperature2:f :I sample:b";
