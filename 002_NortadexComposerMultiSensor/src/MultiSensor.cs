@@ -781,13 +781,13 @@ namespace Nortadex.Composer.MultiSensor
 
         private void timerAppEvent_Tick(object sender, EventArgs e)
         {
-            // This pumps the message queue every 50 ms, alongside the DoEvents calls made inside
-            // the long handlers.
             if (closeOutsidePump)
             {
                 Close();
                 return;
             }
+            // This pumps the message queue every 50 ms, alongside the DoEvents calls made inside
+            // the long handlers.
             Application.DoEvents();
         }
 
