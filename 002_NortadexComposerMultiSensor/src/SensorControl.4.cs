@@ -361,7 +361,7 @@ namespace Nortadex.Composer.MultiSensor
         {
 
             // Integer mode shows the value as eight hex digits; 255 gives 000000FF.
-            txtSPWord2.Text = Convert.ToInt32(numSPValue.Value).ToString("X8");
+            txtSPWord2.Text = ((uint)Convert.ToInt64(numSPValue.Value)).ToString("X8");
             numSPValue.DecimalPlaces = 0;
             // Integer mode limits the value to the unsigned 32-bit range, 0 to 0xFFFFFFFF.
             numSPValue.Minimum = 0;
@@ -463,19 +463,19 @@ namespace Nortadex.Composer.MultiSensor
             }
             else
             {
-                // In decimal mode each pair is read as two decimal digits, so each byte box can
-                // only get 0 to 99 this way.
+                // Word 1 is written in hex in decimal mode too (numSPByte_ValueChanged), so each
+                // pair is read as hex here as well; only the byte boxes show decimal.
                 string sDecStr = new string(new char[] { value[0], value[1] });
-                numSPByte1.Value = byte.Parse(sDecStr, System.Globalization.NumberStyles.Integer);
+                numSPByte1.Value = byte.Parse(sDecStr, System.Globalization.NumberStyles.HexNumber);
 
                 sDecStr = new string(new char[] { value[2], value[3] });
-                numSPByte2.Value = byte.Parse(sDecStr, System.Globalization.NumberStyles.Integer);
+                numSPByte2.Value = byte.Parse(sDecStr, System.Globalization.NumberStyles.HexNumber);
 
                 sDecStr = new string(new char[] { value[4], value[5] });
-                numSPByte3.Value = byte.Parse(sDecStr, System.Globalization.NumberStyles.Integer);
+                numSPByte3.Value = byte.Parse(sDecStr, System.Globalization.NumberStyles.HexNumber);
 
                 sDecStr = new string(new char[] { value[6], value[7] });
-                numSPByte4.Value = byte.Parse(sDecStr, System.Globalization.NumberStyles.Integer);
+                numSPByte4.Value = byte.Parse(sDecStr, System.Globalization.NumberStyles.HexNumber);
             }
 
         }
@@ -498,7 +498,13 @@ namespace Nortadex.Composer.MultiSensor
                 hexStr = new string(new char[] { value[6], value[7] });
                 word2Bytes[0] = byte.Parse(hexStr, System.Globalization.NumberStyles.HexNumber);
 
-                numSPValue.Value = (decimal)BitConverter.ToSingle(word2Bytes, 0);
+                // NaN, infinity and floats outside the box's range have no value in it: the box
+                // keeps its value and word 2 shows that value again.
+                float word2 = BitConverter.ToSingle(word2Bytes, 0);
+                if (word2 >= (float)numSPValue.Minimum && word2 < (float)numSPValue.Maximum)
+                    numSPValue.Value = (decimal)word2;
+                else
+                    numSPValue_ValueChanged(numSPValue, EventArgs.Empty);
             }
             else
             {
@@ -514,9 +520,9 @@ namespace Nortadex.Composer.MultiSensor
                 hexStr = new string(new char[] { value[6], value[7] });
                 word2Bytes[0] = byte.Parse(hexStr, System.Globalization.NumberStyles.HexNumber);
 
-                // The word is read back as signed, so FFFFFFFF gives -1 here, even though integer
-                // mode sends it as unsigned.
-                numSPValue.Value = (decimal)BitConverter.ToInt32(word2Bytes, 0);
+                // The word is read back as unsigned, as integer mode sends it: FFFFFFFF gives
+                // 4294967295.
+                numSPValue.Value = (decimal)BitConverter.ToUInt32(word2Bytes, 0);
             }
             
         }
