@@ -499,6 +499,8 @@ namespace Nortadex.Composer.MultiSensor {
         }
         #endregion
 
+        private static readonly TimeSpan diagnosticSweepTimeout = TimeSpan.FromSeconds(30);
+
         private void btnDiaphragmTest_Click(object sender, EventArgs e) {
             byte[] card = new byte[8];
             float[] power = new float[100];
@@ -544,19 +546,22 @@ namespace Nortadex.Composer.MultiSensor {
          
             // Poll until the sensor reports MeasMode 2, so the sweep is known to have started
             // before waiting for it to end. MeasMode is read only when GetCurrentData returns
-            // true. Both loops block the UI thread and have no time limit.
+            // true. Both loops block the UI thread; together they wait at most
+            // diagnosticSweepTimeout, since a sweep over between polls never shows 2 and a card
+            // that stops answering shows nothing.
+            DateTime sweepDeadline = DateTime.Now + diagnosticSweepTimeout;
             do
             {
                 commandRejected = cmds.GetCurrentData(sensor); 
                 if(commandRejected) res = cmds.MeasMode; // discard data.
-            } while (res != 2);// Wqaith until its sweeping.
+            } while (res != 2 && DateTime.Now < sweepDeadline);// Wqaith until its sweeping.
          
             // Then poll until MeasMode is 1 or 3, which is taken as the end of the sweep.
             do
             {
                 commandRejected = cmds.GetCurrentData(sensor); 
                 if(commandRejected) mode = cmds.MeasMode; // discard data.
-            } while (mode!= 1 && mode !=3 );// Wait until for no longer sweeping (or maybe enable tracker)
+            } while (mode!= 1 && mode !=3 && DateTime.Now < sweepDeadline);// Wait until for no longer sweeping (or maybe enable tracker)
 
             if (cmds.CommType != Constants.CommTypes.Ksas && cmds.CommType != Constants.CommTypes.KsasOctal) {
                 // The first request passes 1 and later ones pass 0. Chunks are charted until eof
