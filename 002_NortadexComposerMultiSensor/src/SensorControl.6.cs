@@ -549,10 +549,10 @@ namespace Nortadex.Composer.MultiSensor
             if (Convert.ToSingle(txtAmp10.Text) > maxVal) maxVal = Convert.ToSingle(txtAmp10.Text);
             if (Convert.ToSingle(txtAmp11.Text) > maxVal) maxVal = Convert.ToSingle(txtAmp11.Text);
 
-            // The axis is only rescaled when the floored minimum lies below the maximum rounded up
-            // to 0.1; otherwise the previous limits stay. Example: min 2.34 and max 2.36 give
-            // Floor 2 < 2.4, so the axis becomes 2.3 to 2.4.
-            if (Math.Floor(minVal) < Math.Ceiling(maxVal * 10) / 10)
+            // The axis is only rescaled when the minimum rounded down to 0.1 lies below the
+            // maximum rounded up to 0.1; otherwise the previous limits stay. Example: min 2.34 and
+            // max 2.36 give 2.3 < 2.4, so the axis becomes 2.3 to 2.4.
+            if (Math.Floor(minVal * 10) / 10 < Math.Ceiling(maxVal * 10) / 10)
             {
                 // The minimum is rounded down and the maximum rounded up to one decimal place, so
                 // every plotted value stays inside the axis. Example: min 12.37 becomes 12.3, max

@@ -94,8 +94,8 @@ namespace Nortadex.Composer.MultiSensor {
 					// reach max; setting Value first could fall outside the old bounds and throw.
 					min.Maximum = Math.Round(v1, max.DecimalPlaces, MidpointRounding.AwayFromZero) - max.Increment;
 					max.Minimum = Math.Round(v2, min.DecimalPlaces, MidpointRounding.AwayFromZero) + min.Increment;
-					max.Value = Math.Round(v1, max.DecimalPlaces);
-					min.Value = Math.Round(v2, min.DecimalPlaces);
+					max.Value = Math.Round(v1, max.DecimalPlaces, MidpointRounding.AwayFromZero);
+					min.Value = Math.Round(v2, min.DecimalPlaces, MidpointRounding.AwayFromZero);
 				}
 			}
 		}
