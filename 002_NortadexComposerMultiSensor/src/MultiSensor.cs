@@ -640,8 +640,9 @@ namespace Nortadex.Composer.MultiSensor
                         if (response == true) break;
                     }
                 }
-                // Polling resumes only after every sensor has been serviced.
-                timerComposerData.Enabled = true;
+                // Polling resumes only after every sensor has been serviced, and only while comm
+                // is still enabled: a click taken in by DoEvents may have disabled it.
+                timerComposerData.Enabled = chkEnableComm.Checked;
              }
         }
 

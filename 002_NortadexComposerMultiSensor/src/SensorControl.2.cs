@@ -751,7 +751,7 @@ namespace Nortadex.Composer.MultiSensor
                     {
                         if (previousSample != sample)
                         {
-                            if (this.IntervalCount == (++currentIntervalCount))
+                            if (this.IntervalCount <= (++currentIntervalCount))
                             {
                                 currentIntervalCount = 0;
                                 SaveComposerData(sample);
@@ -825,8 +825,9 @@ namespace Nortadex.Composer.MultiSensor
             float unused3 = 0.0F, unused4 = 0.0F, unused5 = 0.0F;
             bool bStatus = true;
             // With the new command the heater states come from the data already fetched in
-            // ProcessComposerData, and no separate request is made.
-            if(NewS0CmdEnabled == true)
+            // ProcessComposerData, and no separate request is made; a legacy card's D10 carries
+            // no heater states, so they are asked for.
+            if(NewS0CmdEnabled && (chkLegacySensorEnabled.Checked == false))
             {
                 heaterStatus1 = cmds.HeaterStatus1;
                 heaterStatus2 = cmds.HeaterStatus2;
@@ -964,7 +965,8 @@ namespace Nortadex.Composer.MultiSensor
             }
             else
             {
-                ravCount++;
+                if(ravCount < ravSize)
+                    ravCount++;
                 // Each entry is the squared change from the previous tracked frequency, since
                 // ravFreqN is set to the last frequency at the end of every pass.
                 ravBuffer[ravIndex++] = (float) Math.Pow((frequency - ravFreqN), 2.0);
@@ -991,8 +993,9 @@ namespace Nortadex.Composer.MultiSensor
                 ravFreqN = frequency;
                 // Older controllers get the value computed here as sqrt(sum / (2 * count)). For
                 // example, changes of 0.1 and 0.3 give squares 0.01 and 0.09, and sqrt(0.10 / 4)
-                // is about 0.158. Newer controllers supply RAV directly.
-                if (controlVersion < ctrlVersion1_0_57)
+                // is about 0.158. Newer controllers supply RAV directly, in S0: a legacy card's
+                // D10 has none, so it is computed here too.
+                if (controlVersion < ctrlVersion1_0_57 || chkLegacySensorEnabled.Checked)
 					rav = (float)Math.Sqrt( (double)(rav/(float)(2*ravCount)) );
 				else
 					rav = cmds.RAV;

@@ -150,7 +150,7 @@ namespace Nortadex.Composer.MultiSensor
             XmlNodeList elemList = node.SelectNodes("User");
 
             userCount = elemList.Count;
-            this.userNameList = new string[userCount];
+            userNames = this.userNameList = new string[userCount];
 
             for (int i = 0; i < userCount; i++)
             {
