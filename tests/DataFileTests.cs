@@ -195,6 +195,11 @@ namespace Nortadex.Tests
                 Assert.Equal(2, samples.Length);
                 Assert.Equal(3, samples[1] - samples[0]);
                 Assert.Equal(8, Table(Path.Combine(dir, "interval S2.csv")).Length);
+
+                // An interval lowered below the samples already counted saves at the next sample.
+                link.Sensor(1).IntervalCount = 1;
+                link.Sensor(1).ProcessComposerData();
+                Assert.Equal(4, Table(Path.Combine(dir, "interval S1.csv")).Length);
             }
         }
 

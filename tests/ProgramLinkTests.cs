@@ -196,6 +196,80 @@ namespace Nortadex.Tests
         }
 
         [Fact]
+        public void CommDisabledWhileACardPollsStopsThePolling()
+        {
+            using (var link = new ProgramOnLink("01.00.60"))
+            {
+                link.Comm.Checked = true;
+                link.Sensor(1).SensorCardEanbled = true;
+                // A click on Comm Enabled is taken in by the poll's own DoEvents, where this timer ticks too.
+                var disable = new Timer { Interval = 10 };
+                disable.Tick += (s, e) =>
+                {
+                    if (System.Environment.StackTrace.Contains("timerComposerData_Tick"))
+                    {
+                        disable.Stop();
+                        link.Comm.Checked = false;
+                    }
+                };
+                disable.Start();
+                Gui.Pump(2000);
+                disable.Dispose();
+                Assert.False(link.Comm.Checked);
+                var poll = (Timer)typeof(MultiSensor).GetField("timerComposerData", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(link.Form);
+                Assert.False(poll.Enabled);
+            }
+        }
+
+        [Fact]
+        public void TrackingScalesTheFrequencyChartAndAveragesTheChanges()
+        {
+            // Before controller 1.00.57 the program works out RAV itself, from the last 200 changes.
+            using (var link = new ProgramOnLink("01.00.50", "frequency = 1234.56\n"))
+            {
+                link.Comm.Checked = true;
+                SensorControl card1 = link.Sensor(1);
+                card1.SensorCardEanbled = true;
+                // A range one step wide: the first tracked sample centres it on that sample.
+                var min = Gui.Find<NumericUpDown>(card1, "numFrequencyYAxisMin");
+                var max = Gui.Find<NumericUpDown>(card1, "numFrequencyYAxisMax");
+                min.Value = 1000;
+                max.Value = 1000.01m;
+                Assert.True(card1.ProcessComposerData());
+                Assert.Equal(new[] { 1234.56m, 1234.57m }, new[] { min.Value, max.Value });
+
+                // A 1 Hz change at each sample: RAV = sqrt(n / 2n), also once the 200 are full.
+                for (int poll = 0; poll < 205; poll++)
+                {
+                    link.Cards[1]["frequency"] = 1234.56 + poll % 2;
+                    card1.ProcessComposerData();
+                }
+                Assert.Equal("0.707", Gui.Find<TextBox>(card1, "txtRav").Text);
+            }
+        }
+
+        [Fact]
+        public void ALegacyCardShowsItsOwnHeaterStates()
+        {
+            using (var link = new ProgramOnLink("01.00.60", "version = Test Sensor Card 02.07.18\n"))
+            {
+                link.Comm.Checked = true;
+                SensorControl card1 = link.Sensor(1);
+                Gui.Find<CheckBox>(card1, "chkLegacySensorEnabled").Checked = true;
+                card1.SensorCardEanbled = true;
+                // A legacy card keeps the fixed S0 layout, whatever mask it is sent.
+                link.Cards[1]["s0_mask"] = 0;
+                link.Cards[1]["heater1_status"] = 2;
+                Assert.True(card1.ProcessComposerData());
+                Assert.Equal(Color.LimeGreen, Gui.Find<TextBox>(card1, "txtTemperature1").ForeColor);
+                // Nor does its D10 carry RAV: the program works it out, as for an old controller.
+                link.Cards[1]["frequency"] = 1235.567;
+                Assert.True(card1.ProcessComposerData());
+                Assert.Equal("0.707", Gui.Find<TextBox>(card1, "txtRav").Text);
+            }
+        }
+
+        [Fact]
         public void AnOldControllerAsksBeforeConnecting()
         {
             using (var link = new ProgramOnLink("00.01.09"))

@@ -52,6 +52,14 @@ namespace Nortadex.Tests
             return box;
         }
 
+        /// <summary>Types the text into the box and leaves it.</summary>
+        static void Type(SensorControl sensor, string name, string text)
+        {
+            Focus<TextBox>(sensor, name).Text = text;
+            Gui.Find<TextBox>(sensor, "txtDescription").Focus();
+            Gui.Pump(50);
+        }
+
         static void Click(SensorControl sensor, string name)
         {
             Focus<CheckBox>(sensor, name).Checked ^= true;
@@ -209,6 +217,14 @@ namespace Nortadex.Tests
                 Assert.Equal("2.50000", Gui.Find<TextBox>(card1, "txtAmp2").Text);
                 Assert.Single(Gui.Find<ListBox>(card1, "lstPeakData").Items);
                 Assert.StartsWith("1\t1234.5\t3.2\t", (string)Gui.Find<ListBox>(card1, "lstPeakData").Items[0]);
+
+                // Eleven equal amplitudes keep the last axis range, one that holds them.
+                link.Cards[1].Track.Clear();
+                for (int i = 0; i < 11; i++)
+                    link.Cards[1].Track.Add(new[] { 1230f + i, 2.5f });
+                card1.ProcessComposerData();
+                var axis = Gui.Find<System.Windows.Forms.DataVisualization.Charting.Chart>(card1, "quadChart").ChartAreas["QuadArea"].AxisY;
+                Assert.True(axis.Minimum < axis.Maximum);
             }
         }
 
@@ -231,6 +247,22 @@ namespace Nortadex.Tests
                 Click(card1, "chkSPEnabled3");
                 Gui.Find<Button>(card1, "btnSPSendAll").PerformClick();
                 Assert.Equal(3.0, link.Cards[1]["drive"]);
+
+                // Word 1 is hex in decimal mode too; integer words read back unsigned; a float word
+                // the value box cannot hold (NaN) leaves it as it was.
+                Focus<RadioButton>(card1, "rbSPDecimal").Checked = true;
+                Type(card1, "txtSPWord1", "0A1B2C3D");
+                Assert.Equal(new[] { 10m, 27m, 44m, 61m }, new[] { 1, 2, 3, 4 }.Select(n => Gui.Find<NumericUpDown>(card1, "numSPByte" + n).Value));
+                Focus<RadioButton>(card1, "rbSPInt").Checked = true;
+                Type(card1, "txtSPWord2", "80000000");
+                var value = Gui.Find<NumericUpDown>(card1, "numSPValue");
+                Assert.Equal(2147483648m, value.Value);
+                value.Value = 3000000000m;
+                Focus<RadioButton>(card1, "rbSPFloat").Checked = true;
+                Type(card1, "txtSPWord2", "7FC00000");
+                Assert.Equal(int.MaxValue, value.Value);
+                Assert.Equal("4F000000", Gui.Find<TextBox>(card1, "txtSPWord2").Text);
+                Assert.Empty(Gui.Errors);
             }
         }
 
@@ -246,6 +278,15 @@ namespace Nortadex.Tests
                 Assert.Equal(1200f, System.BitConverter.ToSingle(link.Cards[1].Diaphragm, 20));
                 Assert.Single(Gui.Find<ListBox>(card1, "lstDiaphragmPeakData").Items);
                 Assert.Equal(3, Gui.Find<System.Windows.Forms.DataVisualization.Charting.Chart>(card1, "chartDiaphragmTest").Series["DiaphragmTest"].Points.Count);
+
+                // A card that stops answering ends the wait after 30 s; should the wait not end,
+                // the card comes back after 60 s, as if it had swept.
+                ComposerController.Card card = link.Cards[1];
+                link.Cards.Remove(1);
+                var clock = System.Diagnostics.Stopwatch.StartNew();
+                using (new System.Threading.Timer(_ => { card.DiagnosticPolls = 2; link.Cards[1] = card; }, null, 60000, -1))
+                    Gui.Find<Button>(card1, "btnDiaphragmTest").PerformClick();
+                Assert.InRange(clock.Elapsed.TotalSeconds, 30, 45);
             }
         }
     }

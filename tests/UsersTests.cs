@@ -27,6 +27,20 @@ namespace Nortadex.Tests
         }
 
         [Fact]
+        public void TheUserListComesBackSizedToTheFile()
+        {
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, List);
+            string[] names = null;
+            int count = 0;
+
+            new Users().GetUsers(file, ref names, ref count);
+            Assert.Equal(new[] { "Operator", "Laboratory" }, names);
+            Assert.Equal(2, count);
+            File.Delete(file);
+        }
+
+        [Fact]
         public void WrongPasswordOrUnknownUserIsRefused()
         {
             string file = Path.GetTempFileName();
