@@ -107,9 +107,17 @@ namespace Nortadex.Utilities.Logger
             foreach (string temp in fileList)
             {
                 string[] tokens = Path.GetFileName(temp).Split(new char[] { '_', '.' });
-                // Every file matching the base name and extension must follow the
-                // name_year_month_day pattern, or this parse throws out of the loop.
-                DateTime fileDate = new DateTime(Convert.ToInt16(tokens[1]), Convert.ToInt16(tokens[2]), Convert.ToInt16(tokens[3]));
+                DateTime fileDate;
+                try
+                {
+                    fileDate = new DateTime(Convert.ToInt16(tokens[1]), Convert.ToInt16(tokens[2]), Convert.ToInt16(tokens[3]));
+                }
+                catch
+                {
+                    // A file matching the base name and extension that is not named
+                    // name_year_month_day is not one of the logs: it is left alone.
+                    continue;
+                }
                 TimeSpan ts = now - fileDate;
                 // Days are counted from midnight of the file's date, so with 30 a file from 1
                 // March goes once 31 whole days have passed.
