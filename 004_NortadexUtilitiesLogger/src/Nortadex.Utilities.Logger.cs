@@ -52,11 +52,12 @@ namespace Nortadex.Utilities.Logger
                 try
                 {
                     // The file is opened and closed for each line, so no handle stays open between
-                    // writes.
-                    log = new StreamWriter(fileDir + "\\" + fileName + "." + extension, true);
-                    DateTime now = DateTime.Now;
-                    log.WriteLine(now.ToString("dddd MMMM dd yyyy HH:mm:ss.fff") + "," + msg);
-                    log.Close();
+                    // writes, even when the line cannot be written.
+                    using (log = new StreamWriter(fileDir + "\\" + fileName + "." + extension, true))
+                    {
+                        DateTime now = DateTime.Now;
+                        log.WriteLine(now.ToString("dddd MMMM dd yyyy HH:mm:ss.fff") + "," + msg);
+                    }
                     log = null;
                 }
                 catch
