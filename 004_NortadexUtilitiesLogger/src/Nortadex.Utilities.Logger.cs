@@ -52,11 +52,12 @@ namespace Nortadex.Utilities.Logger
                 try
                 {
                     // The file is opened and closed for each line, so no handle stays open between
-                    // writes.
-                    log = new StreamWriter(fileDir + "\\" + fileName + "." + extension, true);
-                    DateTime now = DateTime.Now;
-                    log.WriteLine(now.ToString("dddd MMMM dd yyyy HH:mm:ss.fff") + "," + msg);
-                    log.Close();
+                    // writes, even when the line cannot be written.
+                    using (log = new StreamWriter(fileDir + "\\" + fileName + "." + extension, true))
+                    {
+                        DateTime now = DateTime.Now;
+                        log.WriteLine(now.ToString("dddd MMMM dd yyyy HH:mm:ss.fff") + "," + msg);
+                    }
                     log = null;
                 }
                 catch
@@ -107,9 +108,17 @@ namespace Nortadex.Utilities.Logger
             foreach (string temp in fileList)
             {
                 string[] tokens = Path.GetFileName(temp).Split(new char[] { '_', '.' });
-                // Every file matching the base name and extension must follow the
-                // name_year_month_day pattern, or this parse throws out of the loop.
-                DateTime fileDate = new DateTime(Convert.ToInt16(tokens[1]), Convert.ToInt16(tokens[2]), Convert.ToInt16(tokens[3]));
+                DateTime fileDate;
+                try
+                {
+                    fileDate = new DateTime(Convert.ToInt16(tokens[1]), Convert.ToInt16(tokens[2]), Convert.ToInt16(tokens[3]));
+                }
+                catch
+                {
+                    // A file matching the base name and extension that is not named
+                    // name_year_month_day is not one of the logs: it is left alone.
+                    continue;
+                }
                 TimeSpan ts = now - fileDate;
                 // Days are counted from midnight of the file's date, so with 30 a file from 1
                 // March goes once 31 whole days have passed.
