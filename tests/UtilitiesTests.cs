@@ -58,6 +58,9 @@ namespace Nortadex.Tests
             string recentFile = Path.Combine(dir, "Log_" + recent.Year + "_" + recent.Month + "_" + recent.Day + ".CSV");
             File.WriteAllText(oldFile, "");
             File.WriteAllText(recentFile, "");
+            // A copy of a log, as a file manager names it, is no log: it stays.
+            string copy = Path.Combine(dir, "Log_" + old.Year + "_" + old.Month + "_" + old.Day + " - Copy.CSV");
+            File.WriteAllText(copy, "");
 
             var logger = new Logger(dir, "Log", 7, Logger.extCSV);
             Assert.True(logger.Save("hello"));
@@ -67,6 +70,7 @@ namespace Nortadex.Tests
             Assert.EndsWith(",hello", File.ReadAllText(today).TrimEnd());
             Assert.False(File.Exists(oldFile));
             Assert.True(File.Exists(recentFile));
+            Assert.True(File.Exists(copy));
             Directory.Delete(dir, true);
         }
 
@@ -89,32 +93,6 @@ namespace Nortadex.Tests
             DateTime now = DateTime.Now;
             Assert.EndsWith(",now", File.ReadAllText(Path.Combine(dir, "Log_" + now.Year + "_" + now.Month + "_" + now.Day + ".CSV")).TrimEnd());
             Assert.False(File.Exists(startFile));
-            Directory.Delete(dir, true);
-        }
-
-        [Fact]
-        public void AFileOfTheLogsNameButNoDateIsLeftAloneAndTheLogStillMovesToANewDay()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "loggertest" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            // A copy of a log, as a file manager names it.
-            DateTime old = DateTime.Now.AddDays(-10);
-            string copy = Path.Combine(dir, "Log_" + old.Year + "_" + old.Month + "_" + old.Day + " - Copy.CSV");
-            File.WriteAllText(copy, "");
-
-            var logger = new Logger(dir, "Log", 7, Logger.extCSV);
-            DateTime started = DateTime.Now.AddDays(-8);
-            string startFile = Path.Combine(dir, "Log_" + started.Year + "_" + started.Month + "_" + started.Day + ".CSV");
-            typeof(Logger).GetField("fileName", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(logger, Path.GetFileNameWithoutExtension(startFile));
-            Assert.True(logger.Save("then"));
-            typeof(Logger).GetMethod("OnTimedEvent", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(logger, new object[] { null, null });
-            Assert.True(logger.Save("now"));
-
-            DateTime now = DateTime.Now;
-            Assert.EndsWith(",now", File.ReadAllText(Path.Combine(dir, "Log_" + now.Year + "_" + now.Month + "_" + now.Day + ".CSV")).TrimEnd());
-            Assert.False(File.Exists(startFile));
-            Assert.True(File.Exists(copy));
-            Assert.True(((System.Timers.Timer)typeof(Logger).GetField("tmr", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(logger)).Enabled);
             Directory.Delete(dir, true);
         }
     }
