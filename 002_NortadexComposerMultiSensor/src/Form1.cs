@@ -204,7 +204,7 @@ namespace Nortadex.Composer.MultiSensor
                         if (count > myPane.XAxis.Scale.Max)
                         {
                             myPane.XAxis.Scale.Max = (double)count;
-                            myPane.XAxis.Scale.Min = (double)(count - 30);
+                            myPane.XAxis.Scale.Min = (double)(count - deltaX);
                         }
                         zedGraphControl1.AxisChange();
                         zedGraphControl1.Invalidate();
@@ -267,7 +267,7 @@ namespace Nortadex.Composer.MultiSensor
 
         private void checkBox1_CheckedChanged(object sender, EventArgs e)
         {
-            hZoom = chkPause.Checked;
+            hZoom = chkHorizontalZoom.Checked;
             zedGraphControl1.IsEnableHZoom = chkHorizontalZoom.Checked;
             // Returns focus to the graph so mouse and keyboard input goes there.
             zedGraphControl1.Focus();
@@ -275,7 +275,7 @@ namespace Nortadex.Composer.MultiSensor
 
         private void checkBox2_CheckedChanged(object sender, EventArgs e)
         {
-            vZoom = chkPause.Checked;
+            vZoom = chkVerticalZoom.Checked;
             zedGraphControl1.IsEnableVZoom = chkVerticalZoom.Checked;
             zedGraphControl1.Focus();
         }

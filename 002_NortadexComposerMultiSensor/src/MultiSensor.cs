@@ -304,6 +304,7 @@ namespace Nortadex.Composer.MultiSensor
                 } while ((System.DateTime.Now - now).TotalSeconds < 1);
 
                 screenDump.Print(printer, startCoord, this.Size.Width, this.Size.Height,"horizontal");
+                pd.Dispose();
 
             }
             else
@@ -987,9 +988,7 @@ namespace Nortadex.Composer.MultiSensor
             else
             {
                 System.Version currentVersion = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version;
-                // Revision is printed before Build here, so the field order differs from
-                // Version.ToString() in the ClickOnce branch.
-                version = String.Format("{0}.{1}.{2}.{3}", currentVersion.Major, currentVersion.Minor, currentVersion.Revision, currentVersion.Build);
+                version = String.Format("{0}.{1}.{2}.{3}", currentVersion.Major, currentVersion.Minor, currentVersion.Build, currentVersion.Revision);
             }
 
              return version;

@@ -913,7 +913,7 @@ namespace Nortadex.Composer.MultiSensor
             {
                 if (chkEnableGain.Checked)
                 {
-                    if (NewS0CmdEnabled)
+                    if (NewS0CmdEnabled && (chkLegacySensorEnabled.Checked == false))
                     {
                         if(sensorVersion >= version01_00_00)
                         {
@@ -1064,7 +1064,7 @@ namespace Nortadex.Composer.MultiSensor
                     if (cmds.GetSweepFreqAmplitudeData(Convert.ToInt32(sensor), 1, ref frequency, ref amplitude, ref sweepCount, ref continuation))
                     {
                         ChartSweepData(frequency, amplitude, sweepCount);
-                        do
+                        while (continuation == true)
                         {
                             if (cmds.GetSweepFreqAmplitudeData(Convert.ToInt32(sensor), 0, ref frequency, ref amplitude, ref sweepCount, ref continuation))
                             {
@@ -1072,7 +1072,7 @@ namespace Nortadex.Composer.MultiSensor
                             }
                             else
                                 break;
-                        } while (continuation == true);
+                        }
                     }
                 }
                 // Peaks are numbered from 1 up to the count reported by the controller, and the
@@ -1095,7 +1095,8 @@ namespace Nortadex.Composer.MultiSensor
                         // the tens, e.g. msb 47 is listed as 7 then 4.
                         string sItem = peak + "\t" + fPeak.ToString("####.##") + "\t" + peakAmp.ToString("###.##") + "\t"
                             + factor.ToString("###.##") + "\t" + msb % 10 + "\t" + msb / 10 + "\t" + lsb + "\t" + depth + "\t" + gain + "\t";
-                        lstPeakData.Items.Add(sItem);
+                        if (bSuccess)
+                            lstPeakData.Items.Add(sItem);
                         if (peakAmp > maxAmplitude)
                             maxAmplitude = peakAmp;
                     }

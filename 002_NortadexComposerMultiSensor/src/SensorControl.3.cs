@@ -568,14 +568,14 @@ namespace Nortadex.Composer.MultiSensor {
                 // comes back false or a request fails.
                 if (cmds.GetSweepFreqAmplitudeData(Convert.ToInt32(sensor), 1, ref freq, ref power, ref pointsRead, ref eof)) {  // get current frequency/amplitude data
                     ChartDiaphragmTest(freq, power, pointsRead);
-                    do {
+                    while (eof) {
                         if (cmds.GetSweepFreqAmplitudeData(Convert.ToInt32(sensor), 0, ref freq, ref power, ref pointsRead, ref eof)) {  // get current frequency/amplitude data
                             ChartDiaphragmTest(freq, power, pointsRead);
                         }
                         else {
                             break;
                         }
-                    } while (eof);
+                    }
                 }
             }
             
@@ -601,7 +601,8 @@ namespace Nortadex.Composer.MultiSensor {
                     // separated, with one trailing tab after the last field.
                     row = ii.ToString() + '\t' +peakFrequency.ToString("####.##") + '\t' + noiseAmp.ToString("###.##") + '\t' + signalAmp.ToString("###.##") + '\t' + (detectors%10).ToString() 
                         + '\t' + (detectors/10).ToString() + '\t' +  phase.ToString() + '\t' + rejectFlag.ToString() + '\t' + rejectArrows.ToString() + '\t' ;
-                    lstDiaphragmPeakData.Items.Add(row);
+                    if (peak)
+                        lstDiaphragmPeakData.Items.Add(row);
                     
                     if (noiseAmp > max) max = noiseAmp;
                 }

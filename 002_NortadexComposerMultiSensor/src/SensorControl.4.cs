@@ -709,6 +709,7 @@ namespace Nortadex.Composer.MultiSensor
                     // An empty parameter list disables the name combo instead of leaving it empty.
                     if (paramNames.Count() != 0)        // don't fill in combo box if Xilinx version is old and no paramValues implemented
                     {
+                        cbParamName.Items.Clear();
                         foreach (string param in paramNames)
                             cbParamName.Items.Add(param);
                     }
@@ -721,6 +722,7 @@ namespace Nortadex.Composer.MultiSensor
                         // enabled or disabled together.
                         if (paramNames.Count() != 0)        // don't fill in combo box if Xilinx version is old
                         {
+                            cb.Items.Clear();
                             foreach (string par in paramNames)
                                 cb.Items.Add(par);
                         }

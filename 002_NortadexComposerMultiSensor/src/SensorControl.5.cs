@@ -317,8 +317,8 @@ namespace Nortadex.Composer.MultiSensor
                 chkEnablePwm.Enabled = version >= version3_0_0 ? true : false;
                 chkEnableTestPwm.Enabled = version >= version3_0_0 ? true : false;
 
-                if (tcParameters.TabPages.Contains(tabDiaphragmTest))
-                    tcParameters.TabPages.Remove(tabDiaphragmTest);
+                if (tcData.TabPages.Contains(tabDiaphragmTest))
+                    tcData.TabPages.Remove(tabDiaphragmTest);
 
                 chkEnablePwm.Visible = true;
             }
