@@ -49,6 +49,23 @@ namespace Nortadex.Tests
 
         readonly Tap tap;
 
+        /// <summary>Starts a timer that runs the action once, at a tick that comes inside the poll's
+        /// own DoEvents, where a click lands while a card polls.</summary>
+        public static Timer InsideAPoll(System.Action action)
+        {
+            var timer = new Timer { Interval = 10 };
+            timer.Tick += (s, e) =>
+            {
+                if (System.Environment.StackTrace.Contains("timerComposerData_Tick"))
+                {
+                    timer.Stop();
+                    action();
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
         /// <summary>Whether the program sent a frame that starts with these bytes (command, subcommand, sensor, program, data).</summary>
         public bool Sent(string frameStart)
         {
@@ -172,20 +189,11 @@ namespace Nortadex.Tests
                 link.Comm.Checked = true;
                 link.Sensor(1).SensorCardEanbled = true;
                 // A click on the close box is taken in by the next pump; while a card polls, that is
-                // mostly the poll's own DoEvents, where this timer ticks too.
-                var close = new Timer { Interval = 10 };
-                close.Tick += (s, e) =>
-                {
-                    if (System.Environment.StackTrace.Contains("timerComposerData_Tick"))
-                    {
-                        close.Stop();
-                        link.Form.Close();
-                    }
-                };
+                // mostly the poll's own DoEvents.
+                Timer close = ProgramOnLink.InsideAPoll(link.Form.Close);
                 // An exception in a tick leaves Application.Run: a loop that never ends fails the test.
                 var limit = new Timer { Interval = 5000 };
                 limit.Tick += (s, e) => { limit.Stop(); throw new System.TimeoutException("the window closed, the program runs on"); };
-                close.Start();
                 limit.Start();
                 Application.Run(link.Form);
                 limit.Dispose();
@@ -202,17 +210,7 @@ namespace Nortadex.Tests
             {
                 link.Comm.Checked = true;
                 link.Sensor(1).SensorCardEanbled = true;
-                // A click on Comm Enabled is taken in by the poll's own DoEvents, where this timer ticks too.
-                var disable = new Timer { Interval = 10 };
-                disable.Tick += (s, e) =>
-                {
-                    if (System.Environment.StackTrace.Contains("timerComposerData_Tick"))
-                    {
-                        disable.Stop();
-                        link.Comm.Checked = false;
-                    }
-                };
-                disable.Start();
+                Timer disable = ProgramOnLink.InsideAPoll(() => link.Comm.Checked = false);
                 Gui.Pump(2000);
                 disable.Dispose();
                 Assert.False(link.Comm.Checked);
