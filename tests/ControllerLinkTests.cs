@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.IO.Ports;
 using System.Linq;
+using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using ComposerController;
@@ -52,6 +55,53 @@ namespace Nortadex.Tests
             return cmds;
         }
 
+        // ComposerCommands itself, with RetryCount tries per command and readTimeout for each read of a reply.
+        static ComposerCommands Composer(string port, ushort retries, int readTimeout)
+        {
+            var cc = new ComposerCommands { CommType = Constants.CommTypes.RS232, Protocol = Constants.ProtocolTypes.NORTADEX, RetryCount = retries };
+            cc.Open(port, 9600, 8, Parity.None, StopBits.One, readTimeout, 1000);
+            return cc;
+        }
+
+        // The test plays the device: it takes each request frame, records it and writes answer(request).
+        static List<string> Device(PtyPair pty, Func<byte[], byte[]> answer)
+        {
+            var requests = new List<string>();
+            Task.Run(() =>
+            {
+                var frame = new byte[256];
+                while (Take(pty.Device, frame, 0, 2) && Take(pty.Device, frame, 2, BitConverter.ToUInt16(frame, 0) + 1))
+                {
+                    byte[] request = frame.Take(BitConverter.ToUInt16(frame, 0) + 3).ToArray();
+                    lock (requests)
+                        requests.Add(BitConverter.ToString(request));
+                    byte[] reply = answer(request);
+                    pty.Device.Write(reply, 0, reply.Length);
+                }
+            });
+            return requests;
+        }
+
+        static bool Take(Stream device, byte[] frame, int at, int count)
+        {
+            for (int n; count > 0; at += n, count -= n)
+                if ((n = device.Read(frame, at, count)) <= 0)
+                    return false;
+            return true;
+        }
+
+        // A reply to request in the long status form, status high byte first, carrying data.
+        static byte[] Reply(byte[] request, byte status, byte[] data)
+        {
+            var reply = new byte[9 + data.Length];
+            BitConverter.GetBytes((ushort)(6 + data.Length)).CopyTo(reply, 0);
+            Array.Copy(request, 2, reply, 2, 4);
+            reply[6] = status;
+            data.CopyTo(reply, 8);
+            reply[reply.Length - 1] = (byte)reply.Skip(2).Take(reply.Length - 3).Sum(b => b);
+            return reply;
+        }
+
         /// <summary>A set of both setpoints, read back from the card.</summary>
         internal static void SetpointsComeBack(Commands cmds, int card)
         {
@@ -93,6 +143,23 @@ namespace Nortadex.Tests
                 cmds.Close();
             }
             File.Delete(readings);
+        }
+
+        [Fact]
+        public void AVersionIsTheTextOfItsReply()
+        {
+            using (var pty = new PtyPair())
+            {
+                // Each version as long as its text; the second is the shorter.
+                Device(pty, request => Reply(request, 0xC0, Encoding.ASCII.GetBytes(request[4] == 1 ? "Test Sensor Card Long Name 01.02.05" : "Test Sensor Card 01.02.05")));
+                var cmds = Open(pty.Port, new MsgQueue());
+                string version1 = "", version2 = "";
+
+                Assert.True(cmds.Version(1, ref version1));
+                Assert.True(cmds.Version(2, ref version2));
+                Assert.Equal(new[] { "Test Sensor Card Long Name 01.02.05", "Test Sensor Card 01.02.05" }, new[] { version1, version2 });
+                cmds.Close();
+            }
         }
 
         // The test plays the device: it takes the Q0 request for sensor 1 (04 00 51 00 01 00 52) and

@@ -240,11 +240,12 @@ namespace Nortadex.Composer.Commands
         {
             Log(Constants.LogLevel.LOW + "\tH0 sensor " + sensor.ToString());
             BuildMsg("H", 0, sensor, 0, ref xmitMsg, ref xmitCount);
+            // Cleared first, so that the bytes after the text are NULs, not an earlier reply's.
+            Array.Clear(rcvData, 0, rcvData.Length);
             Constants.LogMsg status = SendMsg(xmitMsg, xmitCount, ref rcvData);
             if (status.Equals(Constants.Messages.OK))
             {
-                // The whole receive buffer is decoded as ASCII, not just the reply length.
-                version = System.Text.Encoding.ASCII.GetString(rcvData);
+                version = System.Text.Encoding.ASCII.GetString(rcvData).TrimEnd('\0');
                 Log(Constants.LogLevel.LOW + "\tH0 sensor " + sensor.ToString() + " " + version );
             }
             else

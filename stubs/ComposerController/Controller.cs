@@ -93,8 +93,7 @@ namespace ComposerController
             switch (command)
             {
                 case "H0":
-                    // NUL-padded to the longest reply: GetHelp decodes its whole receive buffer,
-                    // so the padding hides bytes left there by earlier, longer replies.
+                    // NUL-padded to the longest reply; GetHelp drops the NULs.
                     w.Write(Encoding.ASCII.GetBytes(c.Version.PadRight(MaxData, '\0')), 0, MaxData);
                     break;
                 case "S0":
