@@ -146,6 +146,40 @@ namespace Nortadex.Tests
         }
 
         [Fact]
+        public void ASlowReplyIsReadWhole()
+        {
+            using (var pty = new PtyPair())
+            {
+                byte[] reply = Reply(new byte[] { 4, 0, 0x48, 0, 1, 0 }, 0xC0, Encoding.ASCII.GetBytes("Test Sensor Card 01.02.05"));
+                // The reply stops after its first bytes, then comes a byte at a time until past the
+                // 500 ms that a read may take to start.
+                Task.Run(() =>
+                {
+                    Take(pty.Device, new byte[7], 0, 7);
+                    // Written through a stream of its own: a short write to the device's stream
+                    // after a read would send the bytes read with it.
+                    using (var device = new FileStream(pty.Device.Name, FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1))
+                    {
+                        device.Write(reply, 0, 5);
+                        device.Flush();
+                        Thread.Sleep(400);
+                        for (int i = 5; i < reply.Length; i++, Thread.Sleep(5))
+                        {
+                            device.Write(reply, i, 1);
+                            device.Flush();
+                        }
+                    }
+                });
+                var cc = Composer(pty.Port, 1, 500);
+                string version = "";
+
+                Assert.Equal(Constants.Messages.OK, cc.GetHelp(1, ref version));
+                Assert.Equal("Test Sensor Card 01.02.05", version);
+                cc.Close();
+            }
+        }
+
+        [Fact]
         public void AVersionIsTheTextOfItsReply()
         {
             using (var pty = new PtyPair())

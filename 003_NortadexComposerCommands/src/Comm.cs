@@ -251,10 +251,9 @@ namespace Nortadex.Composer.Commands
 
 		/// <summary>
 		/// Polls until count bytes arrive or rTimeout elapses. Once any byte is waiting it reads
-		/// all count bytes with blocking ReadByte calls, each limited by the 25 ms port timeout set
-		/// in Open. A gap longer than that between bytes throws TimeoutException and the loop keeps
-		/// polling. The next pass starts again at data[index], so bytes read before the gap are
-		/// written over.
+		/// the rest of the count bytes with blocking ReadByte calls, each limited by the 25 ms port
+		/// timeout set in Open. A gap longer than that between bytes throws TimeoutException and
+		/// the loop keeps polling; the next pass goes on after the bytes already read.
 		/// </summary>
 		public Constants.LogMsg Read(ref byte[] data, int index, int count)
 		{
@@ -276,7 +275,7 @@ namespace Nortadex.Composer.Commands
 							{
 								if (sp.BytesToRead > 0)
 								{
-									for (i = 0; i < count; i++)
+									for (; i < count; i++)
 									{
 										data[i + index] = (byte)(sp.ReadByte());
 									}
@@ -307,7 +306,10 @@ namespace Nortadex.Composer.Commands
 							}
 						}
 						else
+						{
 							ret = Constants.Messages.commRs232NotInitilaized;
+							done = true;
+						}
 						break;
 
 					case Constants.CommTypes.UDP:
@@ -322,15 +324,16 @@ namespace Nortadex.Composer.Commands
 
 					default:
 						ret = Constants.Messages.commDeviceNotSelected;
+						done = true;
 						break;
 				}
 
-				// The deadline is checked after every pass, so the call can run past rTimeout by
-				// one pass. A pass that throws leaves done false, so the loop retries until the
-				// deadline and then always reports commTimeout.
+				// The deadline is checked after every pass that has not read all count bytes, so
+				// the call can run past rTimeout by one pass. A pass that throws leaves done false,
+				// so the loop retries until the deadline and then reports commTimeout.
 				ts = DateTime.Now - start;
 
-				if (ts.TotalMilliseconds > rTimeout)
+				if (done == false && ts.TotalMilliseconds > rTimeout)
 				{
 					done = true;
 					ret = Constants.Messages.commTimeout;
