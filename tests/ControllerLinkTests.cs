@@ -146,6 +146,30 @@ namespace Nortadex.Tests
         }
 
         [Fact]
+        public void ACommandGoesOutOnceInItsFrame()
+        {
+            string readings = Path.GetTempFileName();
+            File.WriteAllText(readings, "[card 1]\nheater1_sample_count = 12\n");
+            using (var pty = new PtyPair())
+            {
+                var controller = new Controller(Card.Load(readings));
+                // The set is answered with error code 0 (no CommSuccess flag), the query by the stand-in.
+                List<string> requests = Device(pty, request => request[2] == 'U' ? Reply(request, 0x40, new byte[1]) : controller.Answer(request));
+                var cc = Composer(pty.Port, 3, 4000);
+                float count = 0;
+
+                Assert.Equal(Constants.Messages.OK, cc.TemperatureSetpoint1Update(1, 41.5f));
+                Assert.Equal(Constants.Messages.OK, cc.GetHeater1SampleCount(1, ref count));
+                Assert.Equal(12f, count);
+                // U0 41.5 and D8 [heater 1, sample count], each once although three tries are allowed.
+                lock (requests)
+                    Assert.Equal(new[] { "08-00-55-00-01-00-00-00-26-42-BE", "06-00-44-08-01-00-01-04-52" }, requests);
+                cc.Close();
+            }
+            File.Delete(readings);
+        }
+
+        [Fact]
         public void ASlowReplyIsReadWhole()
         {
             using (var pty = new PtyPair())

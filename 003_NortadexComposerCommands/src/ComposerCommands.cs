@@ -1261,7 +1261,7 @@ namespace Nortadex.Composer.Commands
         public Constants.LogMsg GetHeater1SampleCount(byte sensor, ref float response)
         {
             Log(Constants.LogLevel.LOW + "\tD8 sensor " + sensor.ToString() + " Heater 1");
-            BuildMsg("D", 8, sensor, 0, 1, 4, ref xmitMsg, ref xmitCount);
+            BuildMsg("D", 8, sensor, 0, 1, (byte)4, ref xmitMsg, ref xmitCount);
             Constants.LogMsg status = SendMsg(xmitMsg, xmitCount, ref rcvData);
             if (status.Equals(Constants.Messages.OK))
             {

@@ -83,9 +83,9 @@ namespace Nortadex.Composer.Commands
 
             LogCmd(msg,msgCount);
 
-	        // The loop exits early only on a link failure. Even a fully successful exchange is
-	        // sent again until RetryCount is used up, and the last try decides the result. With
-	        // RetryCount at zero nothing is sent and OK is returned.
+	        // A failed try is sent again until RetryCount is used up, and the last try decides the
+	        // result; a good reply ends the tries. With RetryCount at zero nothing is sent and OK is
+	        // returned.
 	        for (int i=0; i<RetryCount; i++)
 	        {
               wrapper.Build(msg,msgCount,ref xmitMsg,ref xmitMsgSize);
@@ -104,9 +104,9 @@ namespace Nortadex.Composer.Commands
                   if (checksum.Validate(rcvMsg,2,cnt))
                   {
                      wrapper.Extract(rcvMsg,ref rcvStatus,ref rcvData);
-                     // The top bit of the extracted status means the link failed. The loop ends at
-                     // once, and the status still reads OK unless set elsewhere.
-                     if ((rcvStatus & 0x8000) == 0x8000)        // DeviceNet Comm failure
+                     // The top bit of the extracted status (Constants.Status.CommSuccess) marks a
+                     // good reply, whose data starts at byte 0: the tries end with OK.
+                     if ((rcvStatus & 0x8000) == 0x8000)        // Comm success
                      {
                         break;
                      }
@@ -155,6 +155,8 @@ namespace Nortadex.Composer.Commands
                          cmndStatus = Constants.Messages.cmndInvalid;
                          break;
                      }
+                     if (cmndStatus.Equals(Constants.Messages.OK))
+                       break;
                     }
 		    else
                       cmndStatus = Constants.Messages.commChecksumError;
