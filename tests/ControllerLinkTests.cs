@@ -220,6 +220,34 @@ namespace Nortadex.Tests
             }
         }
 
+        [Fact]
+        public void AD10ReadingOutOfRangeIsRefused()
+        {
+            string readings = Path.GetTempFileName();
+            // Card 1 tracks at a frequency out of range; card 2 is idle, its readings 0 but the temperatures.
+            File.WriteAllText(readings, "[card 1]\nmode = 3\nfrequency = 20000\namplitude = 3.21\nq = 412.5\nr2 = 99.87\n" +
+                "std_error = 0.012\nconcentration = 12.3456\ntemperature1 = 45.02\ntemperature2 = 50.01\n" +
+                "[card 2]\ntemperature1 = 38.5\ntemperature2 = 39.9\n");
+            using (var pty = new PtyPair())
+            {
+                Device(pty, new Controller(Card.Load(readings)).Answer);
+                var cc = Composer(pty.Port, 1, 4000);
+                uint mode = 0;
+                float frequency = 0, amplitude = 0, temperature1 = 0, temperature2 = 0, concentration = 0, q = 0, r2 = 0, stdError = 0;
+                int sample = 0;
+                Func<byte, Constants.LogMsg> read = card => cc.GetSensorData(card, ref mode, ref frequency, ref amplitude, ref temperature1,
+                    ref temperature2, ref concentration, ref q, ref r2, ref sample);
+                Func<byte, Constants.LogMsg> read_2_7_18 = card => cc.GetSensorData_2_7_18(card, ref mode, ref frequency, ref amplitude,
+                    ref temperature1, ref temperature2, ref concentration, ref q, ref r2, ref sample, ref stdError);
+
+                Assert.Equal(new[] { Constants.Messages.cmndInvalidDataReceived, Constants.Messages.cmndInvalidDataReceived, Constants.Messages.OK, Constants.Messages.OK },
+                    new[] { read(1), read_2_7_18(1), read(2), read_2_7_18(2) });
+                Assert.Equal(new[] { 38.5f, 39.9f }, new[] { temperature1, temperature2 });
+                cc.Close();
+            }
+            File.Delete(readings);
+        }
+
         // The test plays the device: it takes the Q0 request for sensor 1 (04 00 51 00 01 00 52) and
         // answers with the given bytes, or not at all. A good answer would be
         // 0A 00 51 00 01 00 CC 00 00 00 34 42 94 (45.0).

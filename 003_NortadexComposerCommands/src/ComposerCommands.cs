@@ -470,14 +470,15 @@ namespace Nortadex.Composer.Commands
                 sample = rcvData[36]; 
  
                 bool isValid = true; 
-                isValid |= (frequency >= 0f) & (frequency <= 10000f) ? true : false; 
-                isValid |= (temperature1 >= 0f) & (temperature1 <= 200f) ? true : false; 
-                isValid |= (temperature2 >= 0f) & (temperature2 <= 200f) ? true : false; 
-                isValid |= (q >= 0f) & (q <= 1000f) ? true : false; 
-                isValid |= (r2 >= 10f) & (r2 <= 100f) ? true : false; 
-                isValid |= (concentration >= -10000f) & (concentration <= 10000f) ? true : false; 
-                isValid |= (frequency >= 0f) & (frequency <= 10000f) ? true : false; 
-                isValid |= (frequency >= 0f) & (frequency <= 10000f) ? true : false;
+                isValid &= (frequency >= 0f) & (frequency <= 10000f) ? true : false; 
+                isValid &= (temperature1 >= 0f) & (temperature1 <= 200f) ? true : false; 
+                isValid &= (temperature2 >= 0f) & (temperature2 <= 200f) ? true : false; 
+                isValid &= (q >= 0f) & (q <= 1000f) ? true : false; 
+                // An idle card reports R2 0.
+                isValid &= (r2 >= 0f) & (r2 <= 100f) ? true : false; 
+                isValid &= (concentration >= -10000f) & (concentration <= 10000f) ? true : false; 
+                isValid &= (frequency >= 0f) & (frequency <= 10000f) ? true : false; 
+                isValid &= (frequency >= 0f) & (frequency <= 10000f) ? true : false;
                 if (!isValid)
                     status = Constants.Messages.cmndInvalidDataReceived; 
 
@@ -523,14 +524,15 @@ namespace Nortadex.Composer.Commands
                 sample = rcvData[40];
 
                 bool isValid = true;
-                isValid |= (frequency >= 0f) & (frequency <= 10000f) ? true : false;
-                isValid |= (temperature1 >= 0f) & (temperature1 <= 200f) ? true : false;
-                isValid |= (temperature2 >= 0f) & (temperature2 <= 200f) ? true : false;
-                isValid |= (q >= 0f) & (q <= 1000f) ? true : false;
-                isValid |= (r2 >= 10f) & (r2 <= 100f) ? true : false;
-                isValid |= (concentration >= -10000f) & (concentration <= 10000f) ? true : false;
-                isValid |= (amplitude >= 0f) & (amplitude <= 1000f) ? true : false;
-                isValid |= (stdError >= 100f) & (stdError <= 00f) ? true : false;
+                isValid &= (frequency >= 0f) & (frequency <= 10000f) ? true : false;
+                isValid &= (temperature1 >= 0f) & (temperature1 <= 200f) ? true : false;
+                isValid &= (temperature2 >= 0f) & (temperature2 <= 200f) ? true : false;
+                isValid &= (q >= 0f) & (q <= 1000f) ? true : false;
+                // An idle card reports R2 0.
+                isValid &= (r2 >= 0f) & (r2 <= 100f) ? true : false;
+                isValid &= (concentration >= -10000f) & (concentration <= 10000f) ? true : false;
+                isValid &= (amplitude >= 0f) & (amplitude <= 1000f) ? true : false;
+                isValid &= (stdError >= 0f) & (stdError <= 100f) ? true : false;
                 if (!isValid)
                     status = Constants.Messages.cmndInvalidDataReceived;
 
