@@ -256,7 +256,7 @@ namespace Nortadex.Composer.Commands
             TP_ERR_NULL_FUNCTION,
             /// <summary>
             /// The library-level codes restart at 0x1000, giving 0x1000 to 0x1003 for the four
-            /// members in this block; ConvertError has no case for them and reports them as OK.
+            /// members in this block.
             /// </summary>
             ABS_ERR_NOT_PARALLEL_PATH = 0x1000,
             ABS_ERR_TIMEOUT,

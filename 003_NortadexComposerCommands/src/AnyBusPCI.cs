@@ -106,12 +106,11 @@ namespace Nortadex.Composer.Commands
         #region ABS Functions
 
         /// <summary>
-        /// Only transport codes are mapped; any status without a case, including the ABS_ERR_*
-        /// values, falls through to OK.
+        /// Maps the transport and ABS_ERR_* codes; any other status is a general error.
         /// </summary>
         Constants.LogMsg ConvertError(ABS_StatusType status)
         {
-            Constants.LogMsg msg = Constants.Messages.OK;
+            Constants.LogMsg msg = Constants.Messages.abspciOther;
             switch (status)
             {
                 case ABS_StatusType.TP_ERR_NONE:
@@ -152,6 +151,18 @@ namespace Nortadex.Composer.Commands
                     break;
                 case ABS_StatusType.TP_ERR_NULL_FUNCTION:
                     msg = Constants.Messages.abspciNullFunction;
+                    break;
+                case ABS_StatusType.ABS_ERR_NOT_PARALLEL_PATH:
+                    msg = Constants.Messages.abspciNotParallelPath;
+                    break;
+                case ABS_StatusType.ABS_ERR_TIMEOUT:
+                    msg = Constants.Messages.abspciTimeout;
+                    break;
+                case ABS_StatusType.ABS_ERR_PARAMETER:
+                    msg = Constants.Messages.abspciParamter;
+                    break;
+                case ABS_StatusType.ABS_ERR_UNSUPPORTED:
+                    msg = Constants.Messages.abspciUnsupported;
                     break;
             }
             return msg;

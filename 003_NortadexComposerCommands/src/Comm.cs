@@ -26,7 +26,7 @@ namespace Nortadex.Composer.Commands
 
 		/// <summary>
 		/// Each card wrapper is created only if its vendor DLL is present in system32. Otherwise
-		/// the field stays null and Open/Close report commAnyBusPciNotInitialized.
+		/// the field stays null and Open/Close/Read/Write report commAnyBusPciNotInitialized.
 		/// </summary>
 		public Comm()
 		{
@@ -138,7 +138,7 @@ namespace Nortadex.Composer.Commands
 					if (abpci != null)
 					{
 						// AnyBus PCI initialization is failry straight forward.
-						abpci.Open();
+						ret = abpci.Open();
 					}
 					else
 						ret = Constants.Messages.commAnyBusPciNotInitialized;
@@ -362,8 +362,10 @@ namespace Nortadex.Composer.Commands
 				case Constants.CommTypes.ANYBUS_PCI:
 					if (abpci != null)
 					{
-						abpci.Read(ref data, (ushort)count, (ushort)rIndex, (ushort)wIndex);
+						ret = abpci.Read(ref data, (ushort)count, (ushort)rIndex, (ushort)wIndex);
 					}
+					else
+						ret = Constants.Messages.commAnyBusPciNotInitialized;
 					break;
 
 				case Constants.CommTypes.BECHOFF_PCI:
@@ -371,6 +373,8 @@ namespace Nortadex.Composer.Commands
 					{
 						bechoff.Read(ref data, (ushort)count, (ushort)rIndex, (ushort)wIndex);
 					}
+					else
+						ret = Constants.Messages.commAnyBusPciNotInitialized;
 					break;
 
 				default:
@@ -431,15 +435,20 @@ namespace Nortadex.Composer.Commands
 						ret = Constants.Messages.commUdpNotInitialized;
 					break;
 
-				// abpci and bechoff are not null-checked here, unlike in Read.
 				case Constants.CommTypes.ANYBUS_PCI:
 					// note for AnyBus PCI we just use the write index,
 					// the data is always read from the beginning of the buffer.
-					abpci.Write(data, (ushort)count, (ushort)index);
+					if (abpci != null)
+						ret = abpci.Write(data, (ushort)count, (ushort)index);
+					else
+						ret = Constants.Messages.commAnyBusPciNotInitialized;
 					break;
 
 				case Constants.CommTypes.BECHOFF_PCI:
-					bechoff.Write(data, (ushort)count, (ushort)index);
+					if (bechoff != null)
+						bechoff.Write(data, (ushort)count, (ushort)index);
+					else
+						ret = Constants.Messages.commAnyBusPciNotInitialized;
 					break;
 
 				default:

@@ -206,6 +206,8 @@ namespace Nortadex.Composer.Commands
                     return Constants.Messages.cmdMesageTimeout;
                 }
                 cmndStatus = Read(ref rcvMsg,2,0,2);                  // read count of received bytes
+                if (!cmndStatus.Equals(Constants.Messages.OK))
+                  return cmndStatus;
                 msgBytes = BitConverter.ToInt16(rcvMsg,0);
                 // Bytes 0..1 hold the count of data bytes that follow, and one more byte is read
                 // after them. The check keeps count+1 bytes within the space after the 2-byte
