@@ -263,8 +263,8 @@ namespace Nortadex.Composer.Commands
 		public class Status
 		{
 			/// <summary>
-			/// Bit 15 is the top bit of the UInt16. Bits 8 and 9 are left unused, so Errors at
-			/// 0x0100 is the lowest used bit of the upper byte.
+			/// Bit 15 is the top bit of the UInt16. Bits 8 and 9 are left unused, and Errors at
+			/// 0x0080 is the top bit of the lower byte.
 			/// </summary>
 			public const UInt16 CommSuccess = 0x8000; // bit 15 - high bit first byte
 			public const UInt16 LongStatus = 0x4000; // bit 14 - 2nd bit, high bit 1st byte
@@ -274,10 +274,10 @@ namespace Nortadex.Composer.Commands
 			public const UInt16 ConcentrationSteady = 0x0400; // bit 10 =- 6th bit hi bit 1st byte
 			// bit 9 is unused
 			// bit 8 is unused
-			public const UInt16 Errors = 0x0100; // bit 7 first byte
-			public const UInt16 PowerCycle = 0x0080; // bit 6 first byte
-			public const UInt16 InBootMonitor = 0x0040; // bit 5 first byte
-			public const UInt16 Warnings = 0x0020; // bit 4 first byte
+			public const UInt16 Errors = 0x0080; // bit 7 first byte
+			public const UInt16 PowerCycle = 0x0040; // bit 6 first byte
+			public const UInt16 InBootMonitor = 0x0020; // bit 5 first byte
+			public const UInt16 Warnings = 0x0010; // bit 4 first byte
 			// bit 3 is unused - first byte
 			// bit 2 is unused - first byte
 			// bit 1 is unused - first byte
@@ -289,8 +289,7 @@ namespace Nortadex.Composer.Commands
 		public class S0Bits
 		{
 			/// <summary>
-			/// Bits 31..0 of a 32-bit status word. HeaterStatus1 and HeaterStatus2 share masks with
-			/// Reserved and BitPattern, so a test on one of these masks cannot tell the pair apart.
+			/// Bits 31..0 of a 32-bit status word.
 			/// </summary>
 			public const UInt32 Reserved = 0x80000000;
 			public const UInt32 BitPattern = 0x40000000;
@@ -301,8 +300,8 @@ namespace Nortadex.Composer.Commands
 			public const UInt32 Temperature2 = 0x04000000;
 			public const UInt32 Errors = 0x02000000;
 			public const UInt32 Warnings = 0x01000000;
-			public const UInt32 HeaterStatus1 = 0x80000000; // same as reserved bit
-			public const UInt32 HeaterStatus2 = 0x40000000;
+			public const UInt32 HeaterStatus1 = 0x00800000;
+			public const UInt32 HeaterStatus2 = 0x00400000;
 
 			public const UInt32 SampleNumber = 0x00200000;
 			public const UInt32 Frequency = 0x00100000;
