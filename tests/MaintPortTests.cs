@@ -89,20 +89,25 @@ namespace Nortadex.Tests
             }
         }
 
-        [Fact]
-        public async Task AbortEndsTheWaitForAnEcho()
+        // The card answers the set of setpoint 1 with another value, the temperature request with
+        // another line.
+        [Theory]
+        [InlineData("M 33", "M:33000000 00000000")]
+        [InlineData("M 21", "M:24000000 00000000")]
+        public async Task AbortEndsTheWaitForAnEcho(string request, string answer)
         {
             using (var pty = new PtyPair())
             {
-                List<string> seen = Card(pty, line => line.StartsWith("M 33") ? "M:33000000 00000000" : "M:" + line.Substring(2));
+                List<string> seen = Card(pty, line => line.StartsWith(request) ? answer : "M:" + line.Substring(2));
                 var card = Open(pty.Port);
+                float temperature1 = 0, temperature2 = 0;
 
-                Task<bool> set = Task.Run(() => card.SetSetpointTemp1(47.5f));
+                Task<bool> waiting = Task.Run(() => request == "M 33" ? card.SetSetpointTemp1(47.5f) : card.GetTemp(ref temperature1, ref temperature2));
                 SpinWait.SpinUntil(() => seen.Count >= 3, 5000);
-                Assert.False(set.IsCompleted);
+                Assert.False(waiting.IsCompleted);
                 card.Abort();
-                Assert.Same(set, await Task.WhenAny(set, Task.Delay(5000)));
-                Assert.True(await set);
+                Assert.Same(waiting, await Task.WhenAny(waiting, Task.Delay(5000)));
+                Assert.True(await waiting);
                 card.Close();
             }
         }

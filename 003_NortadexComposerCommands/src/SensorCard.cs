@@ -724,9 +724,8 @@ namespace Nortadex.Composer.Commands
 
         /// <summary>
         /// Empties the buffer before each request so that a stale temperature line cannot be read
-        /// as the reply. The inner loop waits only for any "M:21" echo and has no abort check.
-        /// Abort is tested after that loop, and it leaves the outer loop before any parsing is
-        /// done.
+        /// as the reply. The inner loop waits for any "M:21" echo or an abort. Abort is tested
+        /// after that loop, and it leaves the outer loop before any parsing is done.
         /// </summary>
         public bool GetTemp(ref float temp1, ref float temp2)
         {
@@ -747,7 +746,7 @@ namespace Nortadex.Composer.Commands
                     rb = GetResponseData();
                     Console.WriteLine("1 " + rb);
                 }
-                while (!rb.ToLower().Contains(rspStr.ToLower()));
+                while (!rb.ToLower().Contains(rspStr.ToLower()) && !abort);
                 if (abort) break;
                 data = GetResponseData();
                 words = data.Split(' ');
