@@ -111,5 +111,28 @@ namespace Nortadex.Tests
                 card.Close();
             }
         }
+
+        [Fact]
+        public void AReadWithoutItsDataLineLeavesTheValue()
+        {
+            using (var pty = new PtyPair())
+            {
+                // The card confirms each line but sends no data line after it, and no version after
+                // its status lines.
+                Card(pty, line => line == "S3" ? "Temperature 1 45.25\r\nSetpoint 1 45.00\r\nPWM 1 37.50\r\nHeater 1 2\r\n" +
+                    "Temperature 2 50.50\r\nSetpoint 2 5.00\r\nPWM 2 41.25\r\nHeater 2 2" : "M:" + line.Substring(2));
+                var card = Open(pty.Port);
+                string version = "none";
+                float integralGain = 1, proportionalGain = 2, pwm = 3;
+
+                card.Version(0, ref version);
+                card.GetHeater1IntegralGain(ref integralGain);
+                card.GetHeater1ProportionalGain(ref proportionalGain);
+                card.GetPWM1(ref pwm);
+                Assert.Equal("", version);
+                Assert.Equal(new[] { 1f, 2f, 3f }, new[] { integralGain, proportionalGain, pwm });
+                card.Close();
+            }
+        }
     }
 }

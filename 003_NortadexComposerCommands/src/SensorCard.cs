@@ -44,7 +44,8 @@ namespace Nortadex.Composer.Commands
         /// <summary>
         /// The first reply tells whether the board answers at all. Four more paired reads follow.
         /// The version is the second '\r'-separated part of the last pair, which is the reply line
-        /// after its echo. A silent board gives an empty version.
+        /// after its echo. A silent board, or a last pair without its second line, gives an empty
+        /// version.
         /// </summary>
         public bool Version(ref string version)
         {
@@ -62,7 +63,7 @@ namespace Nortadex.Composer.Commands
                 rb = GetResponseData();
 
                 string[] words = rb.Split('\r');
-                version = words[1];
+                version = words.Length > 1 ? words[1] : "";
             }
             else
                 version = "";
@@ -433,7 +434,7 @@ namespace Nortadex.Composer.Commands
                 line = GetData();
                 // Only the last two hex digits of the field are parsed, so state is the low byte,
                 // 0 to 255. The flag test looks for "m:32" in the joined string, otherwise the
-                // next line is used. If that line is empty, indexing it throws.
+                // next line is used. If that line is empty, state keeps its value.
                 if (rb.ToLower().Contains("m:32"))
                 {
                     words = rb.Split(' ');
@@ -443,6 +444,8 @@ namespace Nortadex.Composer.Commands
                 else
                 {
                     words = line.Split(' ');
+                    if (words.Length < 2)
+                        return (true);
                     hex = words[1][6].ToString() + words[1][7].ToString();
                     state = Byte.Parse(hex, NumberStyles.HexNumber);
                 }
@@ -860,8 +863,8 @@ namespace Nortadex.Composer.Commands
 
         /// <summary>
         /// The value written into the array from the incoming gain is overwritten by the parse, so
-        /// the input value plays no part. The data line is read and parsed even after an abort, so
-        /// an empty line on abort makes the indexing throw.
+        /// the input value plays no part. After an abort, or when no data line comes, gain keeps
+        /// its value.
         /// </summary>
         public bool GetHeater1IntegralGain(ref float gain)
         {
@@ -883,6 +886,8 @@ namespace Nortadex.Composer.Commands
             while (!rb.ToLower().Contains(rspStr.ToLower()) && !abort);
             data = GetData();
             words = data.Split(' ');
+            if (abort || words.Length < 2)
+                return (true);
             hex = words[1][0].ToString() + words[1][1].ToString();
             value[3] = Byte.Parse(hex, NumberStyles.HexNumber);
             hex = words[1][2].ToString() + words[1][3].ToString();
@@ -915,6 +920,8 @@ namespace Nortadex.Composer.Commands
             while (!rb.ToLower().Contains(rspStr.ToLower()) && !abort);
             data = GetData();
             words = data.Split(' ');
+            if (abort || words.Length < 2)
+                return (true);
             hex = words[1][0].ToString() + words[1][1].ToString();
             value[3] = Byte.Parse(hex, NumberStyles.HexNumber);
             hex = words[1][2].ToString() + words[1][3].ToString();
@@ -986,6 +993,8 @@ namespace Nortadex.Composer.Commands
             while (!rb.ToLower().Contains(rspStr.ToLower()) && !abort);
             data = GetData();
             words = data.Split(' ');
+            if (abort || words.Length < 2)
+                return (true);
             hex = words[1][0].ToString() + words[1][1].ToString();
             value[3] = Byte.Parse(hex, NumberStyles.HexNumber);
             hex = words[1][2].ToString() + words[1][3].ToString();
@@ -1018,6 +1027,8 @@ namespace Nortadex.Composer.Commands
             while (!rb.ToLower().Contains(rspStr.ToLower()) && !abort);
             data = GetData();
             words = data.Split(' ');
+            if (abort || words.Length < 2)
+                return (true);
             hex = words[1][0].ToString() + words[1][1].ToString();
             value[3] = Byte.Parse(hex, NumberStyles.HexNumber);
             hex = words[1][2].ToString() + words[1][3].ToString();
@@ -1083,6 +1094,8 @@ namespace Nortadex.Composer.Commands
             {
                 line = GetData();
                 words = line.Split(' ');
+                if (words.Length < 2)
+                    return (true);
                 hex = words[1][0].ToString() + words[1][1].ToString();
                 value[3] = Byte.Parse(hex, NumberStyles.HexNumber);
                 hex = words[1][2].ToString() + words[1][3].ToString();
@@ -1115,6 +1128,8 @@ namespace Nortadex.Composer.Commands
             {
                 line = GetData();
                 words = line.Split(' ');
+                if (words.Length < 2)
+                    return (true);
                 hex = words[1][0].ToString() + words[1][1].ToString();
                 value[3] = Byte.Parse(hex, NumberStyles.HexNumber);
                 hex = words[1][2].ToString() + words[1][3].ToString();
