@@ -134,5 +134,20 @@ namespace Nortadex.Tests
                 card.Close();
             }
         }
+
+        [Fact]
+        public void ACardOpensAfterAFailedOpen()
+        {
+            using (var pty = new PtyPair())
+            {
+                Card(pty, line => "M:" + line.Substring(2));
+                var card = new SensorCard(new MsgQueue());
+
+                Assert.ThrowsAny<IOException>(() => card.Open(pty.Port + "-none", 9600));
+                card.Open(pty.Port, 9600);
+                Assert.True(card.TempBroadcastDisable());
+                card.Close();
+            }
+        }
     }
 }

@@ -1249,8 +1249,9 @@ namespace Nortadex.Composer.Commands
 
         /// <summary>
         /// Opens the port only once. A second call with different settings does nothing until Close
-        /// is called. The 5000 ms read timeout sets how long every single read can block. The large
-        /// read buffer holds audio lines between reads.
+        /// is called; after a failed open the next call tries again. The 5000 ms read timeout sets
+        /// how long every single read can block. The large read buffer holds audio lines between
+        /// reads.
         /// </summary>
         public void Open(string port, int baud)
         {
@@ -1266,7 +1267,17 @@ namespace Nortadex.Composer.Commands
                 sp.ReadBufferSize = 500000;
                 sp.ReadTimeout = 5000;
                 sp.WriteTimeout = -1;
-                sp.Open();
+                try
+                {
+                    sp.Open();
+                }
+                catch
+                {
+                    // A port that did not open is not kept, so a later Open tries again.
+                    sp.Dispose();
+                    sp = null;
+                    throw;
+                }
                 sp.DiscardInBuffer();
             }
         }
