@@ -136,6 +136,29 @@ namespace Nortadex.Tests
         }
 
         [Fact]
+        public void ACardInstanceOpensOnTheController()
+        {
+            string readings = Path.GetTempFileName();
+            File.WriteAllText(readings, "[controller]\nversion = Test Composer Controller 01.00.60\n[card 3]\nversion = Test Sensor Card 01.02.05\n");
+            using (var maint = new PtyPair())
+            using (var link = new PtyPair())
+            {
+                Task.Run(() => new MaintPort(ComposerController.Card.Load(readings)[3], maint.Device).Serve());
+                Task.Run(() => ComposerController.Program.Serve(new Controller(ComposerController.Card.Load(readings)), link.Device));
+                var cmds = Open(maint.Port);
+                string version = "";
+
+                cmds.Close();
+                cmds.Open(Commands.MessageType.Nortadex, Constants.CommTypes.RS232, Constants.ProtocolTypes.NORTADEX, link.Port, 9600,
+                    new MsgQueue(), new MsgQueue());
+                Assert.True(cmds.Version(0, ref version));
+                Assert.Equal("Test Composer Controller 01.00.60", version);
+                cmds.Close();
+            }
+            File.Delete(readings);
+        }
+
+        [Fact]
         public void ACardOpensAfterAFailedOpen()
         {
             using (var pty = new PtyPair())

@@ -255,11 +255,11 @@ namespace Nortadex.Composer.Commands
 			CommType = ct;
 			switch (msgType)
 			{
-				// This branch reuses the existing cc and does not create one. Opening in Nortadex
-				// mode therefore requires that an earlier constructor made cc; after the MaintPort
-				// constructor it is null.
+				// This branch reuses an existing cc, and creates one after the MaintPort constructor.
 				case MessageType.Nortadex:
 					// Setup communications interface
+					if (cc == null)
+						cc = new ComposerCommands(msgQ, cmdQ);
 					cc.CommType = ct;
 					cc.Protocol = pt;
 					cc.RetryCount = 1;
@@ -282,9 +282,11 @@ namespace Nortadex.Composer.Commands
 					}
 					break;
 
-				// A new SensorCard replaces the reference in sc each time this runs.
+				// A new SensorCard replaces the one in sc, which is closed first.
 				case MessageType.MaintPort:
 					// Setup new command handler
+					if (sc != null)
+						sc.Close();
 					sc = new SensorCard(msgQ);
 					sc.Open(port, baud);
 					break;
@@ -304,12 +306,14 @@ namespace Nortadex.Composer.Commands
 		------------------------------------------------------------*/
 		public void Close()
 		{
-			// Closes only the handler for the current msgType. If the mode was switched through
-			// Open, the handler from the earlier mode is not closed here.
+			// Closes the handler for the current msgType, and a maintenance port left open by an
+			// earlier mode.
 			switch (msgType)
 			{
 				case MessageType.Nortadex:
 					cc.Close();
+					if (sc != null)
+						sc.Close();
 					break;
 
 				case MessageType.MaintPort:
@@ -2949,8 +2953,7 @@ namespace Nortadex.Composer.Commands
 			return err.Equals(Constants.Messages.OK) ? true : false;
 		}
 		/// <summary>
-		/// There is no mode switch, so this always goes to cc; sensor is passed as an int without
-		/// the byte cast used elsewhere.
+		/// Only in Nortadex mode; sensor is passed as an int without the byte cast used elsewhere.
 		/// </summary>
 		public bool GetDiagnosticSweepData(int sensor, ref bool sweepenable, ref uint gainspkr, 
 							ref uint gainmic, ref bool audioenable, ref bool trackenable,
@@ -2959,14 +2962,14 @@ namespace Nortadex.Composer.Commands
 		{
 			Constants.LogMsg err = Constants.Messages.OK;
 
-			err = cc.GetDiagnosticSweepData(sensor, ref sweepenable, ref gainspkr, ref gainmic, ref audioenable, ref trackenable, ref startfreq,
-				ref stopfreq, ref stepfreq, ref spare1, ref spare2, ref spare3);
+			if (msgType == MessageType.Nortadex)
+				err = cc.GetDiagnosticSweepData(sensor, ref sweepenable, ref gainspkr, ref gainmic, ref audioenable, ref trackenable, ref startfreq,
+					ref stopfreq, ref stepfreq, ref spare1, ref spare2, ref spare3);
 
 			return err.Equals(Constants.Messages.OK) ? true : false;
 		}
 		/// <summary>
-		/// Like the getter, this skips the mode switch and requires cc to exist; all twelve values
-		/// are passed through unchanged.
+		/// Like the getter, only in Nortadex mode; all twelve values are passed through unchanged.
 		/// </summary>
 		public bool SetDiagnosticSweepData(int sensor, bool sweepenable, uint gainspkr,
 							uint gainmic, bool audioenable, bool trackenable,
@@ -2975,19 +2978,21 @@ namespace Nortadex.Composer.Commands
 		{
 			Constants.LogMsg err = Constants.Messages.OK;
 
-			err = cc.SetDiagnosticSweepData(sensor, sweepenable, gainspkr, gainmic, audioenable, trackenable, startfreq,
-				stopfreq, stepfreq, spare1, spare2, spare3);
+			if (msgType == MessageType.Nortadex)
+				err = cc.SetDiagnosticSweepData(sensor, sweepenable, gainspkr, gainmic, audioenable, trackenable, startfreq,
+					stopfreq, stepfreq, spare1, spare2, spare3);
 
 			return err.Equals(Constants.Messages.OK) ? true : false;
 		}
 		/// <summary>
-		/// Also goes directly to cc with the int sensor number, whatever the mode.
+		/// Also goes to cc with the int sensor number, only in Nortadex mode.
 		/// </summary>
 		public bool DiagnosticSweepEnabled(int sensor, bool state)
 		{
 			Constants.LogMsg err = Constants.Messages.OK;
 
-			err = cc.DiagnosticSweepEnabled(sensor, state);
+			if (msgType == MessageType.Nortadex)
+				err = cc.DiagnosticSweepEnabled(sensor, state);
 
 			return err.Equals(Constants.Messages.OK) ? true : false;
 		}
