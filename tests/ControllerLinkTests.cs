@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.IO.Ports;
 using System.Linq;
+using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using ComposerController;
@@ -52,6 +55,53 @@ namespace Nortadex.Tests
             return cmds;
         }
 
+        // ComposerCommands itself, with RetryCount tries per command and readTimeout for each read of a reply.
+        static ComposerCommands Composer(string port, ushort retries, int readTimeout)
+        {
+            var cc = new ComposerCommands { CommType = Constants.CommTypes.RS232, Protocol = Constants.ProtocolTypes.NORTADEX, RetryCount = retries };
+            cc.Open(port, 9600, 8, Parity.None, StopBits.One, readTimeout, 1000);
+            return cc;
+        }
+
+        // The test plays the device: it takes each request frame, records it and writes answer(request).
+        static List<string> Device(PtyPair pty, Func<byte[], byte[]> answer)
+        {
+            var requests = new List<string>();
+            Task.Run(() =>
+            {
+                var frame = new byte[256];
+                while (Take(pty.Device, frame, 0, 2) && Take(pty.Device, frame, 2, BitConverter.ToUInt16(frame, 0) + 1))
+                {
+                    byte[] request = frame.Take(BitConverter.ToUInt16(frame, 0) + 3).ToArray();
+                    lock (requests)
+                        requests.Add(BitConverter.ToString(request));
+                    byte[] reply = answer(request);
+                    pty.Device.Write(reply, 0, reply.Length);
+                }
+            });
+            return requests;
+        }
+
+        static bool Take(Stream device, byte[] frame, int at, int count)
+        {
+            for (int n; count > 0; at += n, count -= n)
+                if ((n = device.Read(frame, at, count)) <= 0)
+                    return false;
+            return true;
+        }
+
+        // A reply to request in the long status form, status high byte first, carrying data.
+        static byte[] Reply(byte[] request, byte status, byte[] data)
+        {
+            var reply = new byte[9 + data.Length];
+            BitConverter.GetBytes((ushort)(6 + data.Length)).CopyTo(reply, 0);
+            Array.Copy(request, 2, reply, 2, 4);
+            reply[6] = status;
+            data.CopyTo(reply, 8);
+            reply[reply.Length - 1] = (byte)reply.Skip(2).Take(reply.Length - 3).Sum(b => b);
+            return reply;
+        }
+
         /// <summary>A set of both setpoints, read back from the card.</summary>
         internal static void SetpointsComeBack(Commands cmds, int card)
         {
@@ -91,6 +141,109 @@ namespace Nortadex.Tests
                 SetpointsComeBack(cmds, 2);
 
                 cmds.Close();
+            }
+            File.Delete(readings);
+        }
+
+        [Fact]
+        public void ACommandGoesOutOnceInItsFrame()
+        {
+            string readings = Path.GetTempFileName();
+            File.WriteAllText(readings, "[card 1]\nheater1_sample_count = 12\n");
+            using (var pty = new PtyPair())
+            {
+                var controller = new Controller(Card.Load(readings));
+                // The set is answered with error code 0 (no CommSuccess flag), the query by the stand-in.
+                List<string> requests = Device(pty, request => request[2] == 'U' ? Reply(request, 0x40, new byte[1]) : controller.Answer(request));
+                var cc = Composer(pty.Port, 3, 4000);
+                float count = 0;
+
+                Assert.Equal(Constants.Messages.OK, cc.TemperatureSetpoint1Update(1, 41.5f));
+                Assert.Equal(Constants.Messages.OK, cc.GetHeater1SampleCount(1, ref count));
+                Assert.Equal(12f, count);
+                // U0 41.5 and D8 [heater 1, sample count], each once although three tries are allowed.
+                lock (requests)
+                    Assert.Equal(new[] { "08-00-55-00-01-00-00-00-26-42-BE", "06-00-44-08-01-00-01-04-52" }, requests);
+                cc.Close();
+            }
+            File.Delete(readings);
+        }
+
+        [Fact]
+        public void ASlowReplyIsReadWhole()
+        {
+            using (var pty = new PtyPair())
+            {
+                byte[] reply = Reply(new byte[] { 4, 0, 0x48, 0, 1, 0 }, 0xC0, Encoding.ASCII.GetBytes("Test Sensor Card 01.02.05"));
+                // The reply stops after its first bytes, then comes a byte at a time until past the
+                // 500 ms that a read may take to start.
+                Task.Run(() =>
+                {
+                    Take(pty.Device, new byte[7], 0, 7);
+                    // Written through a stream of its own: a short write to the device's stream
+                    // after a read would send the bytes read with it.
+                    using (var device = new FileStream(pty.Device.Name, FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1))
+                    {
+                        device.Write(reply, 0, 5);
+                        device.Flush();
+                        Thread.Sleep(400);
+                        for (int i = 5; i < reply.Length; i++, Thread.Sleep(5))
+                        {
+                            device.Write(reply, i, 1);
+                            device.Flush();
+                        }
+                    }
+                });
+                var cc = Composer(pty.Port, 1, 500);
+                string version = "";
+
+                Assert.Equal(Constants.Messages.OK, cc.GetHelp(1, ref version));
+                Assert.Equal("Test Sensor Card 01.02.05", version);
+                cc.Close();
+            }
+        }
+
+        [Fact]
+        public void AVersionIsTheTextOfItsReply()
+        {
+            using (var pty = new PtyPair())
+            {
+                // Each version as long as its text; the second is the shorter.
+                Device(pty, request => Reply(request, 0xC0, Encoding.ASCII.GetBytes(request[4] == 1 ? "Test Sensor Card Long Name 01.02.05" : "Test Sensor Card 01.02.05")));
+                var cmds = Open(pty.Port, new MsgQueue());
+                string version1 = "", version2 = "";
+
+                Assert.True(cmds.Version(1, ref version1));
+                Assert.True(cmds.Version(2, ref version2));
+                Assert.Equal(new[] { "Test Sensor Card Long Name 01.02.05", "Test Sensor Card 01.02.05" }, new[] { version1, version2 });
+                cmds.Close();
+            }
+        }
+
+        [Fact]
+        public void AD10ReadingOutOfRangeIsRefused()
+        {
+            string readings = Path.GetTempFileName();
+            // Card 1 tracks at a frequency out of range; card 2 is idle, its readings 0 but the temperatures.
+            File.WriteAllText(readings, "[card 1]\nmode = 3\nfrequency = 20000\namplitude = 3.21\nq = 412.5\nr2 = 99.87\n" +
+                "std_error = 0.012\nconcentration = 12.3456\ntemperature1 = 45.02\ntemperature2 = 50.01\n" +
+                "[card 2]\ntemperature1 = 38.5\ntemperature2 = 39.9\n");
+            using (var pty = new PtyPair())
+            {
+                Device(pty, new Controller(Card.Load(readings)).Answer);
+                var cc = Composer(pty.Port, 1, 4000);
+                uint mode = 0;
+                float frequency = 0, amplitude = 0, temperature1 = 0, temperature2 = 0, concentration = 0, q = 0, r2 = 0, stdError = 0;
+                int sample = 0;
+                Func<byte, Constants.LogMsg> read = card => cc.GetSensorData(card, ref mode, ref frequency, ref amplitude, ref temperature1,
+                    ref temperature2, ref concentration, ref q, ref r2, ref sample);
+                Func<byte, Constants.LogMsg> read_2_7_18 = card => cc.GetSensorData_2_7_18(card, ref mode, ref frequency, ref amplitude,
+                    ref temperature1, ref temperature2, ref concentration, ref q, ref r2, ref sample, ref stdError);
+
+                Assert.Equal(new[] { Constants.Messages.cmndInvalidDataReceived, Constants.Messages.cmndInvalidDataReceived, Constants.Messages.OK, Constants.Messages.OK },
+                    new[] { read(1), read_2_7_18(1), read(2), read_2_7_18(2) });
+                Assert.Equal(new[] { 38.5f, 39.9f }, new[] { temperature1, temperature2 });
+                cc.Close();
             }
             File.Delete(readings);
         }

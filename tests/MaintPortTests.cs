@@ -89,20 +89,86 @@ namespace Nortadex.Tests
             }
         }
 
-        [Fact]
-        public async Task AbortEndsTheWaitForAnEcho()
+        // The card answers the set of setpoint 1 with another value, the temperature request with
+        // another line.
+        [Theory]
+        [InlineData("M 33", "M:33000000 00000000")]
+        [InlineData("M 21", "M:24000000 00000000")]
+        public async Task AbortEndsTheWaitForAnEcho(string request, string answer)
         {
             using (var pty = new PtyPair())
             {
-                List<string> seen = Card(pty, line => line.StartsWith("M 33") ? "M:33000000 00000000" : "M:" + line.Substring(2));
+                List<string> seen = Card(pty, line => line.StartsWith(request) ? answer : "M:" + line.Substring(2));
                 var card = Open(pty.Port);
+                float temperature1 = 0, temperature2 = 0;
 
-                Task<bool> set = Task.Run(() => card.SetSetpointTemp1(47.5f));
+                Task<bool> waiting = Task.Run(() => request == "M 33" ? card.SetSetpointTemp1(47.5f) : card.GetTemp(ref temperature1, ref temperature2));
                 SpinWait.SpinUntil(() => seen.Count >= 3, 5000);
-                Assert.False(set.IsCompleted);
+                Assert.False(waiting.IsCompleted);
                 card.Abort();
-                Assert.Same(set, await Task.WhenAny(set, Task.Delay(5000)));
-                Assert.True(await set);
+                Assert.Same(waiting, await Task.WhenAny(waiting, Task.Delay(5000)));
+                Assert.True(await waiting);
+                card.Close();
+            }
+        }
+
+        [Fact]
+        public void AReadWithoutItsDataLineLeavesTheValue()
+        {
+            using (var pty = new PtyPair())
+            {
+                // The card confirms each line but sends no data line after it, and no version after
+                // its status lines.
+                Card(pty, line => line == "S3" ? "Temperature 1 45.25\r\nSetpoint 1 45.00\r\nPWM 1 37.50\r\nHeater 1 2\r\n" +
+                    "Temperature 2 50.50\r\nSetpoint 2 5.00\r\nPWM 2 41.25\r\nHeater 2 2" : "M:" + line.Substring(2));
+                var card = Open(pty.Port);
+                string version = "none";
+                float integralGain = 1, proportionalGain = 2, pwm = 3;
+
+                card.Version(0, ref version);
+                card.GetHeater1IntegralGain(ref integralGain);
+                card.GetHeater1ProportionalGain(ref proportionalGain);
+                card.GetPWM1(ref pwm);
+                Assert.Equal("", version);
+                Assert.Equal(new[] { 1f, 2f, 3f }, new[] { integralGain, proportionalGain, pwm });
+                card.Close();
+            }
+        }
+
+        [Fact]
+        public void ACardInstanceOpensOnTheController()
+        {
+            string readings = Path.GetTempFileName();
+            File.WriteAllText(readings, "[controller]\nversion = Test Composer Controller 01.00.60\n[card 3]\nversion = Test Sensor Card 01.02.05\n");
+            using (var maint = new PtyPair())
+            using (var link = new PtyPair())
+            {
+                Task.Run(() => new MaintPort(ComposerController.Card.Load(readings)[3], maint.Device).Serve());
+                Task.Run(() => ComposerController.Program.Serve(new Controller(ComposerController.Card.Load(readings)), link.Device));
+                var cmds = Open(maint.Port);
+                string version = "";
+
+                cmds.Close();
+                cmds.Open(Commands.MessageType.Nortadex, Constants.CommTypes.RS232, Constants.ProtocolTypes.NORTADEX, link.Port, 9600,
+                    new MsgQueue(), new MsgQueue());
+                Assert.True(cmds.Version(0, ref version));
+                Assert.Equal("Test Composer Controller 01.00.60", version);
+                cmds.Close();
+            }
+            File.Delete(readings);
+        }
+
+        [Fact]
+        public void ACardOpensAfterAFailedOpen()
+        {
+            using (var pty = new PtyPair())
+            {
+                Card(pty, line => "M:" + line.Substring(2));
+                var card = new SensorCard(new MsgQueue());
+
+                Assert.ThrowsAny<IOException>(() => card.Open(pty.Port + "-none", 9600));
+                card.Open(pty.Port, 9600);
+                Assert.True(card.TempBroadcastDisable());
                 card.Close();
             }
         }

@@ -26,7 +26,7 @@ namespace Nortadex.Composer.Commands
 
 		/// <summary>
 		/// Each card wrapper is created only if its vendor DLL is present in system32. Otherwise
-		/// the field stays null and Open/Close report commAnyBusPciNotInitialized.
+		/// the field stays null and Open/Close/Read/Write report commAnyBusPciNotInitialized.
 		/// </summary>
 		public Comm()
 		{
@@ -138,7 +138,7 @@ namespace Nortadex.Composer.Commands
 					if (abpci != null)
 					{
 						// AnyBus PCI initialization is failry straight forward.
-						abpci.Open();
+						ret = abpci.Open();
 					}
 					else
 						ret = Constants.Messages.commAnyBusPciNotInitialized;
@@ -251,10 +251,9 @@ namespace Nortadex.Composer.Commands
 
 		/// <summary>
 		/// Polls until count bytes arrive or rTimeout elapses. Once any byte is waiting it reads
-		/// all count bytes with blocking ReadByte calls, each limited by the 25 ms port timeout set
-		/// in Open. A gap longer than that between bytes throws TimeoutException and the loop keeps
-		/// polling. The next pass starts again at data[index], so bytes read before the gap are
-		/// written over.
+		/// the rest of the count bytes with blocking ReadByte calls, each limited by the 25 ms port
+		/// timeout set in Open. A gap longer than that between bytes throws TimeoutException and
+		/// the loop keeps polling; the next pass goes on after the bytes already read.
 		/// </summary>
 		public Constants.LogMsg Read(ref byte[] data, int index, int count)
 		{
@@ -276,7 +275,7 @@ namespace Nortadex.Composer.Commands
 							{
 								if (sp.BytesToRead > 0)
 								{
-									for (i = 0; i < count; i++)
+									for (; i < count; i++)
 									{
 										data[i + index] = (byte)(sp.ReadByte());
 									}
@@ -307,7 +306,10 @@ namespace Nortadex.Composer.Commands
 							}
 						}
 						else
+						{
 							ret = Constants.Messages.commRs232NotInitilaized;
+							done = true;
+						}
 						break;
 
 					case Constants.CommTypes.UDP:
@@ -322,15 +324,16 @@ namespace Nortadex.Composer.Commands
 
 					default:
 						ret = Constants.Messages.commDeviceNotSelected;
+						done = true;
 						break;
 				}
 
-				// The deadline is checked after every pass, so the call can run past rTimeout by
-				// one pass. A pass that throws leaves done false, so the loop retries until the
-				// deadline and then always reports commTimeout.
+				// The deadline is checked after every pass that has not read all count bytes, so
+				// the call can run past rTimeout by one pass. A pass that throws leaves done false,
+				// so the loop retries until the deadline and then reports commTimeout.
 				ts = DateTime.Now - start;
 
-				if (ts.TotalMilliseconds > rTimeout)
+				if (done == false && ts.TotalMilliseconds > rTimeout)
 				{
 					done = true;
 					ret = Constants.Messages.commTimeout;
@@ -359,8 +362,10 @@ namespace Nortadex.Composer.Commands
 				case Constants.CommTypes.ANYBUS_PCI:
 					if (abpci != null)
 					{
-						abpci.Read(ref data, (ushort)count, (ushort)rIndex, (ushort)wIndex);
+						ret = abpci.Read(ref data, (ushort)count, (ushort)rIndex, (ushort)wIndex);
 					}
+					else
+						ret = Constants.Messages.commAnyBusPciNotInitialized;
 					break;
 
 				case Constants.CommTypes.BECHOFF_PCI:
@@ -368,6 +373,8 @@ namespace Nortadex.Composer.Commands
 					{
 						bechoff.Read(ref data, (ushort)count, (ushort)rIndex, (ushort)wIndex);
 					}
+					else
+						ret = Constants.Messages.commAnyBusPciNotInitialized;
 					break;
 
 				default:
@@ -428,15 +435,20 @@ namespace Nortadex.Composer.Commands
 						ret = Constants.Messages.commUdpNotInitialized;
 					break;
 
-				// abpci and bechoff are not null-checked here, unlike in Read.
 				case Constants.CommTypes.ANYBUS_PCI:
 					// note for AnyBus PCI we just use the write index,
 					// the data is always read from the beginning of the buffer.
-					abpci.Write(data, (ushort)count, (ushort)index);
+					if (abpci != null)
+						ret = abpci.Write(data, (ushort)count, (ushort)index);
+					else
+						ret = Constants.Messages.commAnyBusPciNotInitialized;
 					break;
 
 				case Constants.CommTypes.BECHOFF_PCI:
-					bechoff.Write(data, (ushort)count, (ushort)index);
+					if (bechoff != null)
+						bechoff.Write(data, (ushort)count, (ushort)index);
+					else
+						ret = Constants.Messages.commAnyBusPciNotInitialized;
 					break;
 
 				default:

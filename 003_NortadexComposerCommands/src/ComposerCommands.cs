@@ -240,11 +240,12 @@ namespace Nortadex.Composer.Commands
         {
             Log(Constants.LogLevel.LOW + "\tH0 sensor " + sensor.ToString());
             BuildMsg("H", 0, sensor, 0, ref xmitMsg, ref xmitCount);
+            // Cleared first, so that the bytes after the text are NULs, not an earlier reply's.
+            Array.Clear(rcvData, 0, rcvData.Length);
             Constants.LogMsg status = SendMsg(xmitMsg, xmitCount, ref rcvData);
             if (status.Equals(Constants.Messages.OK))
             {
-                // The whole receive buffer is decoded as ASCII, not just the reply length.
-                version = System.Text.Encoding.ASCII.GetString(rcvData);
+                version = System.Text.Encoding.ASCII.GetString(rcvData).TrimEnd('\0');
                 Log(Constants.LogLevel.LOW + "\tH0 sensor " + sensor.ToString() + " " + version );
             }
             else
@@ -469,14 +470,15 @@ namespace Nortadex.Composer.Commands
                 sample = rcvData[36]; 
  
                 bool isValid = true; 
-                isValid |= (frequency >= 0f) & (frequency <= 10000f) ? true : false; 
-                isValid |= (temperature1 >= 0f) & (temperature1 <= 200f) ? true : false; 
-                isValid |= (temperature2 >= 0f) & (temperature2 <= 200f) ? true : false; 
-                isValid |= (q >= 0f) & (q <= 1000f) ? true : false; 
-                isValid |= (r2 >= 10f) & (r2 <= 100f) ? true : false; 
-                isValid |= (concentration >= -10000f) & (concentration <= 10000f) ? true : false; 
-                isValid |= (frequency >= 0f) & (frequency <= 10000f) ? true : false; 
-                isValid |= (frequency >= 0f) & (frequency <= 10000f) ? true : false;
+                isValid &= (frequency >= 0f) & (frequency <= 10000f) ? true : false; 
+                isValid &= (temperature1 >= 0f) & (temperature1 <= 200f) ? true : false; 
+                isValid &= (temperature2 >= 0f) & (temperature2 <= 200f) ? true : false; 
+                isValid &= (q >= 0f) & (q <= 1000f) ? true : false; 
+                // An idle card reports R2 0.
+                isValid &= (r2 >= 0f) & (r2 <= 100f) ? true : false; 
+                isValid &= (concentration >= -10000f) & (concentration <= 10000f) ? true : false; 
+                isValid &= (frequency >= 0f) & (frequency <= 10000f) ? true : false; 
+                isValid &= (frequency >= 0f) & (frequency <= 10000f) ? true : false;
                 if (!isValid)
                     status = Constants.Messages.cmndInvalidDataReceived; 
 
@@ -522,14 +524,15 @@ namespace Nortadex.Composer.Commands
                 sample = rcvData[40];
 
                 bool isValid = true;
-                isValid |= (frequency >= 0f) & (frequency <= 10000f) ? true : false;
-                isValid |= (temperature1 >= 0f) & (temperature1 <= 200f) ? true : false;
-                isValid |= (temperature2 >= 0f) & (temperature2 <= 200f) ? true : false;
-                isValid |= (q >= 0f) & (q <= 1000f) ? true : false;
-                isValid |= (r2 >= 10f) & (r2 <= 100f) ? true : false;
-                isValid |= (concentration >= -10000f) & (concentration <= 10000f) ? true : false;
-                isValid |= (amplitude >= 0f) & (amplitude <= 1000f) ? true : false;
-                isValid |= (stdError >= 100f) & (stdError <= 00f) ? true : false;
+                isValid &= (frequency >= 0f) & (frequency <= 10000f) ? true : false;
+                isValid &= (temperature1 >= 0f) & (temperature1 <= 200f) ? true : false;
+                isValid &= (temperature2 >= 0f) & (temperature2 <= 200f) ? true : false;
+                isValid &= (q >= 0f) & (q <= 1000f) ? true : false;
+                // An idle card reports R2 0.
+                isValid &= (r2 >= 0f) & (r2 <= 100f) ? true : false;
+                isValid &= (concentration >= -10000f) & (concentration <= 10000f) ? true : false;
+                isValid &= (amplitude >= 0f) & (amplitude <= 1000f) ? true : false;
+                isValid &= (stdError >= 0f) & (stdError <= 100f) ? true : false;
                 if (!isValid)
                     status = Constants.Messages.cmndInvalidDataReceived;
 
@@ -1260,7 +1263,7 @@ namespace Nortadex.Composer.Commands
         public Constants.LogMsg GetHeater1SampleCount(byte sensor, ref float response)
         {
             Log(Constants.LogLevel.LOW + "\tD8 sensor " + sensor.ToString() + " Heater 1");
-            BuildMsg("D", 8, sensor, 0, 1, 4, ref xmitMsg, ref xmitCount);
+            BuildMsg("D", 8, sensor, 0, 1, (byte)4, ref xmitMsg, ref xmitCount);
             Constants.LogMsg status = SendMsg(xmitMsg, xmitCount, ref rcvData);
             if (status.Equals(Constants.Messages.OK))
             {

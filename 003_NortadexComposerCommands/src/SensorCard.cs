@@ -44,7 +44,8 @@ namespace Nortadex.Composer.Commands
         /// <summary>
         /// The first reply tells whether the board answers at all. Four more paired reads follow.
         /// The version is the second '\r'-separated part of the last pair, which is the reply line
-        /// after its echo. A silent board gives an empty version.
+        /// after its echo. A silent board, or a last pair without its second line, gives an empty
+        /// version.
         /// </summary>
         public bool Version(ref string version)
         {
@@ -62,7 +63,7 @@ namespace Nortadex.Composer.Commands
                 rb = GetResponseData();
 
                 string[] words = rb.Split('\r');
-                version = words[1];
+                version = words.Length > 1 ? words[1] : "";
             }
             else
                 version = "";
@@ -433,7 +434,7 @@ namespace Nortadex.Composer.Commands
                 line = GetData();
                 // Only the last two hex digits of the field are parsed, so state is the low byte,
                 // 0 to 255. The flag test looks for "m:32" in the joined string, otherwise the
-                // next line is used. If that line is empty, indexing it throws.
+                // next line is used. If that line is empty, state keeps its value.
                 if (rb.ToLower().Contains("m:32"))
                 {
                     words = rb.Split(' ');
@@ -443,6 +444,8 @@ namespace Nortadex.Composer.Commands
                 else
                 {
                     words = line.Split(' ');
+                    if (words.Length < 2)
+                        return (true);
                     hex = words[1][6].ToString() + words[1][7].ToString();
                     state = Byte.Parse(hex, NumberStyles.HexNumber);
                 }
@@ -724,9 +727,8 @@ namespace Nortadex.Composer.Commands
 
         /// <summary>
         /// Empties the buffer before each request so that a stale temperature line cannot be read
-        /// as the reply. The inner loop waits only for any "M:21" echo and has no abort check.
-        /// Abort is tested after that loop, and it leaves the outer loop before any parsing is
-        /// done.
+        /// as the reply. The inner loop waits for any "M:21" echo or an abort. Abort is tested
+        /// after that loop, and it leaves the outer loop before any parsing is done.
         /// </summary>
         public bool GetTemp(ref float temp1, ref float temp2)
         {
@@ -747,7 +749,7 @@ namespace Nortadex.Composer.Commands
                     rb = GetResponseData();
                     Console.WriteLine("1 " + rb);
                 }
-                while (!rb.ToLower().Contains(rspStr.ToLower()));
+                while (!rb.ToLower().Contains(rspStr.ToLower()) && !abort);
                 if (abort) break;
                 data = GetResponseData();
                 words = data.Split(' ');
@@ -861,8 +863,8 @@ namespace Nortadex.Composer.Commands
 
         /// <summary>
         /// The value written into the array from the incoming gain is overwritten by the parse, so
-        /// the input value plays no part. The data line is read and parsed even after an abort, so
-        /// an empty line on abort makes the indexing throw.
+        /// the input value plays no part. After an abort, or when no data line comes, gain keeps
+        /// its value.
         /// </summary>
         public bool GetHeater1IntegralGain(ref float gain)
         {
@@ -884,6 +886,8 @@ namespace Nortadex.Composer.Commands
             while (!rb.ToLower().Contains(rspStr.ToLower()) && !abort);
             data = GetData();
             words = data.Split(' ');
+            if (abort || words.Length < 2)
+                return (true);
             hex = words[1][0].ToString() + words[1][1].ToString();
             value[3] = Byte.Parse(hex, NumberStyles.HexNumber);
             hex = words[1][2].ToString() + words[1][3].ToString();
@@ -916,6 +920,8 @@ namespace Nortadex.Composer.Commands
             while (!rb.ToLower().Contains(rspStr.ToLower()) && !abort);
             data = GetData();
             words = data.Split(' ');
+            if (abort || words.Length < 2)
+                return (true);
             hex = words[1][0].ToString() + words[1][1].ToString();
             value[3] = Byte.Parse(hex, NumberStyles.HexNumber);
             hex = words[1][2].ToString() + words[1][3].ToString();
@@ -987,6 +993,8 @@ namespace Nortadex.Composer.Commands
             while (!rb.ToLower().Contains(rspStr.ToLower()) && !abort);
             data = GetData();
             words = data.Split(' ');
+            if (abort || words.Length < 2)
+                return (true);
             hex = words[1][0].ToString() + words[1][1].ToString();
             value[3] = Byte.Parse(hex, NumberStyles.HexNumber);
             hex = words[1][2].ToString() + words[1][3].ToString();
@@ -1019,6 +1027,8 @@ namespace Nortadex.Composer.Commands
             while (!rb.ToLower().Contains(rspStr.ToLower()) && !abort);
             data = GetData();
             words = data.Split(' ');
+            if (abort || words.Length < 2)
+                return (true);
             hex = words[1][0].ToString() + words[1][1].ToString();
             value[3] = Byte.Parse(hex, NumberStyles.HexNumber);
             hex = words[1][2].ToString() + words[1][3].ToString();
@@ -1084,6 +1094,8 @@ namespace Nortadex.Composer.Commands
             {
                 line = GetData();
                 words = line.Split(' ');
+                if (words.Length < 2)
+                    return (true);
                 hex = words[1][0].ToString() + words[1][1].ToString();
                 value[3] = Byte.Parse(hex, NumberStyles.HexNumber);
                 hex = words[1][2].ToString() + words[1][3].ToString();
@@ -1116,6 +1128,8 @@ namespace Nortadex.Composer.Commands
             {
                 line = GetData();
                 words = line.Split(' ');
+                if (words.Length < 2)
+                    return (true);
                 hex = words[1][0].ToString() + words[1][1].ToString();
                 value[3] = Byte.Parse(hex, NumberStyles.HexNumber);
                 hex = words[1][2].ToString() + words[1][3].ToString();
@@ -1235,8 +1249,9 @@ namespace Nortadex.Composer.Commands
 
         /// <summary>
         /// Opens the port only once. A second call with different settings does nothing until Close
-        /// is called. The 5000 ms read timeout sets how long every single read can block. The large
-        /// read buffer holds audio lines between reads.
+        /// is called; after a failed open the next call tries again. The 5000 ms read timeout sets
+        /// how long every single read can block. The large read buffer holds audio lines between
+        /// reads.
         /// </summary>
         public void Open(string port, int baud)
         {
@@ -1252,7 +1267,17 @@ namespace Nortadex.Composer.Commands
                 sp.ReadBufferSize = 500000;
                 sp.ReadTimeout = 5000;
                 sp.WriteTimeout = -1;
-                sp.Open();
+                try
+                {
+                    sp.Open();
+                }
+                catch
+                {
+                    // A port that did not open is not kept, so a later Open tries again.
+                    sp.Dispose();
+                    sp = null;
+                    throw;
+                }
                 sp.DiscardInBuffer();
             }
         }
