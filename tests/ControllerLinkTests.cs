@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.IO.Ports;
@@ -63,45 +62,6 @@ namespace Nortadex.Tests
             return cc;
         }
 
-        // The test plays the device: it takes each request frame, records it and writes answer(request).
-        static List<string> Device(PtyPair pty, Func<byte[], byte[]> answer)
-        {
-            var requests = new List<string>();
-            Task.Run(() =>
-            {
-                var frame = new byte[256];
-                while (Take(pty.Device, frame, 0, 2) && Take(pty.Device, frame, 2, BitConverter.ToUInt16(frame, 0) + 1))
-                {
-                    byte[] request = frame.Take(BitConverter.ToUInt16(frame, 0) + 3).ToArray();
-                    lock (requests)
-                        requests.Add(BitConverter.ToString(request));
-                    byte[] reply = answer(request);
-                    pty.Device.Write(reply, 0, reply.Length);
-                }
-            });
-            return requests;
-        }
-
-        static bool Take(Stream device, byte[] frame, int at, int count)
-        {
-            for (int n; count > 0; at += n, count -= n)
-                if ((n = device.Read(frame, at, count)) <= 0)
-                    return false;
-            return true;
-        }
-
-        // A reply to request in the long status form, status high byte first, carrying data.
-        static byte[] Reply(byte[] request, byte status, byte[] data)
-        {
-            var reply = new byte[9 + data.Length];
-            BitConverter.GetBytes((ushort)(6 + data.Length)).CopyTo(reply, 0);
-            Array.Copy(request, 2, reply, 2, 4);
-            reply[6] = status;
-            data.CopyTo(reply, 8);
-            reply[reply.Length - 1] = (byte)reply.Skip(2).Take(reply.Length - 3).Sum(b => b);
-            return reply;
-        }
-
         /// <summary>A set of both setpoints, read back from the card.</summary>
         internal static void SetpointsComeBack(Commands cmds, int card)
         {
@@ -122,7 +82,7 @@ namespace Nortadex.Tests
             using (var pty = new PtyPair())
             {
                 var controller = new Controller(Card.Load(readings));
-                Task.Run(() => ComposerController.Program.Serve(controller, pty.Device));
+                Task.Run(() => ComposerController.Program.Serve(controller.Answer, pty.Device));
                 var cmds = Open(pty.Port, new MsgQueue());
                 string version = "";
 
@@ -154,7 +114,8 @@ namespace Nortadex.Tests
             {
                 var controller = new Controller(Card.Load(readings));
                 // The set is answered with error code 0 (no CommSuccess flag), the query by the stand-in.
-                List<string> requests = Device(pty, request => request[2] == 'U' ? Reply(request, 0x40, new byte[1]) : controller.Answer(request));
+                var tap = new Tap(pty.Device);
+                Task.Run(() => ComposerController.Program.Serve(request => request[2] == 'U' ? Controller.Reply(request, 0x4000, new byte[1]) : controller.Answer(request), tap));
                 var cc = Composer(pty.Port, 3, 4000);
                 float count = 0;
 
@@ -162,8 +123,7 @@ namespace Nortadex.Tests
                 Assert.Equal(Constants.Messages.OK, cc.GetHeater1SampleCount(1, ref count));
                 Assert.Equal(12f, count);
                 // U0 41.5 and D8 [heater 1, sample count], each once although three tries are allowed.
-                lock (requests)
-                    Assert.Equal(new[] { "08-00-55-00-01-00-00-00-26-42-BE", "06-00-44-08-01-00-01-04-52" }, requests);
+                Assert.Equal("08-00-55-00-01-00-00-00-26-42-BE-06-00-44-08-01-00-01-04-52", tap.Sent);
                 cc.Close();
             }
             File.Delete(readings);
@@ -174,12 +134,14 @@ namespace Nortadex.Tests
         {
             using (var pty = new PtyPair())
             {
-                byte[] reply = Reply(new byte[] { 4, 0, 0x48, 0, 1, 0 }, 0xC0, Encoding.ASCII.GetBytes("Test Sensor Card 01.02.05"));
+                byte[] reply = Controller.Reply(new byte[] { 4, 0, 0x48, 0, 1, 0 }, 0xC000, Encoding.ASCII.GetBytes("Test Sensor Card 01.02.05"));
                 // The reply stops after its first bytes, then comes a byte at a time until past the
                 // 500 ms that a read may take to start.
                 Task.Run(() =>
                 {
-                    Take(pty.Device, new byte[7], 0, 7);
+                    var request = new byte[7];
+                    for (int n = 0; n < 7; )
+                        n += pty.Device.Read(request, n, 7 - n);
                     // Written through a stream of its own: a short write to the device's stream
                     // after a read would send the bytes read with it.
                     using (var device = new FileStream(pty.Device.Name, FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1))
@@ -209,7 +171,8 @@ namespace Nortadex.Tests
             using (var pty = new PtyPair())
             {
                 // Each version as long as its text; the second is the shorter.
-                Device(pty, request => Reply(request, 0xC0, Encoding.ASCII.GetBytes(request[4] == 1 ? "Test Sensor Card Long Name 01.02.05" : "Test Sensor Card 01.02.05")));
+                Task.Run(() => ComposerController.Program.Serve(request => Controller.Reply(request, 0xC000,
+                    Encoding.ASCII.GetBytes(request[4] == 1 ? "Test Sensor Card Long Name 01.02.05" : "Test Sensor Card 01.02.05")), pty.Device));
                 var cmds = Open(pty.Port, new MsgQueue());
                 string version1 = "", version2 = "";
 
@@ -230,7 +193,7 @@ namespace Nortadex.Tests
                 "[card 2]\ntemperature1 = 38.5\ntemperature2 = 39.9\n");
             using (var pty = new PtyPair())
             {
-                Device(pty, new Controller(Card.Load(readings)).Answer);
+                Task.Run(() => ComposerController.Program.Serve(new Controller(Card.Load(readings)).Answer, pty.Device));
                 var cc = Composer(pty.Port, 1, 4000);
                 uint mode = 0;
                 float frequency = 0, amplitude = 0, temperature1 = 0, temperature2 = 0, concentration = 0, q = 0, r2 = 0, stdError = 0;

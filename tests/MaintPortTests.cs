@@ -144,7 +144,7 @@ namespace Nortadex.Tests
             using (var link = new PtyPair())
             {
                 Task.Run(() => new MaintPort(ComposerController.Card.Load(readings)[3], maint.Device).Serve());
-                Task.Run(() => ComposerController.Program.Serve(new Controller(ComposerController.Card.Load(readings)), link.Device));
+                Task.Run(() => ComposerController.Program.Serve(new Controller(ComposerController.Card.Load(readings)).Answer, link.Device));
                 var cmds = Open(maint.Port);
                 string version = "";
 

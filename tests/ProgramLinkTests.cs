@@ -35,7 +35,7 @@ namespace Nortadex.Tests
             {
                 Pty = new PtyPair();
                 tap = new Tap(Pty.Device);
-                Task.Run(() => ComposerController.Program.Serve(new Controller(Cards), tap));
+                Task.Run(() => ComposerController.Program.Serve(new Controller(Cards).Answer, tap));
             }
             else
                 memory = new CardMemory(readings);

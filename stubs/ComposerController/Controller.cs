@@ -267,7 +267,7 @@ namespace ComposerController
             return Reply(request, 0x4000, new[] { code });
         }
 
-        static byte[] Reply(byte[] request, ushort status, byte[] data)
+        public static byte[] Reply(byte[] request, ushort status, byte[] data)
         {
             var reply = new byte[9 + data.Length];
             BitConverter.GetBytes((ushort)(6 + data.Length)).CopyTo(reply, 0);

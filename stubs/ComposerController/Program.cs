@@ -27,13 +27,13 @@ namespace ComposerController
             new Thread(() => DualPortMemory.Serve(new Controller(cards, DualPortMemory.MaxData), DualPortMemory.DefaultPath))
                 { IsBackground = true }.Start();
             using (var port = new FileStream(args[1], FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1))
-                Serve(controller, port);
+                Serve(controller.Answer, port);
             return 0;
         }
 
-        // Reads request frames from the port and writes each reply in one write: the host
-        // restarts its read after a 25 ms gap (Comm.cs Read). Returns when the port closes.
-        public static void Serve(Controller controller, Stream port)
+        // Reads request frames from the port and writes each reply, answer(request), in one write:
+        // the host restarts its read after a 25 ms gap (Comm.cs Read). Returns when the port closes.
+        public static void Serve(Func<byte[], byte[]> answer, Stream port)
         {
             var pending = new List<byte>();
             var chunk = new byte[256];
@@ -51,7 +51,7 @@ namespace ComposerController
                     }
                     if (pending.Count < length + 3)
                         break;
-                    byte[] reply = controller.Answer(pending.GetRange(0, length + 3).ToArray());
+                    byte[] reply = answer(pending.GetRange(0, length + 3).ToArray());
                     pending.RemoveRange(0, length + 3);
                     port.Write(reply, 0, reply.Length);
                     port.Flush();
