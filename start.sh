@@ -8,10 +8,10 @@
 set -e
 cd "$(dirname "$0")"
 root=$(pwd)
-dotnet build -nologo -v q 002_NortadexComposerMultiSensor >/dev/null
+dotnet build -nologo -v q Nortadex.Composer.MultiSensor >/dev/null
 # The Sensor Param tabs take their names from SensorParams.xml in the Documents folder (the home
 # folder under Mono): the shipped one is put there when none is, never over one.
-[ -e "$HOME/SensorParams.xml" ] || cp 002_NortadexComposerMultiSensor/SensorParams.xml "$HOME/"
+[ -e "$HOME/SensorParams.xml" ] || cp Nortadex.Composer.MultiSensor/SensorParams.xml "$HOME/"
 if [ -n "${1:-}" ]; then
     dotnet build -nologo -v q stubs/ComposerController >/dev/null
     # exec: the coproc's pid is then the stand-in's own, which the trap below stops.
@@ -31,7 +31,7 @@ if [ -n "${1:-}" ]; then
     # Lets Mono's SerialPort open the pseudo-terminal.
     export LD_PRELOAD=$root/stubs/ptyshim/libptyshim.so
 fi
-cd 002_NortadexComposerMultiSensor/bin/Debug/net48
+cd Nortadex.Composer.MultiSensor/bin/Debug/net48
 # The code's paths use backslashes; Mono maps them.
 export MONO_IOMAP=all
 if [ -z "${DISPLAY:-}" ]; then
