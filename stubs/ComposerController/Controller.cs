@@ -1,6 +1,6 @@
 // A stand-in for the Composer controller and its sensor cards (a device), not the device itself.
 // Answer maps one request frame to one reply frame, whatever carries them (serial port here).
-// Written from what 003_NortadexComposerCommands sends and decodes:
+// Written from what Nortadex.Composer.Commands sends and decodes:
 // request  [0..1] L = 4 + n | [2] command | [3] subcommand | [4] sensor | [5] program | n data | checksum
 // reply    [0..1] L' = 6 + m | [2..5] echoed | [6..7] status, high byte first | m data | checksum
 // The checksum is the sum of the bytes from [2] to the one before it, mod 256.

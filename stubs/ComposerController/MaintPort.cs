@@ -1,5 +1,5 @@
 // A stand-in for one sensor card's maintenance port (a device), not the card itself: the line protocol
-// that 003_NortadexComposerCommands/src/SensorCard.cs speaks, with the values of one card of the
+// that Nortadex.Composer.Commands/SensorCard.cs speaks, with the values of one card of the
 // readings file (Card.cs). Written from what SensorCard sends and parses:
 // - the card echoes every line it gets, then answers it: "M aaaaaaaa bbbbbbbb" with "M:aaaaaaaa bbbbbbbb"
 //   (a line it does not keep is still answered so), "H1  n" with "H1:  n", "S3" with its status.
