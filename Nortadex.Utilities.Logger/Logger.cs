@@ -4,7 +4,7 @@ using System.Timers;
 using System.Runtime.InteropServices;
 namespace Nortadex.Utilities.Logger
 {
-    public   class  Logger
+    public class Logger
     {
         public const string extCSV = "CSV";
         public const string extTXT = "TXT";
@@ -55,8 +55,7 @@ namespace Nortadex.Utilities.Logger
                     // writes, even when the line cannot be written.
                     using (log = new StreamWriter(fileDir + "\\" + fileName + "." + extension, true))
                     {
-                        DateTime now = DateTime.Now;
-                        log.WriteLine(now.ToString("dddd MMMM dd yyyy HH:mm:ss.fff") + "," + msg);
+                        log.WriteLine(DateTime.Now.ToString("dddd MMMM dd yyyy HH:mm:ss.fff") + "," + msg);
                     }
                     log = null;
                 }
