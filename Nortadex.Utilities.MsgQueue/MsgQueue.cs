@@ -11,9 +11,8 @@ namespace Nortadex.Utilities.MsgQueue
         {
             lock (this)
             {
-                DateTime dt = DateTime.Now;
                 // Prefix uses local time in the current culture's format.
-                msgQueue.Enqueue(dt.ToString() + " \t" + msg);
+                msgQueue.Enqueue(DateTime.Now.ToString() + " \t" + msg);
             }
         }
 
