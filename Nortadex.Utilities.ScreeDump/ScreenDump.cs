@@ -31,34 +31,33 @@ namespace Nortadex.Utilities.ScreeDump
 				
 		public void Save(Point startPoint,int width, int height, string file,ImageFormat format, string orientation)
 		{			
-			using(Bitmap images = new Bitmap(width, height))
+			using(Bitmap image = new Bitmap(width, height))
 			{
-				using(Graphics g = Graphics.FromImage(images))
+				using(Graphics g = Graphics.FromImage(image))
 				{
-					Size size = new Size(width, height);
-					g.CopyFromScreen(startPoint, Point.Empty, size);
+					g.CopyFromScreen(startPoint, Point.Empty, new Size(width, height));
 				}
 				
 				// A quarter turn swaps the saved width and height.
 				if(orientation.ToUpper() == "HORIZONTAL")
-					images.RotateFlip(RotateFlipType.Rotate90FlipNone);
+					image.RotateFlip(RotateFlipType.Rotate90FlipNone);
 				
 				// Any format other than these four writes no file.
 				if(format == ImageFormat.Bmp)
 				{
-					images.Save(file + ".bmp", ImageFormat.Bmp);
+					image.Save(file + ".bmp", ImageFormat.Bmp);
 				}
 				else if(format == ImageFormat.Jpeg)
 				{
-					images.Save(file + ".jpeg", ImageFormat.Jpeg);
+					image.Save(file + ".jpeg", ImageFormat.Jpeg);
 				}
 				else if(format == ImageFormat.Png)
 				{
-					images.Save(file + ".png", ImageFormat.Png);
+					image.Save(file + ".png", ImageFormat.Png);
 				}
 				else if(format == ImageFormat.Wmf)
 				{
-					images.Save(file + ".wmf", ImageFormat.Wmf);
+					image.Save(file + ".wmf", ImageFormat.Wmf);
 				}
 			}
 		}
