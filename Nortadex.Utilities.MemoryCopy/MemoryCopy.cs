@@ -2,7 +2,7 @@ using System;
 
 namespace Nortadex.Utilities.MemoryCopy
 {
-    public class MemoryCopy  : System.ComponentModel.Component
+    public class MemoryCopy : System.ComponentModel.Component
     {
         unsafe public void Copy(byte[] srcBuf, int srcIndex, byte[] dstBuf, int dstIndex, int count)
         {
