@@ -392,7 +392,7 @@ namespace Nortadex.Composer.MultiSensor
 
             int i = 0; 
             
-            for (i = 1;i <=5; i++)
+            for (i = 1;i <=maxSensors; i++)
             {
                 // The enabled state of all five sensors follows the box, both when turning saving
                 // on and when turning it off.
@@ -416,7 +416,7 @@ namespace Nortadex.Composer.MultiSensor
                 saveFileName = baseFileName + " " + now.ToString("MMMM dd yyyy H-mm");
 
                 intervalCount = 0;
-                for (i = 1; i <= 5; i++)
+                for (i = 1; i <= maxSensors; i++)
                 {
                     sensors[i-1].ApplicationVersion = txtApplicationVersion.Text;
                     sensors[i-1].ControllerVersion  = txtControllerVersion.Text;
@@ -465,7 +465,7 @@ namespace Nortadex.Composer.MultiSensor
                 // The base name, without the timestamp, is put back into the text box, ready for
                 // the next run.
                 txtComposerStoreFile.Text = baseFileName;
-                for (i = 1; i <= 5; i++)
+                for (i = 1; i <= maxSensors; i++)
                 {
                     dataStorageNames[i - 1] = "";
                 }
