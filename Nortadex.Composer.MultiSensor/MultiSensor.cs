@@ -77,11 +77,11 @@ namespace Nortadex.Composer.MultiSensor
         {
              // The scroll minimum is 50 px shorter than the window, which allows for the title bar
              // and borders.
-             Size tmpSize = new Size();
-            tmpSize.Width = 0;
-            tmpSize.Height = Size.Height - 50;
+             Size scrollMinSize = new Size();
+            scrollMinSize.Width = 0;
+            scrollMinSize.Height = Size.Height - 50;
 
-            this.AutoScrollMinSize = tmpSize;
+            this.AutoScrollMinSize = scrollMinSize;
 
         Size scrollMargin = new Size();
         scrollMargin.Width = 0;
@@ -795,11 +795,11 @@ namespace Nortadex.Composer.MultiSensor
 
         private void chkLogin_CheckedChanged(object sender, EventArgs e)
         {
-           CheckBox s = (CheckBox)sender;
+           CheckBox cb = (CheckBox)sender;
             
 
 
-            if (s.Checked == true)
+            if (cb.Checked == true)
             {
                 string dir = System.IO.Path.GetDirectoryName(Application.ExecutablePath);
 
