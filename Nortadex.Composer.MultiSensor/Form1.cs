@@ -204,7 +204,7 @@ namespace Nortadex.Composer.MultiSensor
                         if (count > myPane.XAxis.Scale.Max)
                         {
                             myPane.XAxis.Scale.Max = (double)count;
-                            myPane.XAxis.Scale.Min = (double)(count - deltaX);
+                            myPane.XAxis.Scale.Min = count - deltaX;
                         }
                         zedGraphControl1.AxisChange();
                         zedGraphControl1.Invalidate();
@@ -233,7 +233,7 @@ namespace Nortadex.Composer.MultiSensor
                             if (count > myPane.XAxis.Scale.Max)
                             {
                                 myPane.XAxis.Scale.Max = (double)count;
-                                myPane.XAxis.Scale.Min = (double)(count - deltaX);
+                                myPane.XAxis.Scale.Min = count - deltaX;
                             }
                             zedGraphControl1.AxisChange();
                             zedGraphControl1.Invalidate();
