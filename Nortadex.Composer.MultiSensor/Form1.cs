@@ -16,7 +16,7 @@ namespace Nortadex.Composer.MultiSensor
     {
         private System.ComponentModel.IContainer components = null;
         
-        private RollingPointPairList list1 = null;
+        private RollingPointPairList points = null;
         private GraphPane myPane = null;
         private bool hPan = false, hZoom = false, vZoom = false, pause = false;
         private String title = "", yLabel = "";
@@ -139,7 +139,7 @@ namespace Nortadex.Composer.MultiSensor
             this.title = title;
             this.yLabel = yLabel;
             // Holds at most maxPoints samples; older ones are dropped as new ones arrive.
-            list1 = new RollingPointPairList(maxPoints);
+            points = new RollingPointPairList(maxPoints);
             maxXAxisSize = maxPoints;
         }
 
@@ -173,7 +173,7 @@ namespace Nortadex.Composer.MultiSensor
             myPane.XAxis.Title.Text = "Samples";
             myPane.YAxis.Title.Text = yLabel;
 
-            LineItem myCurve = myPane.AddCurve("", list1, Color.Red, SymbolType.Star);
+            LineItem myCurve = myPane.AddCurve("", points, Color.Red, SymbolType.Star);
 
             myPane.XAxis.Scale.Min = 0;
             myPane.XAxis.Scale.Max = 30;
@@ -192,7 +192,7 @@ namespace Nortadex.Composer.MultiSensor
         {
             double x = (double)(count++);
             double y = 1.5 + Math.Sin((double)count * 0.2);
-            list1.Add(x, y);
+            points.Add(x, y);
             // myPane is only set in Form1_Load, so points arriving earlier are stored without
             // redrawing.
             if (myPane != null)
@@ -215,10 +215,10 @@ namespace Nortadex.Composer.MultiSensor
 
         public void Add(double x, double y)
         {
-            // With the parameterless constructor list1 stays null and readings are ignored.
-            if (list1 != null)
+            // With the parameterless constructor points stays null and readings are ignored.
+            if (points != null)
             {
-                list1.Add((double)(count++), y);
+                points.Add((double)(count++), y);
                 if (myPane != null)
                 {
                     // While panning or paused, points are still stored but the axis is neither
