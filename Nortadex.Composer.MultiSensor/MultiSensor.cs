@@ -77,11 +77,11 @@ namespace Nortadex.Composer.MultiSensor
         {
              // The scroll minimum is 50 px shorter than the window, which allows for the title bar
              // and borders.
-             Size tmpSize = new Size();
-            tmpSize.Width = 0;
-            tmpSize.Height = Size.Height - 50;
+             Size scrollMinSize = new Size();
+            scrollMinSize.Width = 0;
+            scrollMinSize.Height = Size.Height - 50;
 
-            this.AutoScrollMinSize = tmpSize;
+            this.AutoScrollMinSize = scrollMinSize;
 
         Size scrollMargin = new Size();
         scrollMargin.Width = 0;
@@ -392,7 +392,7 @@ namespace Nortadex.Composer.MultiSensor
 
             int i = 0; 
             
-            for (i = 1;i <=5; i++)
+            for (i = 1;i <=maxSensors; i++)
             {
                 // The enabled state of all five sensors follows the box, both when turning saving
                 // on and when turning it off.
@@ -416,7 +416,7 @@ namespace Nortadex.Composer.MultiSensor
                 saveFileName = baseFileName + " " + now.ToString("MMMM dd yyyy H-mm");
 
                 intervalCount = 0;
-                for (i = 1; i <= 5; i++)
+                for (i = 1; i <= maxSensors; i++)
                 {
                     sensors[i-1].ApplicationVersion = txtApplicationVersion.Text;
                     sensors[i-1].ControllerVersion  = txtControllerVersion.Text;
@@ -465,7 +465,7 @@ namespace Nortadex.Composer.MultiSensor
                 // The base name, without the timestamp, is put back into the text box, ready for
                 // the next run.
                 txtComposerStoreFile.Text = baseFileName;
-                for (i = 1; i <= 5; i++)
+                for (i = 1; i <= maxSensors; i++)
                 {
                     dataStorageNames[i - 1] = "";
                 }
@@ -795,11 +795,11 @@ namespace Nortadex.Composer.MultiSensor
 
         private void chkLogin_CheckedChanged(object sender, EventArgs e)
         {
-           CheckBox s = (CheckBox)sender;
+           CheckBox cb = (CheckBox)sender;
             
 
 
-            if (s.Checked == true)
+            if (cb.Checked == true)
             {
                 string dir = System.IO.Path.GetDirectoryName(Application.ExecutablePath);
 
