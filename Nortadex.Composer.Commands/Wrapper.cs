@@ -10,7 +10,7 @@ namespace Nortadex.Composer.Commands
     {
         private Constants.ProtocolTypes protocol;
         private int address = 0;
-        private bool ah = false;
+        private bool force16BitStatus = false;
         private Checksum cksum = new Checksum();
 
         public Constants.ProtocolTypes Protocol
@@ -43,11 +43,11 @@ namespace Nortadex.Composer.Commands
         {
             get
             {
-                return ah;
+                return force16BitStatus;
             }
             set
             {
-                ah = value;
+                force16BitStatus = value;
             }
         }
 
