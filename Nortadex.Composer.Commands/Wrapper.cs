@@ -109,22 +109,18 @@ namespace Nortadex.Composer.Commands
         private void BuildNortadex(byte[] msg, int msgCount, ref byte[] xmitData, ref int xmitCount)
         {
             // build the message
-            byte[] len = new byte[2];
-
             xmitCount = 2; // 2 bytes are reserved for the message length
             
             // GetBytes on an int yields 4 bytes; only the low two are copied, so msgCount must fit
             // in 16 bits.
-            len = System.BitConverter.GetBytes(msgCount);
-            memcpy.Copy(len, 0, xmitData, 0, 2);
+            memcpy.Copy(System.BitConverter.GetBytes(msgCount), 0, xmitData, 0, 2);
             xmitCount += msgCount;
 
             memcpy.Copy(msg, 0, xmitData, 2, msgCount);
             xmitCount += 1;
 
-            byte cksum = this.cksum.Calculate(msg, 0, msgCount);
             // xmitCount already counts the checksum byte, so it lands directly after the payload.
-            xmitData[xmitCount - 1] = cksum;
+            xmitData[xmitCount - 1] = this.cksum.Calculate(msg, 0, msgCount);
         }
 
         private void BuildModbus(byte address, byte[] msg, int msgCount, ref byte[] xmitData, ref int xmitCount)
