@@ -143,7 +143,7 @@ namespace Nortadex.Composer.Commands
 
             status = 0; // reset status
 
-            if (((rcvData[6] & 0x40) == 0x40) ||
+            if (((rcvData[6] & Constants.Status8Bit.LongStatus) == Constants.Status8Bit.LongStatus) ||
                 (this.Force16BitStatus == true))
             {
                 byte[] b = new byte[2];
