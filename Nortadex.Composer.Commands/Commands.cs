@@ -44,9 +44,9 @@ namespace Nortadex.Composer.Commands
 		{
 			get { return cc.MeasMode; }
 		}
-		public float Concnetration
+		public float Concentration
 		{
-			get { return cc.Concnetration; }
+			get { return cc.Concentration; }
 		}
 		public float Temperature1
 		{
@@ -80,9 +80,9 @@ namespace Nortadex.Composer.Commands
 		{
 			get { return cc.Frequency; }
 		}
-		public float Amlitude
+		public float Amplitude
 		{
-			get { return cc.Amlitude; }
+			get { return cc.Amplitude; }
 		}
 		public float R2
 		{

@@ -25,7 +25,7 @@ namespace Nortadex.Composer.Commands
             get;
             set;
         }
-        public float Concnetration
+        public float Concentration
         {
             get;
             set;
@@ -70,7 +70,7 @@ namespace Nortadex.Composer.Commands
             get;
             set;
         }
-        public float Amlitude
+        public float Amplitude
         {
             get;
             set;
@@ -2490,7 +2490,7 @@ namespace Nortadex.Composer.Commands
         {
             int index = 0;
             // Example: a mask with only bits 29 (MeasMode) and 27 (Temperature1) set puts MeasMode
-            // at bytes 4..7 and Temperature1 at 8..11. Concnetration and the other absent fields
+            // at bytes 4..7 and Temperature1 at 8..11. Concentration and the other absent fields
             // read as 0.
             uint sw = BitConverter.ToUInt32(data, index);
             index += 4;
@@ -2505,11 +2505,11 @@ namespace Nortadex.Composer.Commands
 
             if ((sw & (1 << (int)S0Bits.Concnetration)) != 0)
             {
-                Concnetration = BitConverter.ToSingle(data, index);
+                Concentration = BitConverter.ToSingle(data, index);
                 index += 4;
             }
             else
-                Concnetration = 0f;
+                Concentration = 0f;
 
             if ((sw & (1 << (int)S0Bits.Temperature1)) != 0)
             {
@@ -2581,11 +2581,11 @@ namespace Nortadex.Composer.Commands
 
             if ((sw & (1 << (int)S0Bits.Amlitude)) != 0)
             {
-                Amlitude = BitConverter.ToSingle(data, index);
+                Amplitude = BitConverter.ToSingle(data, index);
                 index += 4;
             }
             else
-                Amlitude = 0f;
+                Amplitude = 0f;
 
             if ((sw & (1 << (int)S0Bits.R2)) != 0)
             {

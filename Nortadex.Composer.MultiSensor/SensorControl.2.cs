@@ -563,8 +563,8 @@ namespace Nortadex.Composer.MultiSensor
                     {
                         mode = cmds.MeasMode;
                         frequency = cmds.Frequency;
-                        amplitude = cmds.Amlitude;
-                        concentration = cmds.Concnetration;
+                        amplitude = cmds.Amplitude;
+                        concentration = cmds.Concentration;
                         temperature1 = cmds.Temperature1;
                         temperature2 = cmds.Temperature2;
                         q = cmds.Q;

@@ -94,7 +94,7 @@ namespace Nortadex.Tests
                 Assert.True(cmds.SetS0Bits(2, 0x7FFFFFF8));
                 Assert.True(cmds.GetCurrentData(2));
                 Assert.Equal(new object[] { 3u, 12.5f, 45.25f, 50.5f, 1234.5f, (byte)8, 0.25f, (byte)32, (ushort)2 },
-                    new object[] { cmds.MeasMode, cmds.Concnetration, cmds.Temperature1, cmds.Temperature2,
+                    new object[] { cmds.MeasMode, cmds.Concentration, cmds.Temperature1, cmds.Temperature2,
                         cmds.Frequency, cmds.SampleNumber, cmds.RAV, cmds.Gain, cmds.HeaterStatus1 });
                 Assert.Equal(0xC400, cmds.SensorStatus());
 

@@ -73,7 +73,7 @@ namespace Nortadex.Tests
                 Assert.Equal("Test Composer Controller 01.00.60", version.TrimEnd('\0'));
                 Assert.True(cmds.SetS0Bits(2, 0x7FFFFFF8));
                 Assert.True(cmds.GetCurrentData(2));
-                Assert.Equal(new object[] { 3u, 12.5f, (byte)8 }, new object[] { cmds.MeasMode, cmds.Concnetration, cmds.SampleNumber });
+                Assert.Equal(new object[] { 3u, 12.5f, (byte)8 }, new object[] { cmds.MeasMode, cmds.Concentration, cmds.SampleNumber });
                 ControllerLinkTests.SetpointsComeBack(cmds, 2);
                 cmds.Close();
             }
