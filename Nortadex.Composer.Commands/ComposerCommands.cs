@@ -1607,7 +1607,7 @@ namespace Nortadex.Composer.Commands
 
         
         // Enable Data Storage
-        public Constants.LogMsg MeasermentDataStorageEnable(byte sensor)
+        public Constants.LogMsg MeasurementDataStorageEnable(byte sensor)
         {
             Log(Constants.LogLevel.LOW + "\tD1 sensor " + sensor.ToString());
             BuildMsg("D", 1, sensor, 0, 4, 1, ref xmitMsg, ref xmitCount);
