@@ -2272,50 +2272,42 @@ namespace Nortadex.Composer.Commands
         private void BuildMsg(string command, byte subCommand, byte sensor, byte program,
                               float data, ref byte[] msg, ref int length)
         {
-            Byte[] xb = new Byte[9];
             length = 8;
             msg[0] = (byte)command[0];
             msg[1] = subCommand;
             msg[2] = sensor;
             msg[3] = program;
-            xb = BitConverter.GetBytes(data);
-            Memcpy.Copy ( xb, 0, msg, 4, 4);
+            Memcpy.Copy ( BitConverter.GetBytes(data), 0, msg, 4, 4);
         }
 
 
         private void BuildMsg(string command, byte subCommand, byte sensor, byte program,
                               float data1, float data2, ref byte[] msg, ref int length)
         {
-            Byte[] xb = new Byte[9];
             length = 12;
             msg[0] = (byte)command[0];
             msg[1] = subCommand;
             msg[2] = sensor;
             msg[3] = program;
-            xb = BitConverter.GetBytes(data1);
-            Memcpy.Copy(xb, 0, msg, 4, 4);
-            xb = BitConverter.GetBytes(data2);
-            Memcpy.Copy(xb, 0, msg, 8, 4);
+            Memcpy.Copy(BitConverter.GetBytes(data1), 0, msg, 4, 4);
+            Memcpy.Copy(BitConverter.GetBytes(data2), 0, msg, 8, 4);
         }
 
         private void BuildMsg(string command, byte subCommand, byte sensor, byte program,
                               uint data, ref byte[] msg, ref int length)
         {
-            Byte[] xb = new Byte[9];
             length = 8;
             msg[0] = (byte)command[0];
             msg[1] = subCommand;
             msg[2] = sensor;
             msg[3] = program;
-            xb = BitConverter.GetBytes(data);
-            Memcpy.Copy(xb, 0, msg, 4, 4);
+            Memcpy.Copy(BitConverter.GetBytes(data), 0, msg, 4, 4);
         }
 
         private void BuildMsg(string command, byte subCommand, byte sensor, byte program,
                               byte parm1, byte parm2, float data,
                               ref byte[] msg, ref int length)
         {
-            Byte[] xb = new Byte[9];
             length = 10;
             msg[0] = (byte)command[0];
             msg[1] = subCommand;
@@ -2323,32 +2315,28 @@ namespace Nortadex.Composer.Commands
             msg[3] = program;
             msg[4] = parm1;
             msg[5] = parm2;
-            xb = BitConverter.GetBytes(data);
             // Here the float follows two parameter bytes, at offset 6, for a 10-byte frame.
-            Memcpy.Copy(xb, 0, msg, 6, 4);
+            Memcpy.Copy(BitConverter.GetBytes(data), 0, msg, 6, 4);
         }
 
         private void BuildMsg(string command, byte subCommand, byte sensor, byte program,
                               byte parm1, float data, ref byte[] msg, ref int length)
         {
-            Byte[] xb = new Byte[9];
             length = 9;
             msg[0] = (byte)command[0];
             msg[1] = subCommand;
             msg[2] = sensor;
             msg[3] = program;
             msg[4] = parm1;
-            xb = BitConverter.GetBytes(data);
             // One parameter byte puts the float at offset 5, so the frame is 9 bytes and the value
             // is unaligned.
-            Memcpy.Copy(xb, 0, msg, 5, 4);
+            Memcpy.Copy(BitConverter.GetBytes(data), 0, msg, 5, 4);
         }
 
         private void BuildMsg(string command, byte subCommand, byte sensor, byte program,
                               byte parm1, byte parm2, short data,
                               ref byte[] msg, ref int length)
         {
-            Byte[] xb = new Byte[9];
             length = 8;
             msg[0] = (byte)command[0];
             msg[1] = subCommand;
@@ -2356,31 +2344,27 @@ namespace Nortadex.Composer.Commands
             msg[3] = program;
             msg[4] = parm1;
             msg[5] = parm2;
-            xb = BitConverter.GetBytes(data);
             // Only the 2 low-order bytes of the short are copied, in host order.
-            Memcpy.Copy(xb, 0, msg, 6, 2);
+            Memcpy.Copy(BitConverter.GetBytes(data), 0, msg, 6, 2);
         }
 
         private void BuildMsg(string command, byte subCommand, byte sensor, byte program,
                               byte parm1, int data,
                               ref byte[] msg, ref int length)
         {
-            Byte[] xb = new Byte[9];
             length = 9;
             msg[0] = (byte)command[0];
             msg[1] = subCommand;
             msg[2] = sensor;
             msg[3] = program;
             msg[4] = parm1;
-            xb = BitConverter.GetBytes(data);
-            Memcpy.Copy(xb, 0, msg, 5, 4);
+            Memcpy.Copy(BitConverter.GetBytes(data), 0, msg, 5, 4);
         }
 
         private void BuildMsg(string command, byte subCommand, byte sensor, byte program,
                               byte data,
                               ref byte[] msg, ref int length)
         {
-            Byte[] xb = new Byte[9];
             length = 5;
             msg[0] = (byte)command[0];
             msg[1] = subCommand;
@@ -2424,8 +2408,6 @@ namespace Nortadex.Composer.Commands
                               byte[] cmdmsg, 
                               ref byte[] msg, ref int length)
         {
-            Byte[] xb = new Byte[9];
-
             length = 12;
             msg[0] = (byte)command[0];
             msg[1] = subCommand;
@@ -2468,8 +2450,6 @@ namespace Nortadex.Composer.Commands
                               byte parm1, byte parm2, byte parm3, byte parm4,
                               ref byte[] msg, ref int length)
         {
-            Byte[] xb = new Byte[9];
-
             length = 12;
             msg[0] = (byte)command[0];
             msg[1] = subCommand;
