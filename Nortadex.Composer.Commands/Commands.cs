@@ -2657,9 +2657,7 @@ namespace Nortadex.Composer.Commands
 		/// </summary>
 		public string GetAudioData()
 		{
-			string buffer = "";
-
-			return buffer;
+			return "";
 		}
 		public bool HeatersOff()
 		{

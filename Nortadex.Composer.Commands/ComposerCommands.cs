@@ -2223,13 +2223,12 @@ namespace Nortadex.Composer.Commands
         {
 
             Log(Constants.LogLevel.LOW + "\tD25 sensor " + sensor.ToString());
-            int iState = state == true ? 1 : 0;
             // 68 is ASCII 'D'. The single state byte makes a 5-byte frame.
             xmitMsg[0] = 68;
             xmitMsg[1] = 25;
             xmitMsg[2] = (byte)sensor;
             xmitMsg[3] = 0;
-            xmitMsg[4] = (byte)iState;
+            xmitMsg[4] = (byte)(state == true ? 1 : 0);
             xmitCount = 5;
             Constants.LogMsg status = SendMsg(xmitMsg, xmitCount, ref rcvData);
             if (!status.Equals(Constants.Messages.OK))
