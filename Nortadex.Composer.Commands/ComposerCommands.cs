@@ -25,7 +25,7 @@ namespace Nortadex.Composer.Commands
             get;
             set;
         }
-        public float Concnetration
+        public float Concentration
         {
             get;
             set;
@@ -70,7 +70,7 @@ namespace Nortadex.Composer.Commands
             get;
             set;
         }
-        public float Amlitude
+        public float Amplitude
         {
             get;
             set;
@@ -1607,7 +1607,7 @@ namespace Nortadex.Composer.Commands
 
         
         // Enable Data Storage
-        public Constants.LogMsg MeasermentDataStorageEnable(byte sensor)
+        public Constants.LogMsg MeasurementDataStorageEnable(byte sensor)
         {
             Log(Constants.LogLevel.LOW + "\tD1 sensor " + sensor.ToString());
             BuildMsg("D", 1, sensor, 0, 4, 1, ref xmitMsg, ref xmitCount);
@@ -2223,13 +2223,12 @@ namespace Nortadex.Composer.Commands
         {
 
             Log(Constants.LogLevel.LOW + "\tD25 sensor " + sensor.ToString());
-            int iState = state == true ? 1 : 0;
             // 68 is ASCII 'D'. The single state byte makes a 5-byte frame.
             xmitMsg[0] = 68;
             xmitMsg[1] = 25;
             xmitMsg[2] = (byte)sensor;
             xmitMsg[3] = 0;
-            xmitMsg[4] = (byte)iState;
+            xmitMsg[4] = (byte)(state == true ? 1 : 0);
             xmitCount = 5;
             Constants.LogMsg status = SendMsg(xmitMsg, xmitCount, ref rcvData);
             if (!status.Equals(Constants.Messages.OK))
@@ -2272,50 +2271,42 @@ namespace Nortadex.Composer.Commands
         private void BuildMsg(string command, byte subCommand, byte sensor, byte program,
                               float data, ref byte[] msg, ref int length)
         {
-            Byte[] xb = new Byte[9];
             length = 8;
             msg[0] = (byte)command[0];
             msg[1] = subCommand;
             msg[2] = sensor;
             msg[3] = program;
-            xb = BitConverter.GetBytes(data);
-            Memcpy.Copy ( xb, 0, msg, 4, 4);
+            Memcpy.Copy ( BitConverter.GetBytes(data), 0, msg, 4, 4);
         }
 
 
         private void BuildMsg(string command, byte subCommand, byte sensor, byte program,
                               float data1, float data2, ref byte[] msg, ref int length)
         {
-            Byte[] xb = new Byte[9];
             length = 12;
             msg[0] = (byte)command[0];
             msg[1] = subCommand;
             msg[2] = sensor;
             msg[3] = program;
-            xb = BitConverter.GetBytes(data1);
-            Memcpy.Copy(xb, 0, msg, 4, 4);
-            xb = BitConverter.GetBytes(data2);
-            Memcpy.Copy(xb, 0, msg, 8, 4);
+            Memcpy.Copy(BitConverter.GetBytes(data1), 0, msg, 4, 4);
+            Memcpy.Copy(BitConverter.GetBytes(data2), 0, msg, 8, 4);
         }
 
         private void BuildMsg(string command, byte subCommand, byte sensor, byte program,
                               uint data, ref byte[] msg, ref int length)
         {
-            Byte[] xb = new Byte[9];
             length = 8;
             msg[0] = (byte)command[0];
             msg[1] = subCommand;
             msg[2] = sensor;
             msg[3] = program;
-            xb = BitConverter.GetBytes(data);
-            Memcpy.Copy(xb, 0, msg, 4, 4);
+            Memcpy.Copy(BitConverter.GetBytes(data), 0, msg, 4, 4);
         }
 
         private void BuildMsg(string command, byte subCommand, byte sensor, byte program,
                               byte parm1, byte parm2, float data,
                               ref byte[] msg, ref int length)
         {
-            Byte[] xb = new Byte[9];
             length = 10;
             msg[0] = (byte)command[0];
             msg[1] = subCommand;
@@ -2323,32 +2314,28 @@ namespace Nortadex.Composer.Commands
             msg[3] = program;
             msg[4] = parm1;
             msg[5] = parm2;
-            xb = BitConverter.GetBytes(data);
             // Here the float follows two parameter bytes, at offset 6, for a 10-byte frame.
-            Memcpy.Copy(xb, 0, msg, 6, 4);
+            Memcpy.Copy(BitConverter.GetBytes(data), 0, msg, 6, 4);
         }
 
         private void BuildMsg(string command, byte subCommand, byte sensor, byte program,
                               byte parm1, float data, ref byte[] msg, ref int length)
         {
-            Byte[] xb = new Byte[9];
             length = 9;
             msg[0] = (byte)command[0];
             msg[1] = subCommand;
             msg[2] = sensor;
             msg[3] = program;
             msg[4] = parm1;
-            xb = BitConverter.GetBytes(data);
             // One parameter byte puts the float at offset 5, so the frame is 9 bytes and the value
             // is unaligned.
-            Memcpy.Copy(xb, 0, msg, 5, 4);
+            Memcpy.Copy(BitConverter.GetBytes(data), 0, msg, 5, 4);
         }
 
         private void BuildMsg(string command, byte subCommand, byte sensor, byte program,
                               byte parm1, byte parm2, short data,
                               ref byte[] msg, ref int length)
         {
-            Byte[] xb = new Byte[9];
             length = 8;
             msg[0] = (byte)command[0];
             msg[1] = subCommand;
@@ -2356,31 +2343,27 @@ namespace Nortadex.Composer.Commands
             msg[3] = program;
             msg[4] = parm1;
             msg[5] = parm2;
-            xb = BitConverter.GetBytes(data);
             // Only the 2 low-order bytes of the short are copied, in host order.
-            Memcpy.Copy(xb, 0, msg, 6, 2);
+            Memcpy.Copy(BitConverter.GetBytes(data), 0, msg, 6, 2);
         }
 
         private void BuildMsg(string command, byte subCommand, byte sensor, byte program,
                               byte parm1, int data,
                               ref byte[] msg, ref int length)
         {
-            Byte[] xb = new Byte[9];
             length = 9;
             msg[0] = (byte)command[0];
             msg[1] = subCommand;
             msg[2] = sensor;
             msg[3] = program;
             msg[4] = parm1;
-            xb = BitConverter.GetBytes(data);
-            Memcpy.Copy(xb, 0, msg, 5, 4);
+            Memcpy.Copy(BitConverter.GetBytes(data), 0, msg, 5, 4);
         }
 
         private void BuildMsg(string command, byte subCommand, byte sensor, byte program,
                               byte data,
                               ref byte[] msg, ref int length)
         {
-            Byte[] xb = new Byte[9];
             length = 5;
             msg[0] = (byte)command[0];
             msg[1] = subCommand;
@@ -2424,8 +2407,6 @@ namespace Nortadex.Composer.Commands
                               byte[] cmdmsg, 
                               ref byte[] msg, ref int length)
         {
-            Byte[] xb = new Byte[9];
-
             length = 12;
             msg[0] = (byte)command[0];
             msg[1] = subCommand;
@@ -2468,8 +2449,6 @@ namespace Nortadex.Composer.Commands
                               byte parm1, byte parm2, byte parm3, byte parm4,
                               ref byte[] msg, ref int length)
         {
-            Byte[] xb = new Byte[9];
-
             length = 12;
             msg[0] = (byte)command[0];
             msg[1] = subCommand;
@@ -2490,7 +2469,7 @@ namespace Nortadex.Composer.Commands
         {
             int index = 0;
             // Example: a mask with only bits 29 (MeasMode) and 27 (Temperature1) set puts MeasMode
-            // at bytes 4..7 and Temperature1 at 8..11. Concnetration and the other absent fields
+            // at bytes 4..7 and Temperature1 at 8..11. Concentration and the other absent fields
             // read as 0.
             uint sw = BitConverter.ToUInt32(data, index);
             index += 4;
@@ -2505,11 +2484,11 @@ namespace Nortadex.Composer.Commands
 
             if ((sw & (1 << (int)S0Bits.Concnetration)) != 0)
             {
-                Concnetration = BitConverter.ToSingle(data, index);
+                Concentration = BitConverter.ToSingle(data, index);
                 index += 4;
             }
             else
-                Concnetration = 0f;
+                Concentration = 0f;
 
             if ((sw & (1 << (int)S0Bits.Temperature1)) != 0)
             {
@@ -2581,11 +2560,11 @@ namespace Nortadex.Composer.Commands
 
             if ((sw & (1 << (int)S0Bits.Amlitude)) != 0)
             {
-                Amlitude = BitConverter.ToSingle(data, index);
+                Amplitude = BitConverter.ToSingle(data, index);
                 index += 4;
             }
             else
-                Amlitude = 0f;
+                Amplitude = 0f;
 
             if ((sw & (1 << (int)S0Bits.R2)) != 0)
             {

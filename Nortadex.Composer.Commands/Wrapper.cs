@@ -10,7 +10,7 @@ namespace Nortadex.Composer.Commands
     {
         private Constants.ProtocolTypes protocol;
         private int address = 0;
-        private bool ah = false;
+        private bool force16BitStatus = false;
         private Checksum cksum = new Checksum();
 
         public Constants.ProtocolTypes Protocol
@@ -43,11 +43,11 @@ namespace Nortadex.Composer.Commands
         {
             get
             {
-                return ah;
+                return force16BitStatus;
             }
             set
             {
-                ah = value;
+                force16BitStatus = value;
             }
         }
 
@@ -109,22 +109,18 @@ namespace Nortadex.Composer.Commands
         private void BuildNortadex(byte[] msg, int msgCount, ref byte[] xmitData, ref int xmitCount)
         {
             // build the message
-            byte[] len = new byte[2];
-
             xmitCount = 2; // 2 bytes are reserved for the message length
             
             // GetBytes on an int yields 4 bytes; only the low two are copied, so msgCount must fit
             // in 16 bits.
-            len = System.BitConverter.GetBytes(msgCount);
-            memcpy.Copy(len, 0, xmitData, 0, 2);
+            memcpy.Copy(System.BitConverter.GetBytes(msgCount), 0, xmitData, 0, 2);
             xmitCount += msgCount;
 
             memcpy.Copy(msg, 0, xmitData, 2, msgCount);
             xmitCount += 1;
 
-            byte cksum = this.cksum.Calculate(msg, 0, msgCount);
             // xmitCount already counts the checksum byte, so it lands directly after the payload.
-            xmitData[xmitCount - 1] = cksum;
+            xmitData[xmitCount - 1] = this.cksum.Calculate(msg, 0, msgCount);
         }
 
         private void BuildModbus(byte address, byte[] msg, int msgCount, ref byte[] xmitData, ref int xmitCount)
@@ -147,7 +143,7 @@ namespace Nortadex.Composer.Commands
 
             status = 0; // reset status
 
-            if (((rcvData[6] & 0x40) == 0x40) ||
+            if (((rcvData[6] & Constants.Status8Bit.LongStatus) == Constants.Status8Bit.LongStatus) ||
                 (this.Force16BitStatus == true))
             {
                 byte[] b = new byte[2];
