@@ -98,55 +98,55 @@ namespace Nortadex.Composer.MultiSensor
         private IContainer components = null;
 
         // Backing fields of the properties below.
-        private bool m, n, t, u, v, w, z, aa, ab, ac, ad, ae, af, ag, ah, ai, aj, ak, al, am;
-        private string o, p, q;
-        private int r, s, an, ao;
+        private bool newS0CmdEnabled, saveDataEnabled, saveAmplitude, saveConcentration, saveFrequency, saveTemperature1, saveTemperature2, saveR2, saveQ, saveStdError, saveSensorMode, savePwm1, savePwm2, saveRav, saveGain, savePID, save11Points, saveConSteady, saveTemp1Status, saveTemp2Status;
+        private string baseFileName, applicationVersion, controllerVersion;
+        private int heater1Status, heater2Status, intervalCount, errorCount;
 
         /// <summary>
         /// conveys via a property whether or not the new s0 command is being used
         /// </summary>
         public bool NewS0CmdEnabled
         {
-            get { return m; }
-            set { m = value; }
+            get { return newS0CmdEnabled; }
+            set { newS0CmdEnabled = value; }
         }
         #endregion
 
         #region Data Saving
         public bool SaveDataEnabled
         {
-            get { return n;  }
-            set { n = value; }
+            get { return saveDataEnabled;  }
+            set { saveDataEnabled = value; }
         }
 
         public string BaseFileName
         {
-            get { return o;  }
-            set { o = value; }
+            get { return baseFileName;  }
+            set { baseFileName = value; }
         }
 
         public string ApplicationVersion
         {
-            get { return p;  }
-            set { p = value; }
+            get { return applicationVersion;  }
+            set { applicationVersion = value; }
         }
 
         public string ControllerVersion
         {
-            get { return q;  }
-            set { q = value; }
+            get { return controllerVersion;  }
+            set { controllerVersion = value; }
         }
 
         public int Heater1Status
         {
-            get { return r; }
-            set { r = value; }
+            get { return heater1Status; }
+            set { heater1Status = value; }
         }
 
         public int Heater2Status
         {
-            get { return s; }
-            set { s = value; }
+            get { return heater2Status; }
+            set { heater2Status = value; }
         }
 
         public string Description
@@ -363,122 +363,122 @@ namespace Nortadex.Composer.MultiSensor
 
         public bool SaveAmplitude
         {
-            get { return t; }
-            set { t = value; }
+            get { return saveAmplitude; }
+            set { saveAmplitude = value; }
         }
 
         public bool SaveConcentration
         {
-            get { return u; }
-            set { u = value; }
+            get { return saveConcentration; }
+            set { saveConcentration = value; }
         }
 
         public bool SaveFrequency
         {
-            get { return v; }
-            set { v = value; }
+            get { return saveFrequency; }
+            set { saveFrequency = value; }
         }
 
         public bool SaveTemperature1
         {
-            get { return w; }
-            set { w = value; }
+            get { return saveTemperature1; }
+            set { saveTemperature1 = value; }
         }
 
         public bool SaveTemperature2
         {
-            get { return z; }
-            set { z = value; }
+            get { return saveTemperature2; }
+            set { saveTemperature2 = value; }
         }
 
         public bool SaveR2
         {
-            get { return aa; }
-            set { aa = value; }
+            get { return saveR2; }
+            set { saveR2 = value; }
         }
 
         public bool SaveQ
         {
-            get { return ab; }
-            set { ab = value; }
+            get { return saveQ; }
+            set { saveQ = value; }
         }
 
         public bool SaveStdError
         {
-            get { return ac; }
-            set { ac = value; }
+            get { return saveStdError; }
+            set { saveStdError = value; }
         }
 
         public bool SaveSensorMode
         {
-            get { return ad; }
-            set { ad = value; }
+            get { return saveSensorMode; }
+            set { saveSensorMode = value; }
         }
 
         public bool SavePwm1
         {
-            get { return ae; }
-            set { ae = value; }
+            get { return savePwm1; }
+            set { savePwm1 = value; }
         }
 
         public bool SavePwm2
         {
-            get { return af; }
-            set { af = value; }
+            get { return savePwm2; }
+            set { savePwm2 = value; }
         }
 
         public bool SaveRav
         {
-            get { return ag; }
-            set { ag = value; }
+            get { return saveRav; }
+            set { saveRav = value; }
         }
 
         public bool SaveGain
         {
-            get { return ah; }
-            set { ah = value; }
+            get { return saveGain; }
+            set { saveGain = value; }
         }
 
         public bool SavePID
         {
-            get { return ai; }
-            set { ai = value; }
+            get { return savePID; }
+            set { savePID = value; }
         }
 
         public bool Save11Points
         {
-            get { return aj; }
-            set { aj = value; }
+            get { return save11Points; }
+            set { save11Points = value; }
         }
 
         public bool SaveConSteady
         {
-            get { return ak; }
-            set { ak = value; }
+            get { return saveConSteady; }
+            set { saveConSteady = value; }
         }
 
         public bool SaveTemp1Status
         {
-            get { return al; }
-            set { al = value; }
+            get { return saveTemp1Status; }
+            set { saveTemp1Status = value; }
         }
 
         public bool SaveTemp2Status
         {
-            get { return am; }
-            set { am = value; }
+            get { return saveTemp2Status; }
+            set { saveTemp2Status = value; }
         }
 
         public int IntervalCount
         {
-            get { return an; }
-            set { an = value; }
+            get { return intervalCount; }
+            set { intervalCount = value; }
         }
 
         public int ErrorCount
         {
-            get { return ao; }
-            set { ao = value; }
+            get { return errorCount; }
+            set { errorCount = value; }
         }
         #endregion
         #endregion
