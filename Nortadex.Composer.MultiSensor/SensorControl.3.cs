@@ -321,7 +321,7 @@ namespace Nortadex.Composer.MultiSensor {
         }
 
         private void numPrecursorMoleWeight_Leave(object sender, EventArgs e) {
-            if (originaPrecursorMoleWeightlValue != numPrecursorMoleWeight.Value) XmitPrecursorMoleWeight();
+            if (originalPrecursorMoleWeightValue != numPrecursorMoleWeight.Value) XmitPrecursorMoleWeight();
         }
 
         private void XmitPrecursorMoleWeight() {
@@ -341,14 +341,14 @@ namespace Nortadex.Composer.MultiSensor {
         private void numPrecursorMoleWeight_Enter(object sender, EventArgs e) {
             NumericUpDown numCtrl = (NumericUpDown)sender;
             if (numCtrl.BackColor != Color.Tomato) {
-                originaPrecursorMoleWeightlValue = numCtrl.Value;
+                originalPrecursorMoleWeightValue = numCtrl.Value;
             }
         }
 
         private void numPrecursorMoleWeight_Click(object sender, EventArgs e) {
             NumericUpDown numCtrl = (NumericUpDown)sender;
             if (numCtrl.BackColor == Color.Tomato) {
-                numCtrl.Value = originaPrecursorMoleWeightlValue;
+                numCtrl.Value = originalPrecursorMoleWeightValue;
                 numCtrl.BackColor = Color.White;
             }
         }

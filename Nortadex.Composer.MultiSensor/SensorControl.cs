@@ -51,10 +51,7 @@ namespace Nortadex.Composer.MultiSensor
 
         // Control settings for Composer Menu - Gas Setup
         private decimal originalCarrierMoleWeightValue, originalCarrierGammaValue;
-        /// <summary>
-        /// The field name keeps its odd spelling. Renaming it means updating every use of it.
-        /// </summary>
-        private decimal originaPrecursorMoleWeightlValue, originalPrecursorGammaValue;
+        private decimal originalPrecursorMoleWeightValue, originalPrecursorGammaValue;
 
         // Control settings for Setup Controller
         private decimal originalSetpoint1Value, originalSetpoint2Value;
