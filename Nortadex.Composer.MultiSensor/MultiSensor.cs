@@ -449,7 +449,7 @@ namespace Nortadex.Composer.MultiSensor
 
                     // Only enabled sensor cards get a data file. The other sensors receive the
                     // settings but do not open a file.
-                    if (sensors[i - 1].SensorCardEanbled)
+                    if (sensors[i - 1].SensorCardEnabled)
                     {
                         sensors[i - 1].InitializeDataStoreFile();
                     }
@@ -600,7 +600,7 @@ namespace Nortadex.Composer.MultiSensor
                 for (int i = 0; i < maxSensors; i++)
                 {
                     // Disable the sensor controls
-                   sensors[i].SensorCardEanbled = false;
+                   sensors[i].SensorCardEnabled = false;
                 }
 
                 chkEnableComm.Text = "Comm Disabled";

@@ -154,7 +154,7 @@ namespace Nortadex.Composer.MultiSensor
             get { return txtDescription.Text; }
         }
 
-        public bool SensorCardEanbled
+        public bool SensorCardEnabled
         {
             get { return chkComposerEnabled.Checked; }
             set { chkComposerEnabled.Checked = value; }

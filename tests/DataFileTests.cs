@@ -77,7 +77,7 @@ namespace Nortadex.Tests
             {
                 link.Comm.Checked = true;
                 SensorControl card1 = link.Sensor(1);
-                card1.SensorCardEanbled = true;
+                card1.SensorCardEnabled = true;
                 var name = Gui.Find<TextBox>(link.Form, "txtComposerStoreFile");
                 var save = Gui.Find<CheckBox>(link.Form, "chkComposerSaveData");
                 name.Text = "";
@@ -114,7 +114,7 @@ namespace Nortadex.Tests
                 Gui.Find<CheckBox>(link.Form, "chkLogin").Checked = false;
                 Gui.LogIn(link.Form, "Operator", "operator");
                 link.Comm.Checked = true;
-                link.Sensor(1).SensorCardEanbled = true;
+                link.Sensor(1).SensorCardEnabled = true;
                 Assert.True(Gui.Find<CheckBox>(link.Form, "chkSaveR2").Checked);
                 Gui.Find<TextBox>(link.Form, "txtComposerStoreFile").Text = Path.Combine(dir, "operator");
                 Gui.Find<CheckBox>(link.Form, "chkComposerSaveData").Checked = true;
@@ -130,7 +130,7 @@ namespace Nortadex.Tests
             {
                 link.Comm.Checked = true;
                 SensorControl card = link.Sensor(1);
-                card.SensorCardEanbled = true;
+                card.SensorCardEnabled = true;
                 card.SaveDataEnabled = true;
                 card.IntervalCount = 1;
                 PropertyInfo[] options = typeof(SensorControl).GetProperties().Where(p => p.Name.StartsWith("Save") && p.Name != "SaveDataEnabled").ToArray();
@@ -158,7 +158,7 @@ namespace Nortadex.Tests
             {
                 link.Comm.Checked = true;
                 SensorControl card = link.Sensor(1);
-                card.SensorCardEanbled = true;
+                card.SensorCardEnabled = true;
                 card.SaveDataEnabled = card.SaveStdError = card.SaveGain = true;
                 Gui.Find<TextBox>(card, "txtStdError").Enabled = false;
                 card.EnableGain = false;
@@ -183,7 +183,7 @@ namespace Nortadex.Tests
                 foreach (int number in new[] { 1, 2 })
                 {
                     SensorControl card = link.Sensor(number);
-                    card.SensorCardEanbled = true;
+                    card.SensorCardEnabled = true;
                     card.SaveDataEnabled = true;
                     card.IntervalCount = 3;
                     card.BaseFileName = Path.Combine(dir, "interval");
@@ -210,7 +210,7 @@ namespace Nortadex.Tests
             {
                 link.Comm.Checked = true;
                 SensorControl card = link.Sensor(1);
-                card.SensorCardEanbled = true;
+                card.SensorCardEnabled = true;
                 Gui.Find<TextBox>(link.Form, "txtComposerStoreFile").Text = Path.Combine(dir, "notes");
                 Gui.Find<CheckBox>(link.Form, "chkComposerSaveData").Checked = true;
                 card.ProcessComposerData();
@@ -241,7 +241,7 @@ namespace Nortadex.Tests
                 link.Comm.Checked = true;
                 SensorControl card = link.Sensor(3);
                 card.EnableSweepDisplay = true;
-                card.SensorCardEanbled = true;
+                card.SensorCardEnabled = true;
                 card.ProcessComposerData();
                 Accept(() => Click(Gui.Find<TextBox>(card, "txtSweepStoreFile")), Path.Combine(dir, "sweep"));
                 Click(Gui.Find<Button>(card, "btnSweepSave"));
@@ -258,8 +258,8 @@ namespace Nortadex.Tests
             using (var link = new ProgramOnLink("01.00.60"))
             {
                 link.Comm.Checked = true;
-                link.Sensor(1).SensorCardEanbled = true;
-                Assert.Equal("Sensor Card Error", Gui.CloseDialogOf(() => link.Sensor(3).SensorCardEanbled = true));
+                link.Sensor(1).SensorCardEnabled = true;
+                Assert.Equal("Sensor Card Error", Gui.CloseDialogOf(() => link.Sensor(3).SensorCardEnabled = true));
                 Gui.Pump(2500);
 
                 string commands = File.ReadAllText(Today("ComposerEliteMultiSensorLog-Cmds"));

@@ -114,7 +114,7 @@ namespace Nortadex.Tests
                 Assert.StartsWith("Test Composer Controller 01.00.60", Gui.Find<TextBox>(link.Form, "txtControllerVersion").Text);
 
                 SensorControl card1 = link.Sensor(1);
-                card1.SensorCardEanbled = true;
+                card1.SensorCardEnabled = true;
                 Assert.StartsWith("Test Sensor Card 01.02.05", Gui.Find<TextBox>(card1, "txtSensorVersion").Text);
                 Assert.True(card1.ProcessComposerData());
                 Assert.True(card1.ProcessComposerData());
@@ -128,7 +128,7 @@ namespace Nortadex.Tests
 
                 link.Comm.Checked = false;
                 Assert.Equal(Color.Tomato, link.Comm.BackColor);
-                Assert.False(card1.SensorCardEanbled);
+                Assert.False(card1.SensorCardEnabled);
                 Assert.Empty(Gui.Errors);
             }
         }

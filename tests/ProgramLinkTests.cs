@@ -144,7 +144,7 @@ namespace Nortadex.Tests
                 Assert.StartsWith("Test Composer Controller 01.00.60", Gui.Find<TextBox>(link.Form, "txtControllerVersion").Text);
 
                 SensorControl card1 = link.Sensor(1);
-                card1.SensorCardEanbled = true;
+                card1.SensorCardEnabled = true;
                 Assert.StartsWith("Test Sensor Card 01.02.05", Gui.Find<TextBox>(card1, "txtSensorVersion").Text);
                 Assert.Equal(new[] { 45m, 5m }, new[] { card1.Setpoint1, card1.Setpoint2 });
                 Assert.Equal("Nitrogen", card1.CarrierGas);
@@ -167,14 +167,14 @@ namespace Nortadex.Tests
                 Assert.Equal("3", Gui.Find<TextBox>(card1, "txtGain").Text);
 
                 SensorControl card2 = link.Sensor(2);
-                card2.SensorCardEanbled = true;
+                card2.SensorCardEnabled = true;
                 Assert.Equal(new[] { 40m, 5m }, new[] { card2.Setpoint1, card2.Setpoint2 });
                 Assert.True(card2.ProcessComposerData());
                 Assert.Equal("Idle", Gui.Find<TextBox>(card2, "txtSensorMode").Text);
                 Assert.Equal(1m, Gui.Find<NumericUpDown>(card2, "numDrive").Value);
 
                 link.Comm.Checked = false;
-                Assert.False(card1.SensorCardEanbled);
+                Assert.False(card1.SensorCardEnabled);
                 link.Comm.Checked = true;
                 Assert.Equal(Color.LimeGreen, link.Comm.BackColor);
                 Assert.Empty(Gui.Errors);
@@ -187,7 +187,7 @@ namespace Nortadex.Tests
             using (var link = new ProgramOnLink("01.00.60"))
             {
                 link.Comm.Checked = true;
-                link.Sensor(1).SensorCardEanbled = true;
+                link.Sensor(1).SensorCardEnabled = true;
                 // A click on the close box is taken in by the next pump; while a card polls, that is
                 // mostly the poll's own DoEvents.
                 Timer close = ProgramOnLink.InsideAPoll(link.Form.Close);
@@ -209,7 +209,7 @@ namespace Nortadex.Tests
             using (var link = new ProgramOnLink("01.00.60"))
             {
                 link.Comm.Checked = true;
-                link.Sensor(1).SensorCardEanbled = true;
+                link.Sensor(1).SensorCardEnabled = true;
                 Timer disable = ProgramOnLink.InsideAPoll(() => link.Comm.Checked = false);
                 Gui.Pump(2000);
                 disable.Dispose();
@@ -227,7 +227,7 @@ namespace Nortadex.Tests
             {
                 link.Comm.Checked = true;
                 SensorControl card1 = link.Sensor(1);
-                card1.SensorCardEanbled = true;
+                card1.SensorCardEnabled = true;
                 // A range one step wide: the first tracked sample centres it on that sample.
                 var min = Gui.Find<NumericUpDown>(card1, "numFrequencyYAxisMin");
                 var max = Gui.Find<NumericUpDown>(card1, "numFrequencyYAxisMax");
@@ -254,7 +254,7 @@ namespace Nortadex.Tests
                 link.Comm.Checked = true;
                 SensorControl card1 = link.Sensor(1);
                 Gui.Find<CheckBox>(card1, "chkLegacySensorEnabled").Checked = true;
-                card1.SensorCardEanbled = true;
+                card1.SensorCardEnabled = true;
                 // A legacy card keeps the fixed S0 layout, whatever mask it is sent.
                 link.Cards[1]["s0_mask"] = 0;
                 link.Cards[1]["heater1_status"] = 2;

@@ -22,7 +22,7 @@ namespace Nortadex.Tests
             link.Comm.Checked = true;
             Gui.Find<TabControl>(link.Form, "tabSensors").SelectedIndex = card - 1;
             SensorControl sensor = link.Sensor(card);
-            sensor.SensorCardEanbled = true;
+            sensor.SensorCardEnabled = true;
             Gui.Pump();
             return sensor;
         }
