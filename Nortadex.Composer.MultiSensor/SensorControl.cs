@@ -10,7 +10,7 @@ namespace Nortadex.Composer.MultiSensor
 {
     public partial class SensorControl : UserControl
     {
-        #region Contants
+        #region Constants
 
         private const string sensorBaseString = "00.09.00";
         /// <summary>
@@ -483,7 +483,7 @@ namespace Nortadex.Composer.MultiSensor
         private float CurrentTemperature1 { get; set; }
         private float CurrentTemperature2 { get; set; }
 
-        #endregion Chart Data
+        #endregion Graph Data
         #endregion Variables
 
     }
