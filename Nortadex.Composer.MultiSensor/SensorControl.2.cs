@@ -693,9 +693,9 @@ namespace Nortadex.Composer.MultiSensor
 									// Autoscale runs only on the first new sample of a track run.
 									// After that the axis limits stay where the user or the first
 									// sample left them.
-									AmplitudeAutoScale((decimal)(float)amplitude);
-									FrequencyAutoScale((decimal)(float)frequency);
-									ConcentrationAutoScale((decimal)(float)concentration);
+									AmplitudeAutoScale((decimal)amplitude);
+									FrequencyAutoScale((decimal)frequency);
+									ConcentrationAutoScale((decimal)concentration);
 								}
 
 								txtFrequency.Text     = frequency.ToString("F3");

@@ -685,8 +685,8 @@ namespace Nortadex.Composer.MultiSensor {
         private void cbPrecursor_SelectedIndexChanged(object sender, EventArgs e) {
             ComboBox cb = (ComboBox)sender;
 
-            numPrecursorGamma.Value = (decimal)(float)gasGammaList[cb.SelectedIndex];
-            numPrecursorMoleWeight.Value = (decimal)(float)gasWeightList[cb.SelectedIndex];
+            numPrecursorGamma.Value = (decimal)gasGammaList[cb.SelectedIndex];
+            numPrecursorMoleWeight.Value = (decimal)gasWeightList[cb.SelectedIndex];
             // Both values are sent explicitly, because setting Value in code does not trigger the
             // focused-only ValueChanged transmit.
             XmitPrecursorGamma();
