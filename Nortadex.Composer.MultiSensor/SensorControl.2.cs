@@ -597,7 +597,7 @@ namespace Nortadex.Composer.MultiSensor
                     CurrentTemperature2 = temperature2;
                     // Status bit 0x0400 turns the concentration box green; without it the box goes
                     // back to the window colour.
-                    if((cmds.SensorStatus() & 0x0400) == 0x0400)
+                    if((cmds.SensorStatus() & Constants.Status.ConcentrationSteady) == Constants.Status.ConcentrationSteady)
                         txtConcentration.BackColor = System.Drawing.Color.LimeGreen;
                     else
                         txtConcentration.BackColor = System.Drawing.SystemColors.Window;
@@ -785,8 +785,8 @@ namespace Nortadex.Composer.MultiSensor
         {
             // Calibrate and reset reference are enabled only when the user allows zeroing and
             // status bits 0x0800 and 0x0400 are both set.
-            if ((chkAllowUserZero.Checked && ((cmds.SensorStatus() & 0x0800) == 0x0800))
-                && ((cmds.SensorStatus() & 0x0400) == 0x0400))
+            if ((chkAllowUserZero.Checked && ((cmds.SensorStatus() & Constants.Status.AtTemperature) == Constants.Status.AtTemperature))
+                && ((cmds.SensorStatus() & Constants.Status.ConcentrationSteady) == Constants.Status.ConcentrationSteady))
             {
                 btnCalibrate.Enabled = true;
                 btnResetReference.Enabled = true;
