@@ -506,11 +506,11 @@ namespace Nortadex.Composer.MultiSensor {
             float[] power = new float[100];
             float[] freq = new float[100];
             int pointsRead = 0;
-            bool commandRejected = true;
+            bool dataRead = true;
             bool eof = true;
-            uint indexSelector = 0, nextIndex = 0;
-            bool breturn = true;
-            bool blink_drive = true;
+            uint speakerGain = 0, micGain = 0;
+            bool sweepEnabled = true;
+            bool audioLoopEnabled = true;
             float start = 0;
             float stop = 0;
             float step = 0;
@@ -526,10 +526,10 @@ namespace Nortadex.Composer.MultiSensor {
             timerComposerData.Enabled = false;
             chkEnableTracking.Checked = false;
             ChartDiaphragmTestInitialize();
-            breturn =chkDiaphragmSweepEnabled.Checked;
-            indexSelector = (uint)numDiaphragmSpekaerGain.Value;
-            nextIndex = (uint)numDiaphragmMicGain.Value;
-            blink_drive = chkDiaphragmAudioLoopEnabled.Checked ;
+            sweepEnabled =chkDiaphragmSweepEnabled.Checked;
+            speakerGain = (uint)numDiaphragmSpekaerGain.Value;
+            micGain = (uint)numDiaphragmMicGain.Value;
+            audioLoopEnabled = chkDiaphragmAudioLoopEnabled.Checked ;
             eof = chkDiaphragmTrackEnabled.Checked;
             start = (float)numDiaphragmStartFreq.Value;
             stop = (float)numDiaphragmStopFreq.Value;
@@ -539,7 +539,7 @@ namespace Nortadex.Composer.MultiSensor {
             aux3 = (uint)numDiaphragmSpare3.Value;
             
             // The sweep parameters must be loaded before the sweep is enabled on the next line.
-            cmds.SetDiagnosticSweepData(sensor, breturn, indexSelector, nextIndex, blink_drive, eof, start, stop, step, aux1, aux2, aux3);
+            cmds.SetDiagnosticSweepData(sensor, sweepEnabled, speakerGain, micGain, audioLoopEnabled, eof, start, stop, step, aux1, aux2, aux3);
             cmds.DiagnosticSweepEnabled(sensor, true); // onlt start the sweep.
 
             chkEnableTracking.Checked = true;
@@ -552,15 +552,15 @@ namespace Nortadex.Composer.MultiSensor {
             DateTime sweepDeadline = DateTime.Now + diagnosticSweepTimeout;
             do
             {
-                commandRejected = cmds.GetCurrentData(sensor); 
-                if(commandRejected) res = cmds.MeasMode; // discard data.
+                dataRead = cmds.GetCurrentData(sensor); 
+                if(dataRead) res = cmds.MeasMode; // discard data.
             } while (res != 2 && DateTime.Now < sweepDeadline);// Wqaith until its sweeping.
          
             // Then poll until MeasMode is 1 or 3, which is taken as the end of the sweep.
             do
             {
-                commandRejected = cmds.GetCurrentData(sensor); 
-                if(commandRejected) mode = cmds.MeasMode; // discard data.
+                dataRead = cmds.GetCurrentData(sensor); 
+                if(dataRead) mode = cmds.MeasMode; // discard data.
             } while (mode!= 1 && mode !=3 && DateTime.Now < sweepDeadline);// Wait until for no longer sweeping (or maybe enable tracker)
 
             if (cmds.CommType != Constants.CommTypes.Ksas && cmds.CommType != Constants.CommTypes.KsasOctal) {
