@@ -465,17 +465,17 @@ namespace Nortadex.Composer.MultiSensor
             {
                 // Word 1 is written in hex in decimal mode too (numSPByte_ValueChanged), so each
                 // pair is read as hex here as well; only the byte boxes show decimal.
-                string sDecStr = new string(new char[] { value[0], value[1] });
-                numSPByte1.Value = byte.Parse(sDecStr, System.Globalization.NumberStyles.HexNumber);
+                string hexStr = new string(new char[] { value[0], value[1] });
+                numSPByte1.Value = byte.Parse(hexStr, System.Globalization.NumberStyles.HexNumber);
 
-                sDecStr = new string(new char[] { value[2], value[3] });
-                numSPByte2.Value = byte.Parse(sDecStr, System.Globalization.NumberStyles.HexNumber);
+                hexStr = new string(new char[] { value[2], value[3] });
+                numSPByte2.Value = byte.Parse(hexStr, System.Globalization.NumberStyles.HexNumber);
 
-                sDecStr = new string(new char[] { value[4], value[5] });
-                numSPByte3.Value = byte.Parse(sDecStr, System.Globalization.NumberStyles.HexNumber);
+                hexStr = new string(new char[] { value[4], value[5] });
+                numSPByte3.Value = byte.Parse(hexStr, System.Globalization.NumberStyles.HexNumber);
 
-                sDecStr = new string(new char[] { value[6], value[7] });
-                numSPByte4.Value = byte.Parse(sDecStr, System.Globalization.NumberStyles.HexNumber);
+                hexStr = new string(new char[] { value[6], value[7] });
+                numSPByte4.Value = byte.Parse(hexStr, System.Globalization.NumberStyles.HexNumber);
             }
 
         }
