@@ -10,7 +10,7 @@ namespace Nortadex.Composer.MultiSensor
 {
     public partial class SensorControl : UserControl
     {
-        #region Contants
+        #region Constants
 
         private const string sensorBaseString = "00.09.00";
         /// <summary>
@@ -51,10 +51,7 @@ namespace Nortadex.Composer.MultiSensor
 
         // Control settings for Composer Menu - Gas Setup
         private decimal originalCarrierMoleWeightValue, originalCarrierGammaValue;
-        /// <summary>
-        /// The field name keeps its odd spelling. Renaming it means updating every use of it.
-        /// </summary>
-        private decimal originaPrecursorMoleWeightlValue, originalPrecursorGammaValue;
+        private decimal originalPrecursorMoleWeightValue, originalPrecursorGammaValue;
 
         // Control settings for Setup Controller
         private decimal originalSetpoint1Value, originalSetpoint2Value;
@@ -486,7 +483,7 @@ namespace Nortadex.Composer.MultiSensor
         private float CurrentTemperature1 { get; set; }
         private float CurrentTemperature2 { get; set; }
 
-        #endregion Chart Data
+        #endregion Graph Data
         #endregion Variables
 
     }
