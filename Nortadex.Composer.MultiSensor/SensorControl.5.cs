@@ -266,15 +266,15 @@ namespace Nortadex.Composer.MultiSensor
             // 9002 and 01.01.00 becomes 1001000. Each part must stay below 1000 for the ordering
             // to hold.
             sensorVersion = Convert.ToInt32(sensorNumber[3]) * 1000000 + Convert.ToInt32(sensorNumber[4]) * 1000 + Convert.ToInt32(sensorNumber[5]);
-            int sensorCompatableVersion;
+            int sensorCompatibleVersion;
             // The base string is packed the same way, but from its first three fields, so it has
             // no leading text before the digits.
             sensorNumber = sensorBaseString.Split(new Char[] { '.', ' ' }); ;
-            sensorCompatableVersion = Convert.ToInt32(sensorNumber[0]) * 1000000 + Convert.ToInt32(sensorNumber[1]) * 1000 + Convert.ToInt32(sensorNumber[2]);
+            sensorCompatibleVersion = Convert.ToInt32(sensorNumber[0]) * 1000000 + Convert.ToInt32(sensorNumber[1]) * 1000 + Convert.ToInt32(sensorNumber[2]);
 
             // An older card is not rejected outright; the user may choose to continue, and only
             // 'No' makes this return false.
-            if (sensorVersion < sensorCompatableVersion)
+            if (sensorVersion < sensorCompatibleVersion)
             {
                 string sMessage = "Possible incompatibility problem with controller and/or sensor card.\n" +
                 "Sensor card version is \"" + sensorString + "\" and should be greater than 00.09.00.\n" +
@@ -289,7 +289,7 @@ namespace Nortadex.Composer.MultiSensor
             }
             // Runs whatever the user answered, so the controls always match the reported version
             // even when continuing with an older card.
-            CheckFirmwareCompatability(sensorVersion);
+            CheckFirmwareCompatibility(sensorVersion);
             return rtn;
         }
 
@@ -298,7 +298,7 @@ namespace Nortadex.Composer.MultiSensor
         /// own set of features. A feature is switched off when the version is too low, not just
         /// left as it was.
         /// </summary>
-        private void CheckFirmwareCompatability(int version)
+        private void CheckFirmwareCompatibility(int version)
         {
             if (chkLegacySensorEnabled.Checked)
             {
