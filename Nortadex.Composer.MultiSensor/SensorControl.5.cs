@@ -257,20 +257,20 @@ namespace Nortadex.Composer.MultiSensor
 
         private bool CheckFirmwareVersion(string sensorString)
         {
-            string[] sensorNumber;
+            string[] versionParts;
             bool rtn = true;
             // Split on both dots and spaces so the version digits land in fixed fields; the card's
             // string must have at least six fields or the indexing below throws.
-            sensorNumber = sensorString.Split(new Char[] { '.', ' ' }); ;
+            versionParts = sensorString.Split(new Char[] { '.', ' ' });
             // Packs major.minor.patch as major*1000000 + minor*1000 + patch, so 00.09.02 becomes
             // 9002 and 01.01.00 becomes 1001000. Each part must stay below 1000 for the ordering
             // to hold.
-            sensorVersion = Convert.ToInt32(sensorNumber[3]) * 1000000 + Convert.ToInt32(sensorNumber[4]) * 1000 + Convert.ToInt32(sensorNumber[5]);
+            sensorVersion = Convert.ToInt32(versionParts[3]) * 1000000 + Convert.ToInt32(versionParts[4]) * 1000 + Convert.ToInt32(versionParts[5]);
             int sensorCompatibleVersion;
             // The base string is packed the same way, but from its first three fields, so it has
             // no leading text before the digits.
-            sensorNumber = sensorBaseString.Split(new Char[] { '.', ' ' }); ;
-            sensorCompatibleVersion = Convert.ToInt32(sensorNumber[0]) * 1000000 + Convert.ToInt32(sensorNumber[1]) * 1000 + Convert.ToInt32(sensorNumber[2]);
+            versionParts = sensorBaseString.Split(new Char[] { '.', ' ' });
+            sensorCompatibleVersion = Convert.ToInt32(versionParts[0]) * 1000000 + Convert.ToInt32(versionParts[1]) * 1000 + Convert.ToInt32(versionParts[2]);
 
             // An older card is not rejected outright; the user may choose to continue, and only
             // 'No' makes this return false.
