@@ -153,19 +153,17 @@ namespace Nortadex.Composer.MultiSensor
 
         private void InitDiaphragmTest()
         {
-            // 9002 is version 00.09.02 in the packed form from CheckFirmwareVersion.
-            const int minSensorVersion = 9002;
             bool autoZero = true;
             uint currentTemperature1 = 0, currentTemperature2 = 0;
             bool blockValveOpen = true, outputPWM = true;
             float requestedTemp1 = 0.0f, requestedTemp2 = 0.0f, settleTime = 0.0f;
             uint sampleTime = 0, dwellTime = 0, numberOfPoints = 0;
 
-            // The sweep read is only attempted on non-legacy cards that report at least that
-            // version.
+            // The sweep read is only attempted on non-legacy cards that report at least version
+            // 00.09.02.
             if (!chkLegacySensorEnabled.Checked)
             {
-                if (sensorVersion >= minSensorVersion)
+                if (sensorVersion >= version00_09_02)
                 {
                     cmds.GetDiagnosticSweepData(sensor, ref autoZero, ref currentTemperature1, ref currentTemperature2,
                         ref blockValveOpen, ref outputPWM, ref requestedTemp1, ref requestedTemp2, ref settleTime,
@@ -538,9 +536,9 @@ namespace Nortadex.Composer.MultiSensor
         {
             if (cmds.SetS0Bits(sensor, s0mask))
             {
-                // NewS0CmdEnabled follows bit 0x40000000 of the mask. It changes only when the
+                // NewS0CmdEnabled follows the BitPattern bit of the mask. It changes only when the
                 // card accepts the mask, so a failed write leaves the previous mode in force.
-                NewS0CmdEnabled = Convert.ToBoolean(s0mask & 0x40000000);
+                NewS0CmdEnabled = Convert.ToBoolean(s0mask & Constants.S0Bits.BitPattern);
             }
         }
 
