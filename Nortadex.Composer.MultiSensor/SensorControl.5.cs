@@ -420,13 +420,13 @@ namespace Nortadex.Composer.MultiSensor
 
                     float setpoint1;
                     float setpoint2;
-                    bool heater1;
+                    bool heaterOn;
                     float gamma = 0.0f, weight = 0.0f;
                     float h_i = 0.0f, h_p = 0.0f, h_d = 0.0f;
 
                     setpoint1 = 0.0f;
                     setpoint2 = 0.0f;
-                    heater1 = true;
+                    heaterOn = true;
 
                     // Each read fills its control only on success; on failure the control keeps
                     // its current value.
@@ -497,13 +497,11 @@ namespace Nortadex.Composer.MultiSensor
                             numHeater2PGain.Value = (decimal)h_p;
                     }
 
-                    if (cmds.Heater1State(sensor, ref heater1))
-                        chkHeater1Enabled.Checked = heater1;
+                    if (cmds.Heater1State(sensor, ref heaterOn))
+                        chkHeater1Enabled.Checked = heaterOn;
                     
-                    // The same local is reused for heater 2; it is overwritten only when the read
-                    // succeeds.
-                    if (cmds.Heater2State(sensor, ref heater1))
-                        chkHeater2Enabled.Checked = heater1;
+                    if (cmds.Heater2State(sensor, ref heaterOn))
+                        chkHeater2Enabled.Checked = heaterOn;
 
                     SetS0Type(S0DataBits);
                     // Depth is only pushed to cards at or below 01.01.00, packed as 1001000.
