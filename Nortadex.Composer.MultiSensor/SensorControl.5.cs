@@ -706,9 +706,9 @@ namespace Nortadex.Composer.MultiSensor
             ConcentrationAutoScale((decimal)chartConcentration.Series["Concentration1"].Points[0].YValues[0]);
         }
 
-        private void ConcentrationAutoScale(decimal amp)
+        private void ConcentrationAutoScale(decimal concentration)
         {
-            ChartAutoScale(amp, numConcentrationYAxisMax, numConcentrationYAxisMin,
+            ChartAutoScale(concentration, numConcentrationYAxisMax, numConcentrationYAxisMin,
                 4, (decimal)0.1);
         }
     }

@@ -122,9 +122,9 @@ namespace Nortadex.Composer.MultiSensor
         }
 
         //Temperature1 AutoScale
-        private void Temperature1AutoScale(decimal amp)
+        private void Temperature1AutoScale(decimal temperature)
         {
-            ChartAutoScale(amp, numTemperature1YAxisMax, numTemperature1YAxisMin, 3, (decimal)0.005);
+            ChartAutoScale(temperature, numTemperature1YAxisMax, numTemperature1YAxisMin, 3, (decimal)0.005);
         }
 
         // Temperature2 Chart
@@ -220,9 +220,9 @@ namespace Nortadex.Composer.MultiSensor
         }
 
         //Temperature2 AutoScale
-        private void Temperature2AutoScale(decimal amp)
+        private void Temperature2AutoScale(decimal temperature)
         {
-            ChartAutoScale(amp, numTemperature2YAxisMax, numTemperature2YAxisMin, 3, (decimal)0.005);
+            ChartAutoScale(temperature, numTemperature2YAxisMax, numTemperature2YAxisMin, 3, (decimal)0.005);
         }
 
         // Temperature1and2 Chart
@@ -501,9 +501,9 @@ namespace Nortadex.Composer.MultiSensor
         }
 
         //Frequency AutoScale
-        private void FrequencyAutoScale(decimal amp)
+        private void FrequencyAutoScale(decimal frequency)
         {
-            ChartAutoScale(amp, numFrequencyYAxisMax, numFrequencyYAxisMin, 2, (decimal)0.005);
+            ChartAutoScale(frequency, numFrequencyYAxisMax, numFrequencyYAxisMin, 2, (decimal)0.005);
         }
 
         // 10 Quad chart

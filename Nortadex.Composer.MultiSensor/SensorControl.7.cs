@@ -70,32 +70,32 @@ namespace Nortadex.Composer.MultiSensor {
 		}
 
 		/// <summary>
-		/// Recentres the min/max pair on amp while keeping their gap. Example: min 10, max 30, amp
-		/// 50 gives 40..60; if max.Maximum is 55, both shift down by 5 to 35..55.
+		/// Recentres the min/max pair on centre while keeping their gap. Example: min 10, max 30,
+		/// centre 50 gives 40..60; if max.Maximum is 55, both shift down by 5 to 35..55.
 		/// </summary>
-		private void ChartAutoScale(decimal amp, NumericUpDown max, NumericUpDown min, int decimals, decimal res) {
+		private void ChartAutoScale(decimal centre, NumericUpDown max, NumericUpDown min, int decimals, decimal res) {
 			//update the min/max chart settings
-			if ((amp >= min.Minimum) && (amp <= max.Maximum)) {
+			if ((centre >= min.Minimum) && (centre <= max.Maximum)) {
 				decimal delta = max.Value - min.Value;
-				decimal v1 = amp + delta / 2;
-				decimal v2 = amp - delta / 2;
-				if (v1 > max.Maximum) {
-					decimal v = v1 - max.Maximum;
-					v1 -= v; v2 -= v;
+				decimal newMax = centre + delta / 2;
+				decimal newMin = centre - delta / 2;
+				if (newMax > max.Maximum) {
+					decimal shift = newMax - max.Maximum;
+					newMax -= shift; newMin -= shift;
 				}
-				if (v2 < min.Minimum) {
-					decimal v = min.Minimum - v2;
-					v1 += v; v2 += v;
+				if (newMin < min.Minimum) {
+					decimal shift = min.Minimum - newMin;
+					newMax += shift; newMin += shift;
 				}
 				// After shifting, the span may still not fit when it is wider than the allowed
 				// range, so nothing is applied.
-				if ((v2 >= min.Minimum) && (v1 <= max.Maximum)) {
+				if ((newMin >= min.Minimum) && (newMax <= max.Maximum)) {
 					// Bounds are set before values and stay one increment apart, so min can never
 					// reach max; setting Value first could fall outside the old bounds and throw.
-					min.Maximum = Math.Round(v1, max.DecimalPlaces, MidpointRounding.AwayFromZero) - max.Increment;
-					max.Minimum = Math.Round(v2, min.DecimalPlaces, MidpointRounding.AwayFromZero) + min.Increment;
-					max.Value = Math.Round(v1, max.DecimalPlaces, MidpointRounding.AwayFromZero);
-					min.Value = Math.Round(v2, min.DecimalPlaces, MidpointRounding.AwayFromZero);
+					min.Maximum = Math.Round(newMax, max.DecimalPlaces, MidpointRounding.AwayFromZero) - max.Increment;
+					max.Minimum = Math.Round(newMin, min.DecimalPlaces, MidpointRounding.AwayFromZero) + min.Increment;
+					max.Value = Math.Round(newMax, max.DecimalPlaces, MidpointRounding.AwayFromZero);
+					min.Value = Math.Round(newMin, min.DecimalPlaces, MidpointRounding.AwayFromZero);
 				}
 			}
 		}
