@@ -15,8 +15,6 @@ namespace Nortadex.Composer.MultiSensor
         // Temperature1 Chart
         private void ChartTemperature1Initialize()
         {
-            DateTime startTime = DateTime.Now;
-
             //set the chart area
             chartTemperature1.ChartAreas["ChartArea"].AxisX.Interval = 50;
             chartTemperature1.ChartAreas["ChartArea"].AxisX.Minimum = 0;
@@ -72,7 +70,6 @@ namespace Nortadex.Composer.MultiSensor
                 // same.
                 lblTemperature1Time.Text = System.DateTime.Now.ToString("hh:mm:ss");
                 ChartPoint(chartTemperature1, "Temperature", temp);
-                DateTime endTime = System.DateTime.Now;
             }
             // Fire event for data logging
             GraphEventArgs e = new GraphEventArgs(0, temp);
@@ -130,8 +127,6 @@ namespace Nortadex.Composer.MultiSensor
         // Temperature2 Chart
         private void ChartTemperature2Initialize()
         {
-            DateTime startTime = DateTime.Now;
-
             //set the chart area
             chartTemperature2.ChartAreas["ChartArea"].AxisX.Interval = 50;
             chartTemperature2.ChartAreas["ChartArea"].AxisX.Minimum = 0;
@@ -176,7 +171,6 @@ namespace Nortadex.Composer.MultiSensor
             {
                 lblTemperature2Time.Text = System.DateTime.Now.ToString("hh:mm:ss");
                 ChartPoint(chartTemperature2, "Temperature", temp);
-                DateTime endTime = System.DateTime.Now;
             }
             // Fire event for data logging
             GraphEventArgs e = new GraphEventArgs(0, temp);
@@ -228,8 +222,6 @@ namespace Nortadex.Composer.MultiSensor
         // Temperature1and2 Chart
         private void ChartTemperature1and2Initialize()
         {
-            DateTime startTime = DateTime.Now;
-
             //set the chart area
             chartTemperature1and2.ChartAreas["ChartArea"].AxisX.Interval = 50;
             chartTemperature1and2.ChartAreas["ChartArea"].AxisX.Minimum = 0;
@@ -278,7 +270,6 @@ namespace Nortadex.Composer.MultiSensor
                 lblTemperature1and2Time.Text = System.DateTime.Now.ToString("hh:mm:ss");
                 ChartPoint(chartTemperature1and2, "Temperature1", temp1);
                 ChartPoint(chartTemperature1and2, "Temperature2", temp2);
-                DateTime endTime = System.DateTime.Now;
             }
         }
 
@@ -315,8 +306,6 @@ namespace Nortadex.Composer.MultiSensor
         // PWM Chart
         private void ChartPWMInitialize()
         {
-            DateTime startTime = DateTime.Now;
-
             //set the chart area
             chartPWM.ChartAreas["ChartArea"].AxisX.Interval = 50;
             chartPWM.ChartAreas["ChartArea"].AxisX.Minimum = 0;
@@ -363,7 +352,6 @@ namespace Nortadex.Composer.MultiSensor
                 lblPWMTime.Text = System.DateTime.Now.ToString("hh:mm:ss");
                 ChartPoint(chartPWM, "PWM1", pwm1);
                 ChartPoint(chartPWM, "PWM2", pwm2);
-                DateTime endTime = System.DateTime.Now;
             }
             // Fire event for data logging
             GraphEventArgs e = new GraphEventArgs(0, pwm1);
@@ -405,8 +393,6 @@ namespace Nortadex.Composer.MultiSensor
         // Frequency Chart Initialize
         private void ChartFrequencyInitialize()
         {
-            DateTime startTime = DateTime.Now;
-
             //set the chart area
             chartFrequency.ChartAreas["ChartArea"].AxisX.Interval = 50;
             chartFrequency.ChartAreas["ChartArea"].AxisX.Minimum = 0;
@@ -454,7 +440,6 @@ namespace Nortadex.Composer.MultiSensor
                 // Only Frequency1 receives live data here; Frequency2 keeps the zeros it was given
                 // at initialisation.
                 ChartPoint(chartFrequency, "Frequency1", freq);
-                DateTime endTime = System.DateTime.Now;
             }
             // Fire event for data logging
             GraphEventArgs e = new GraphEventArgs(0, freq);
