@@ -587,8 +587,7 @@ namespace Nortadex.Composer.MultiSensor
                 lblAmplitudeTime.Text = DateTime.Now.ToString("hh:mm:ss");
                 ChartPoint(chartAmplitude, "Amplitude", amplitude);
             }
-            GraphEventArgs ge = new GraphEventArgs(0, amplitude);
-            OnGraphAmplitude(ge);
+            OnGraphAmplitude(new GraphEventArgs(0, amplitude));
         }
 
         private void chartAmplitude_MouseDown(Object sender, System.Windows.Forms.MouseEventArgs e)
@@ -674,8 +673,7 @@ namespace Nortadex.Composer.MultiSensor
                 // Only the first concentration series is fed from here.
                 ChartPoint(chartConcentration, "Concentration1", concen);
             }
-            GraphEventArgs ge = new GraphEventArgs(0, concen);
-            OnGraphConcentration(ge);
+            OnGraphConcentration(new GraphEventArgs(0, concen));
         }
 
         private void chartConcentration_MouseDown(Object sender, System.Windows.Forms.MouseEventArgs e)

@@ -72,8 +72,7 @@ namespace Nortadex.Composer.MultiSensor
                 ChartPoint(chartTemperature1, "Temperature", temp);
             }
             // Fire event for data logging
-            GraphEventArgs e = new GraphEventArgs(0, temp);
-            OnGraphTemperature1(e);
+            OnGraphTemperature1(new GraphEventArgs(0, temp));
         }
 
         // MouseDown on the Temperature chart.
@@ -173,8 +172,7 @@ namespace Nortadex.Composer.MultiSensor
                 ChartPoint(chartTemperature2, "Temperature", temp);
             }
             // Fire event for data logging
-            GraphEventArgs e = new GraphEventArgs(0, temp);
-            OnGraphTemperature2(e);
+            OnGraphTemperature2(new GraphEventArgs(0, temp));
         }
 
         // MouseDown on the Temperature chart.
@@ -354,10 +352,8 @@ namespace Nortadex.Composer.MultiSensor
                 ChartPoint(chartPWM, "PWM2", pwm2);
             }
             // Fire event for data logging
-            GraphEventArgs e = new GraphEventArgs(0, pwm1);
-            OnGraphPWM1(e);
-            e = new GraphEventArgs(0, pwm2);
-            OnGraphPWM2(e);
+            OnGraphPWM1(new GraphEventArgs(0, pwm1));
+            OnGraphPWM2(new GraphEventArgs(0, pwm2));
         }
 
         // MouseDown on the PWM chart.
@@ -442,8 +438,7 @@ namespace Nortadex.Composer.MultiSensor
                 ChartPoint(chartFrequency, "Frequency1", freq);
             }
             // Fire event for data logging
-            GraphEventArgs e = new GraphEventArgs(0, freq);
-            OnGraphFrequency(e);
+            OnGraphFrequency(new GraphEventArgs(0, freq));
         }
 
 
