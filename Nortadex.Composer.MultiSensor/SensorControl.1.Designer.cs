@@ -3,8 +3,9 @@ namespace Nortadex.Composer.MultiSensor
     partial class SensorControl
     {
         /// <summary>
-        /// Creates the controls, lays out the ones that the later parts leave alone, and runs
-        /// parts 2 to 4 in order. Part 4 resumes the layout suspended here.
+        /// Creates the controls, lays out the ones that InitializeComponentPart2 to
+        /// InitializeComponentPart4 leave alone, and then calls those in order.
+        /// InitializeComponentPart4 resumes the layout suspended here.
         /// </summary>
         private void InitializeComponent()
         {
