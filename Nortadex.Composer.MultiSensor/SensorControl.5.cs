@@ -153,19 +153,17 @@ namespace Nortadex.Composer.MultiSensor
 
         private void InitDiaphragmTest()
         {
-            // 9002 is version 00.09.02 in the packed form from CheckFirmwareVersion.
-            const int minSensorVersion = 9002;
             bool autoZero = true;
             uint currentTemperature1 = 0, currentTemperature2 = 0;
             bool blockValveOpen = true, outputPWM = true;
             float requestedTemp1 = 0.0f, requestedTemp2 = 0.0f, settleTime = 0.0f;
             uint sampleTime = 0, dwellTime = 0, numberOfPoints = 0;
 
-            // The sweep read is only attempted on non-legacy cards that report at least that
-            // version.
+            // The sweep read is only attempted on non-legacy cards that report at least version
+            // 00.09.02.
             if (!chkLegacySensorEnabled.Checked)
             {
-                if (sensorVersion >= minSensorVersion)
+                if (sensorVersion >= version00_09_02)
                 {
                     cmds.GetDiagnosticSweepData(sensor, ref autoZero, ref currentTemperature1, ref currentTemperature2,
                         ref blockValveOpen, ref outputPWM, ref requestedTemp1, ref requestedTemp2, ref settleTime,
@@ -257,24 +255,24 @@ namespace Nortadex.Composer.MultiSensor
 
         private bool CheckFirmwareVersion(string sensorString)
         {
-            string[] sensorNumber;
+            string[] versionParts;
             bool rtn = true;
             // Split on both dots and spaces so the version digits land in fixed fields; the card's
             // string must have at least six fields or the indexing below throws.
-            sensorNumber = sensorString.Split(new Char[] { '.', ' ' }); ;
+            versionParts = sensorString.Split(new Char[] { '.', ' ' });
             // Packs major.minor.patch as major*1000000 + minor*1000 + patch, so 00.09.02 becomes
             // 9002 and 01.01.00 becomes 1001000. Each part must stay below 1000 for the ordering
             // to hold.
-            sensorVersion = Convert.ToInt32(sensorNumber[3]) * 1000000 + Convert.ToInt32(sensorNumber[4]) * 1000 + Convert.ToInt32(sensorNumber[5]);
-            int sensorCompatableVersion;
+            sensorVersion = Convert.ToInt32(versionParts[3]) * 1000000 + Convert.ToInt32(versionParts[4]) * 1000 + Convert.ToInt32(versionParts[5]);
+            int sensorCompatibleVersion;
             // The base string is packed the same way, but from its first three fields, so it has
             // no leading text before the digits.
-            sensorNumber = sensorBaseString.Split(new Char[] { '.', ' ' }); ;
-            sensorCompatableVersion = Convert.ToInt32(sensorNumber[0]) * 1000000 + Convert.ToInt32(sensorNumber[1]) * 1000 + Convert.ToInt32(sensorNumber[2]);
+            versionParts = sensorBaseString.Split(new Char[] { '.', ' ' });
+            sensorCompatibleVersion = Convert.ToInt32(versionParts[0]) * 1000000 + Convert.ToInt32(versionParts[1]) * 1000 + Convert.ToInt32(versionParts[2]);
 
             // An older card is not rejected outright; the user may choose to continue, and only
             // 'No' makes this return false.
-            if (sensorVersion < sensorCompatableVersion)
+            if (sensorVersion < sensorCompatibleVersion)
             {
                 string sMessage = "Possible incompatibility problem with controller and/or sensor card.\n" +
                 "Sensor card version is \"" + sensorString + "\" and should be greater than 00.09.00.\n" +
@@ -289,7 +287,7 @@ namespace Nortadex.Composer.MultiSensor
             }
             // Runs whatever the user answered, so the controls always match the reported version
             // even when continuing with an older card.
-            CheckFirmwareCompatability(sensorVersion);
+            CheckFirmwareCompatibility(sensorVersion);
             return rtn;
         }
 
@@ -298,7 +296,7 @@ namespace Nortadex.Composer.MultiSensor
         /// own set of features. A feature is switched off when the version is too low, not just
         /// left as it was.
         /// </summary>
-        private void CheckFirmwareCompatability(int version)
+        private void CheckFirmwareCompatibility(int version)
         {
             if (chkLegacySensorEnabled.Checked)
             {
@@ -422,13 +420,13 @@ namespace Nortadex.Composer.MultiSensor
 
                     float setpoint1;
                     float setpoint2;
-                    bool heater1;
+                    bool heaterOn;
                     float gamma = 0.0f, weight = 0.0f;
                     float h_i = 0.0f, h_p = 0.0f, h_d = 0.0f;
 
                     setpoint1 = 0.0f;
                     setpoint2 = 0.0f;
-                    heater1 = true;
+                    heaterOn = true;
 
                     // Each read fills its control only on success; on failure the control keeps
                     // its current value.
@@ -499,13 +497,11 @@ namespace Nortadex.Composer.MultiSensor
                             numHeater2PGain.Value = (decimal)h_p;
                     }
 
-                    if (cmds.Heater1State(sensor, ref heater1))
-                        chkHeater1Enabled.Checked = heater1;
+                    if (cmds.Heater1State(sensor, ref heaterOn))
+                        chkHeater1Enabled.Checked = heaterOn;
                     
-                    // The same local is reused for heater 2; it is overwritten only when the read
-                    // succeeds.
-                    if (cmds.Heater2State(sensor, ref heater1))
-                        chkHeater2Enabled.Checked = heater1;
+                    if (cmds.Heater2State(sensor, ref heaterOn))
+                        chkHeater2Enabled.Checked = heaterOn;
 
                     SetS0Type(S0DataBits);
                     // Depth is only pushed to cards at or below 01.01.00, packed as 1001000.
@@ -538,9 +534,9 @@ namespace Nortadex.Composer.MultiSensor
         {
             if (cmds.SetS0Bits(sensor, s0mask))
             {
-                // NewS0CmdEnabled follows bit 0x40000000 of the mask. It changes only when the
+                // NewS0CmdEnabled follows the BitPattern bit of the mask. It changes only when the
                 // card accepts the mask, so a failed write leaves the previous mode in force.
-                NewS0CmdEnabled = Convert.ToBoolean(s0mask & 0x40000000);
+                NewS0CmdEnabled = Convert.ToBoolean(s0mask & Constants.S0Bits.BitPattern);
             }
         }
 
@@ -591,8 +587,7 @@ namespace Nortadex.Composer.MultiSensor
                 lblAmplitudeTime.Text = DateTime.Now.ToString("hh:mm:ss");
                 ChartPoint(chartAmplitude, "Amplitude", amplitude);
             }
-            GraphEventArgs ge = new GraphEventArgs(0, amplitude);
-            OnGraphAmplitude(ge);
+            OnGraphAmplitude(new GraphEventArgs(0, amplitude));
         }
 
         private void chartAmplitude_MouseDown(Object sender, System.Windows.Forms.MouseEventArgs e)
@@ -678,8 +673,7 @@ namespace Nortadex.Composer.MultiSensor
                 // Only the first concentration series is fed from here.
                 ChartPoint(chartConcentration, "Concentration1", concen);
             }
-            GraphEventArgs ge = new GraphEventArgs(0, concen);
-            OnGraphConcentration(ge);
+            OnGraphConcentration(new GraphEventArgs(0, concen));
         }
 
         private void chartConcentration_MouseDown(Object sender, System.Windows.Forms.MouseEventArgs e)
@@ -710,9 +704,9 @@ namespace Nortadex.Composer.MultiSensor
             ConcentrationAutoScale((decimal)chartConcentration.Series["Concentration1"].Points[0].YValues[0]);
         }
 
-        private void ConcentrationAutoScale(decimal amp)
+        private void ConcentrationAutoScale(decimal concentration)
         {
-            ChartAutoScale(amp, numConcentrationYAxisMax, numConcentrationYAxisMin,
+            ChartAutoScale(concentration, numConcentrationYAxisMax, numConcentrationYAxisMin,
                 4, (decimal)0.1);
         }
     }

@@ -15,8 +15,6 @@ namespace Nortadex.Composer.MultiSensor
         // Temperature1 Chart
         private void ChartTemperature1Initialize()
         {
-            DateTime startTime = DateTime.Now;
-
             //set the chart area
             chartTemperature1.ChartAreas["ChartArea"].AxisX.Interval = 50;
             chartTemperature1.ChartAreas["ChartArea"].AxisX.Minimum = 0;
@@ -72,11 +70,9 @@ namespace Nortadex.Composer.MultiSensor
                 // same.
                 lblTemperature1Time.Text = System.DateTime.Now.ToString("hh:mm:ss");
                 ChartPoint(chartTemperature1, "Temperature", temp);
-                DateTime endTime = System.DateTime.Now;
             }
             // Fire event for data logging
-            GraphEventArgs e = new GraphEventArgs(0, temp);
-            OnGraphTemperature1(e);
+            OnGraphTemperature1(new GraphEventArgs(0, temp));
         }
 
         // MouseDown on the Temperature chart.
@@ -122,16 +118,14 @@ namespace Nortadex.Composer.MultiSensor
         }
 
         //Temperature1 AutoScale
-        private void Temperature1AutoScale(decimal amp)
+        private void Temperature1AutoScale(decimal temperature)
         {
-            ChartAutoScale(amp, numTemperature1YAxisMax, numTemperature1YAxisMin, 3, (decimal)0.005);
+            ChartAutoScale(temperature, numTemperature1YAxisMax, numTemperature1YAxisMin, 3, (decimal)0.005);
         }
 
         // Temperature2 Chart
         private void ChartTemperature2Initialize()
         {
-            DateTime startTime = DateTime.Now;
-
             //set the chart area
             chartTemperature2.ChartAreas["ChartArea"].AxisX.Interval = 50;
             chartTemperature2.ChartAreas["ChartArea"].AxisX.Minimum = 0;
@@ -176,11 +170,9 @@ namespace Nortadex.Composer.MultiSensor
             {
                 lblTemperature2Time.Text = System.DateTime.Now.ToString("hh:mm:ss");
                 ChartPoint(chartTemperature2, "Temperature", temp);
-                DateTime endTime = System.DateTime.Now;
             }
             // Fire event for data logging
-            GraphEventArgs e = new GraphEventArgs(0, temp);
-            OnGraphTemperature2(e);
+            OnGraphTemperature2(new GraphEventArgs(0, temp));
         }
 
         // MouseDown on the Temperature chart.
@@ -220,16 +212,14 @@ namespace Nortadex.Composer.MultiSensor
         }
 
         //Temperature2 AutoScale
-        private void Temperature2AutoScale(decimal amp)
+        private void Temperature2AutoScale(decimal temperature)
         {
-            ChartAutoScale(amp, numTemperature2YAxisMax, numTemperature2YAxisMin, 3, (decimal)0.005);
+            ChartAutoScale(temperature, numTemperature2YAxisMax, numTemperature2YAxisMin, 3, (decimal)0.005);
         }
 
         // Temperature1and2 Chart
         private void ChartTemperature1and2Initialize()
         {
-            DateTime startTime = DateTime.Now;
-
             //set the chart area
             chartTemperature1and2.ChartAreas["ChartArea"].AxisX.Interval = 50;
             chartTemperature1and2.ChartAreas["ChartArea"].AxisX.Minimum = 0;
@@ -278,7 +268,6 @@ namespace Nortadex.Composer.MultiSensor
                 lblTemperature1and2Time.Text = System.DateTime.Now.ToString("hh:mm:ss");
                 ChartPoint(chartTemperature1and2, "Temperature1", temp1);
                 ChartPoint(chartTemperature1and2, "Temperature2", temp2);
-                DateTime endTime = System.DateTime.Now;
             }
         }
 
@@ -315,8 +304,6 @@ namespace Nortadex.Composer.MultiSensor
         // PWM Chart
         private void ChartPWMInitialize()
         {
-            DateTime startTime = DateTime.Now;
-
             //set the chart area
             chartPWM.ChartAreas["ChartArea"].AxisX.Interval = 50;
             chartPWM.ChartAreas["ChartArea"].AxisX.Minimum = 0;
@@ -363,13 +350,10 @@ namespace Nortadex.Composer.MultiSensor
                 lblPWMTime.Text = System.DateTime.Now.ToString("hh:mm:ss");
                 ChartPoint(chartPWM, "PWM1", pwm1);
                 ChartPoint(chartPWM, "PWM2", pwm2);
-                DateTime endTime = System.DateTime.Now;
             }
             // Fire event for data logging
-            GraphEventArgs e = new GraphEventArgs(0, pwm1);
-            OnGraphPWM1(e);
-            e = new GraphEventArgs(0, pwm2);
-            OnGraphPWM2(e);
+            OnGraphPWM1(new GraphEventArgs(0, pwm1));
+            OnGraphPWM2(new GraphEventArgs(0, pwm2));
         }
 
         // MouseDown on the PWM chart.
@@ -405,8 +389,6 @@ namespace Nortadex.Composer.MultiSensor
         // Frequency Chart Initialize
         private void ChartFrequencyInitialize()
         {
-            DateTime startTime = DateTime.Now;
-
             //set the chart area
             chartFrequency.ChartAreas["ChartArea"].AxisX.Interval = 50;
             chartFrequency.ChartAreas["ChartArea"].AxisX.Minimum = 0;
@@ -454,11 +436,9 @@ namespace Nortadex.Composer.MultiSensor
                 // Only Frequency1 receives live data here; Frequency2 keeps the zeros it was given
                 // at initialisation.
                 ChartPoint(chartFrequency, "Frequency1", freq);
-                DateTime endTime = System.DateTime.Now;
             }
             // Fire event for data logging
-            GraphEventArgs e = new GraphEventArgs(0, freq);
-            OnGraphFrequency(e);
+            OnGraphFrequency(new GraphEventArgs(0, freq));
         }
 
 
@@ -501,9 +481,9 @@ namespace Nortadex.Composer.MultiSensor
         }
 
         //Frequency AutoScale
-        private void FrequencyAutoScale(decimal amp)
+        private void FrequencyAutoScale(decimal frequency)
         {
-            ChartAutoScale(amp, numFrequencyYAxisMax, numFrequencyYAxisMin, 2, (decimal)0.005);
+            ChartAutoScale(frequency, numFrequencyYAxisMax, numFrequencyYAxisMin, 2, (decimal)0.005);
         }
 
         // 10 Quad chart
