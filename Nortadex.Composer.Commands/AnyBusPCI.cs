@@ -159,7 +159,7 @@ namespace Nortadex.Composer.Commands
                     msg = Constants.Messages.abspciTimeout;
                     break;
                 case ABS_StatusType.ABS_ERR_PARAMETER:
-                    msg = Constants.Messages.abspciParamter;
+                    msg = Constants.Messages.abspciParameter;
                     break;
                 case ABS_StatusType.ABS_ERR_UNSUPPORTED:
                     msg = Constants.Messages.abspciUnsupported;

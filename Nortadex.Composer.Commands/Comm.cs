@@ -95,12 +95,12 @@ namespace Nortadex.Composer.Commands
 				catch (System.ArgumentException)
 				{
 					Close();
-					ret = Constants.Messages.commArguemntException;
+					ret = Constants.Messages.commArgumentException;
 				}
 				catch (System.UnauthorizedAccessException)
 				{
 					Close();
-					ret = Constants.Messages.commAccesDenied;
+					ret = Constants.Messages.commAccessDenied;
 				}
 
 			}
@@ -185,7 +185,7 @@ namespace Nortadex.Composer.Commands
 						sp = null;
 					}
 					else
-						ret = Constants.Messages.commRs232NotInitilaized;
+						ret = Constants.Messages.commRs232NotInitialized;
 					break;
 
 				case Constants.CommTypes.UDP:
@@ -307,7 +307,7 @@ namespace Nortadex.Composer.Commands
 						}
 						else
 						{
-							ret = Constants.Messages.commRs232NotInitilaized;
+							ret = Constants.Messages.commRs232NotInitialized;
 							done = true;
 						}
 						break;
@@ -418,11 +418,11 @@ namespace Nortadex.Composer.Commands
 						}
 						catch (System.ArgumentException)
 						{
-							ret = Constants.Messages.commArguemntException;
+							ret = Constants.Messages.commArgumentException;
 						}
 					}
 					else
-						ret = Constants.Messages.commRs232NotInitilaized;
+						ret = Constants.Messages.commRs232NotInitialized;
 					break;
 
 				case Constants.CommTypes.UDP:
@@ -481,7 +481,7 @@ namespace Nortadex.Composer.Commands
 
 					}
 					else
-						ret = Constants.Messages.commRs232NotInitilaized;
+						ret = Constants.Messages.commRs232NotInitialized;
 					break;
 
 				case Constants.CommTypes.UDP:

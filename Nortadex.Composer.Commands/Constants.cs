@@ -122,11 +122,11 @@ namespace Nortadex.Composer.Commands
 
 			public static LogMsg cmndInvalidData = new LogMsg(-16, "Invalid Data");
 
-			public static LogMsg cmndUnknownCommnad = new LogMsg(-17, "UnknownCommand");
+			public static LogMsg cmndUnknownCommand = new LogMsg(-17, "UnknownCommand");
 
 			public static LogMsg cmndDataNotAvailable = new LogMsg(-18, "Data requested not currently available");
 
-			public static LogMsg cmdMesageTimeout = new LogMsg(-19, "MessageTimeout");
+			public static LogMsg cmdMessageTimeout = new LogMsg(-19, "MessageTimeout");
 
 			public static LogMsg cmdAction = new LogMsg(-20, "Action could not be completed");
 
@@ -137,7 +137,7 @@ namespace Nortadex.Composer.Commands
 
 			public static LogMsg commTimeout = new LogMsg(-100, "Comm. Error - Communication Timeout");
 
-			public static LogMsg commAccesDenied = new LogMsg(-101, "Comm Error - Access denied, port may already be opened");
+			public static LogMsg commAccessDenied = new LogMsg(-101, "Comm Error - Access denied, port may already be opened");
 
 			public static LogMsg commIOException = new LogMsg(-102, "Comm. Error - Port failure");
 
@@ -147,7 +147,7 @@ namespace Nortadex.Composer.Commands
 
 			public static LogMsg commArgumentOutOfRange = new LogMsg(-105, "Comm Error - Argument passed is out of range");
 
-			public static LogMsg commArguemntException = new LogMsg(-106, "Comm Error - Invalid offset into buffer");
+			public static LogMsg commArgumentException = new LogMsg(-106, "Comm Error - Invalid offset into buffer");
 
 			public static LogMsg commUnknownException = new LogMsg(-107, "Comm Error - Unknown Exception");
 
@@ -155,13 +155,13 @@ namespace Nortadex.Composer.Commands
 
 			public static LogMsg commChecksumError = new LogMsg(-201, "Comm Error - Checksum error on received data message");
 
-			public static LogMsg commTransmitRevceiveCommandError = new LogMsg(-202, "Comm Error - Transmit / Receive Command error");
+			public static LogMsg commTransmitReceiveCommandError = new LogMsg(-202, "Comm Error - Transmit / Receive Command error");
 
 			public static LogMsg commAlreadyInitialized = new LogMsg(-220, "Comm Error - Device has already been initialized");
 
 			public static LogMsg commDeviceNotSelected = new LogMsg(-221, "Comm Error - Communication device has not been selected");
 
-			public static LogMsg commRs232NotInitilaized = new LogMsg(-222, "Comm Error - RS232 comm has not been initialized");
+			public static LogMsg commRs232NotInitialized = new LogMsg(-222, "Comm Error - RS232 comm has not been initialized");
 
 			public static LogMsg commUdpNotInitialized = new LogMsg(-223, "Comm Error - UDP comm has not been initialized");
 
@@ -202,7 +202,7 @@ namespace Nortadex.Composer.Commands
 
 			public static LogMsg abspciTimeout = new LogMsg(-243, "AnyBus PCI Error - Timeout, function failed to complete");
 
-			public static LogMsg abspciParamter = new LogMsg(-244, "AnyBus PCI Error - Invalid parameter");
+			public static LogMsg abspciParameter = new LogMsg(-244, "AnyBus PCI Error - Invalid parameter");
 
 			public static LogMsg abspciUnsupported = new LogMsg(-245, "AnyBus PCI Error - Function not supported.");
 
@@ -239,7 +239,7 @@ namespace Nortadex.Composer.Commands
 			public const byte InvalidProgramNum = 11;
 			public const byte InvalidSensorNum = 12;
 			public const byte LengthInvalid = 17;
-			public const byte CheChksumInvalid = 18;
+			public const byte ChecksumInvalid = 18;
 			public const byte ParamRange = 19;
 			public const byte UnknownCommand = 20;
 			public const byte DataNotAvailable = 21;
@@ -294,7 +294,7 @@ namespace Nortadex.Composer.Commands
 			public const UInt32 Reserved = 0x80000000;
 			public const UInt32 BitPattern = 0x40000000;
 			public const UInt32 MeasMode = 0x20000000;
-			public const UInt32 Concnetration = 0x10000000;
+			public const UInt32 Concentration = 0x10000000;
 			public const UInt32 Temperature1 = 0x08000000;
 
 			public const UInt32 Temperature2 = 0x04000000;
@@ -305,7 +305,7 @@ namespace Nortadex.Composer.Commands
 
 			public const UInt32 SampleNumber = 0x00200000;
 			public const UInt32 Frequency = 0x00100000;
-			public const UInt32 Amlitude = 0x00080000;
+			public const UInt32 Amplitude = 0x00080000;
 			public const UInt32 Unused18 = 0x00040000;
 			public const UInt32 Unused17 = 0x00020000;
 

@@ -140,13 +140,13 @@ namespace Nortadex.Composer.Commands
                          cmndStatus = Constants.Messages.cmndInvalidData;
                          break;
                        case 20:                        // Unknown Command.
-                         cmndStatus = Constants.Messages.cmndUnknownCommnad;
+                         cmndStatus = Constants.Messages.cmndUnknownCommand;
                          break;
                        case 21:                        // Data-Not-Available
                          cmndStatus = Constants.Messages.cmndDataNotAvailable;
                          break;
                        case 22:                        // Response message not received from device. 
-                         cmndStatus = Constants.Messages.cmdMesageTimeout;
+                         cmndStatus = Constants.Messages.cmdMessageTimeout;
                          break;
                        case 23:                        // Single action was not performed
                          cmndStatus = Constants.Messages.cmdAction;
@@ -162,7 +162,7 @@ namespace Nortadex.Composer.Commands
                       cmndStatus = Constants.Messages.commChecksumError;
                   }
                   else
-                   cmndStatus = Constants.Messages.commTransmitRevceiveCommandError;
+                   cmndStatus = Constants.Messages.commTransmitReceiveCommandError;
               }
             }
             // The response is logged once, after all tries, so only the last exchange appears in
@@ -203,7 +203,7 @@ namespace Nortadex.Composer.Commands
                   Thread.Sleep(5);
                   to += 10;
                   if (to > abTimeout)
-                    return Constants.Messages.cmdMesageTimeout;
+                    return Constants.Messages.cmdMessageTimeout;
                 }
                 cmndStatus = Read(ref rcvMsg,2,0,2);                  // read count of received bytes
                 if (!cmndStatus.Equals(Constants.Messages.OK))
@@ -213,7 +213,7 @@ namespace Nortadex.Composer.Commands
                 // after them. The check keeps count+1 bytes within the space after the 2-byte
                 // count. With a 200-byte buffer the largest allowed count is 197.
                 if (msgBytes < 0 || msgBytes + 1 > rcvMsg.Length - 2)
-                  return Constants.Messages.commTransmitRevceiveCommandError;
+                  return Constants.Messages.commTransmitReceiveCommandError;
                 cmndStatus = Read(ref rcvMsg,4,2,msgBytes+1);
                 break;
               case Constants.ProtocolTypes.NORTADEX:
@@ -232,7 +232,7 @@ namespace Nortadex.Composer.Commands
                      {
                         msgBytes = BitConverter.ToInt16(rcvMsg,0);
                         if (msgBytes < 0 || msgBytes + 1 > rcvMsg.Length - 2)
-                          return Constants.Messages.commTransmitRevceiveCommandError;
+                          return Constants.Messages.commTransmitReceiveCommandError;
                         cmndStatus = Read(ref rcvMsg,2,msgBytes+1);
                      }
                      tod3 = DateTime.Now;
