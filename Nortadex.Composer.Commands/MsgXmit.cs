@@ -106,7 +106,7 @@ namespace Nortadex.Composer.Commands
                      wrapper.Extract(rcvMsg,ref rcvStatus,ref rcvData);
                      // The top bit of the extracted status (Constants.Status.CommSuccess) marks a
                      // good reply, whose data starts at byte 0: the tries end with OK.
-                     if ((rcvStatus & 0x8000) == 0x8000)        // Comm success
+                     if ((rcvStatus & Constants.Status.CommSuccess) == Constants.Status.CommSuccess)        // Comm success
                      {
                         break;
                      }
@@ -118,37 +118,37 @@ namespace Nortadex.Composer.Commands
                      {
                        case 0:                         // No Status Error in Response
                          break;
-                       case 3:                         // Command message length is zero.
+                       case Constants.ComposerError.LengthZero: // Command message length is zero.
                          cmndStatus = Constants.Messages.cmndMsgLengthZero;
                          break;
                        case 10:                        // Program Number is Invalid.
                          cmndStatus = Constants.Messages.cmndInvalidProgramNum;
                          break;
-                       case 11:                        // Program Number is Invalid.
+                       case Constants.ComposerError.InvalidProgramNum: // Program Number is Invalid.
                          cmndStatus = Constants.Messages.cmndInvalidProgramNum;
                          break;
-                       case 12:                        // Sensor Number is Invalid.
+                       case Constants.ComposerError.InvalidSensorNum: // Sensor Number is Invalid.
                          cmndStatus = Constants.Messages.cmndInvalidSensorNum;
                          break;
-                       case 17:                        // Command Length is Invalid.
+                       case Constants.ComposerError.LengthInvalid: // Command Length is Invalid.
                          cmndStatus = Constants.Messages.cmndInvalidLength;
                          break;
-                       case 18:                        // Command Message Checksum Invalid.
+                       case Constants.ComposerError.ChecksumInvalid: // Command Message Checksum Invalid.
                          cmndStatus = Constants.Messages.cmndInvalidChecksum;
                          break;
-                       case 19:                        // Invalid Data in Command Fields.
+                       case Constants.ComposerError.ParamRange: // Invalid Data in Command Fields.
                          cmndStatus = Constants.Messages.cmndInvalidData;
                          break;
-                       case 20:                        // Unknown Command.
+                       case Constants.ComposerError.UnknownCommand: // Unknown Command.
                          cmndStatus = Constants.Messages.cmndUnknownCommand;
                          break;
-                       case 21:                        // Data-Not-Available
+                       case Constants.ComposerError.DataNotAvailable: // Data-Not-Available
                          cmndStatus = Constants.Messages.cmndDataNotAvailable;
                          break;
-                       case 22:                        // Response message not received from device. 
+                       case Constants.ComposerError.MessageTimeout: // Response message not received from device. 
                          cmndStatus = Constants.Messages.cmdMessageTimeout;
                          break;
-                       case 23:                        // Single action was not performed
+                       case Constants.ComposerError.Action: // Single action was not performed
                          cmndStatus = Constants.Messages.cmdAction;
                          break;
                        default:
