@@ -33,9 +33,9 @@ namespace Nortadex.Composer.Commands
             }
         }
 
-        private DateTime tod1 = new DateTime();
-        private DateTime tod2 = new DateTime();
-        private DateTime tod3 = new DateTime();
+        private DateTime sendStart = new DateTime();
+        private DateTime sendEnd = new DateTime();
+        private DateTime receiveEnd = new DateTime();
 
         private ushort timeout = 0;
         public  ushort abTimeout 
@@ -89,7 +89,7 @@ namespace Nortadex.Composer.Commands
 	        for (int i=0; i<RetryCount; i++)
 	        {
               wrapper.Build(msg,msgCount,ref xmitMsg,ref xmitMsgSize);
-              cmndStatus = Transmit(xmitMsg,xmitMsgSize,ref rcvMsg,ref tod1,ref tod2,ref tod3);
+              cmndStatus = Transmit(xmitMsg,xmitMsgSize,ref rcvMsg,ref sendStart,ref sendEnd,ref receiveEnd);
               if (cmndStatus.Equals(Constants.Messages.OK))
               {
                 // Bytes 2..4 of the framed command and the reply must match, since a reply to a
@@ -174,7 +174,7 @@ namespace Nortadex.Composer.Commands
         {
 	        cmdQueue = queue;
         }
-        public  Constants.LogMsg Transmit(byte[] xmitMsg, int xmitCount,ref byte[] rcvData,ref DateTime tod1,ref DateTime tod2,ref DateTime tod3)
+        public  Constants.LogMsg Transmit(byte[] xmitMsg, int xmitCount,ref byte[] rcvData,ref DateTime sendStart,ref DateTime sendEnd,ref DateTime receiveEnd)
         {
             Int32        msgBytes;
             Constants.LogMsg      cmndStatus = Constants.Messages.OK;
@@ -222,11 +222,11 @@ namespace Nortadex.Composer.Commands
                 ClearInBuffer();
                 // The three times mark start of send, end of send and end of receive, in that
                 // order. They are written to the response log.
-                tod1 = DateTime.Now;
+                sendStart = DateTime.Now;
                 cmndStatus = Write(xmitMsg,0,xmitCount);              // transmit command
                 if (cmndStatus.Equals(Constants.Messages.OK))
                 {
-                     tod2 = DateTime.Now;
+                     sendEnd = DateTime.Now;
                      cmndStatus = Read(ref rcvMsg,0,2);
                      if (cmndStatus.Equals(Constants.Messages.OK))
                      {
@@ -235,7 +235,7 @@ namespace Nortadex.Composer.Commands
                           return Constants.Messages.commTransmitReceiveCommandError;
                         cmndStatus = Read(ref rcvMsg,2,msgBytes+1);
                      }
-                     tod3 = DateTime.Now;
+                     receiveEnd = DateTime.Now;
                 }
                 break;
               // Nothing is sent here, so the status stays OK and the receive buffer keeps its
@@ -288,7 +288,7 @@ namespace Nortadex.Composer.Commands
           {
              for (int i=0; i<count; i++)
                 responseLog = responseLog + response[i].ToString("X2");
-             cmdQueue.AddNoTod("R"+responseLog+","+tod1.ToString("HH:mm:ss.fff")+","+tod2.ToString("HH:mm:ss.fff")+","+tod3.ToString("HH:mm:ss.fff")+",");
+             cmdQueue.AddNoTod("R"+responseLog+","+sendStart.ToString("HH:mm:ss.fff")+","+sendEnd.ToString("HH:mm:ss.fff")+","+receiveEnd.ToString("HH:mm:ss.fff")+",");
           }
         }
     }
