@@ -53,9 +53,7 @@ namespace Nortadex.Composer.Commands
         }
         public Constants.LogMsg Close()
         {
-            Constants.LogMsg msg = Constants.Messages.OK;
-            msg = DestroyPath();
-            return msg;
+            return DestroyPath();
         }
         /// <summary>
         /// Copies count bytes from the card's output area at offset rIndex into data starting at
@@ -195,7 +193,6 @@ namespace Nortadex.Composer.Commands
 
         Constants.LogMsg Reset()
         {
-            Constants.LogMsg msg = Constants.Messages.OK;
             // Resets the whole module and allows a 10000 timeout, much longer than the 200 used
             // for mailbox calls.
             ABS_StatusType status = ABS_Reset(m_pPath, (byte)ABS_RESET_MODULE, 10000);

@@ -62,9 +62,7 @@ namespace Nortadex.Composer.Commands
 
         public Constants.LogMsg Close()
         {
-            Constants.LogMsg rtnCode = Constants.Messages.OK;
-
-            return rtnCode;
+            return Constants.Messages.OK;
         }
 
         /// <summary>

@@ -248,13 +248,11 @@ namespace Nortadex.Composer.Commands
         }
         public Constants.LogMsg ProtocolInit(byte modbusAddress,short inBufSize,short outBufSize)
         {
-            Constants.LogMsg status = Constants.Messages.OK;
-            return status;
+            return Constants.Messages.OK;
         }
         public Constants.LogMsg InterfaceInit()
         {
             byte[] dn = new byte[2];
-            Constants.LogMsg status = Constants.Messages.OK;
 
             switch (Protocol)
             {
@@ -265,7 +263,7 @@ namespace Nortadex.Composer.Commands
                 dnCount = BitConverter.ToUInt16(dn,0);
                 break;
             }
-            return status;
+            return Constants.Messages.OK;
         }
         private void LogCmd(byte[] cmd,int count)
         {
