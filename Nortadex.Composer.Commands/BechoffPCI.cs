@@ -57,7 +57,7 @@ namespace Nortadex.Composer.Commands
             // go through separate groups.
             tcClient.Read(0xF020, 0, dataStream);
 
-            data = AdsBinReader.ReadBytes(120);
+            data = AdsBinReader.ReadBytes(ioBufferSize);
         }
 
         public Constants.LogMsg Close()
@@ -76,7 +76,7 @@ namespace Nortadex.Composer.Commands
 
             tcClient.Read(0xF020, 0, dataStream);
 
-            rcvData = AdsBinReader.ReadBytes(120);
+            rcvData = AdsBinReader.ReadBytes(ioBufferSize);
             memcpy.Copy(rcvData, rIndex, data, wIndex, count);
             return Constants.Messages.OK;
         }
