@@ -77,7 +77,7 @@ namespace Nortadex.Composer.Commands
         /// </summary>
         public bool HeatersOff()
         {
-            string startcmd = "", startresult = "";
+            string startcmd = "";
 
             startcmd = "M 04226578 74696600";
             Transmit(startcmd);
@@ -90,7 +90,7 @@ namespace Nortadex.Composer.Commands
 
         public bool AudioDataBroadcastDisable()
         {
-            string startcmd = "", startresult = "";
+            string startcmd = "";
 
             // The same line is sent twice here, while the other send-twice methods send two
             // different lines. Both copies are thrown away together with their replies.
@@ -105,7 +105,7 @@ namespace Nortadex.Composer.Commands
 
         public bool AudioDataBroadcastEnable()
         {
-            string startcmd = "", startresult = "";
+            string startcmd = "";
 
             startcmd = "M 06136578 74696600";
             Transmit(startcmd);
@@ -118,7 +118,7 @@ namespace Nortadex.Composer.Commands
 
         public bool SetpointBroadcastDisable()
         {
-            string startcmd = "", startresult = "";
+            string startcmd = "";
 
             startcmd = "M 04356578 74696600";
             Transmit(startcmd);
@@ -131,7 +131,7 @@ namespace Nortadex.Composer.Commands
 
         public bool SetpointBroadcastEnable()
         {
-            string startcmd = "", startresult = "";
+            string startcmd = "";
 
             startcmd = "M 06356578 74696600";
             Transmit(startcmd);
@@ -144,7 +144,7 @@ namespace Nortadex.Composer.Commands
 
         public bool Block6()
         {
-            string startcmd = "", startresult = "";
+            string startcmd = "";
 
             startcmd = "M 04066578 74696600";
             Transmit(startcmd);
@@ -417,7 +417,6 @@ namespace Nortadex.Composer.Commands
         public bool Heater1State(ref int state)
         {
             string rb = "", cmdStr = "", rspStr = "", hex;
-            byte[] value = new byte[4];
             string line;
             string[] words;
 
@@ -1308,7 +1307,6 @@ namespace Nortadex.Composer.Commands
         string GetData()
         {
             string result = "";
-            Byte[] buffer = new Byte[100];
 
             try
             {
@@ -1333,7 +1331,6 @@ namespace Nortadex.Composer.Commands
         string GetResponseData()
         {
             string result = "", r1 = "", r2 = "";
-            Byte[] buffer = new Byte[100];
             int cnt = 0;
 
             for (cnt = 0; cnt < 2; cnt++)
