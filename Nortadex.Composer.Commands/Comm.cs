@@ -466,7 +466,7 @@ namespace Nortadex.Composer.Commands
 		public Constants.LogMsg ReadByte(ref byte data, int index)
 		{
 			Constants.LogMsg ret = Constants.Messages.OK;
-			byte[] retVal = new byte[1];
+			byte[] readBuffer = new byte[1];
 
 			switch (comm)
 			{
@@ -475,9 +475,9 @@ namespace Nortadex.Composer.Commands
 					if (sp != null)
 					{
 
-						ret = Read(ref retVal, 0, 1);
+						ret = Read(ref readBuffer, 0, 1);
 						if (ret.Equals(Constants.Messages.OK))
-							data = retVal[0];
+							data = readBuffer[0];
 
 					}
 					else
