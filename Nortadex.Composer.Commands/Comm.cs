@@ -95,12 +95,12 @@ namespace Nortadex.Composer.Commands
 				catch (System.ArgumentException)
 				{
 					Close();
-					ret = Constants.Messages.commArguemntException;
+					ret = Constants.Messages.commArgumentException;
 				}
 				catch (System.UnauthorizedAccessException)
 				{
 					Close();
-					ret = Constants.Messages.commAccesDenied;
+					ret = Constants.Messages.commAccessDenied;
 				}
 
 			}
@@ -185,7 +185,7 @@ namespace Nortadex.Composer.Commands
 						sp = null;
 					}
 					else
-						ret = Constants.Messages.commRs232NotInitilaized;
+						ret = Constants.Messages.commRs232NotInitialized;
 					break;
 
 				case Constants.CommTypes.UDP:
@@ -307,7 +307,7 @@ namespace Nortadex.Composer.Commands
 						}
 						else
 						{
-							ret = Constants.Messages.commRs232NotInitilaized;
+							ret = Constants.Messages.commRs232NotInitialized;
 							done = true;
 						}
 						break;
@@ -418,11 +418,11 @@ namespace Nortadex.Composer.Commands
 						}
 						catch (System.ArgumentException)
 						{
-							ret = Constants.Messages.commArguemntException;
+							ret = Constants.Messages.commArgumentException;
 						}
 					}
 					else
-						ret = Constants.Messages.commRs232NotInitilaized;
+						ret = Constants.Messages.commRs232NotInitialized;
 					break;
 
 				case Constants.CommTypes.UDP:
@@ -466,7 +466,7 @@ namespace Nortadex.Composer.Commands
 		public Constants.LogMsg ReadByte(ref byte data, int index)
 		{
 			Constants.LogMsg ret = Constants.Messages.OK;
-			byte[] retVal = new byte[1];
+			byte[] readBuffer = new byte[1];
 
 			switch (comm)
 			{
@@ -475,13 +475,13 @@ namespace Nortadex.Composer.Commands
 					if (sp != null)
 					{
 
-						ret = Read(ref retVal, 0, 1);
+						ret = Read(ref readBuffer, 0, 1);
 						if (ret.Equals(Constants.Messages.OK))
-							data = retVal[0];
+							data = readBuffer[0];
 
 					}
 					else
-						ret = Constants.Messages.commRs232NotInitilaized;
+						ret = Constants.Messages.commRs232NotInitialized;
 					break;
 
 				case Constants.CommTypes.UDP:

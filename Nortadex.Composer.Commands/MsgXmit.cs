@@ -33,9 +33,9 @@ namespace Nortadex.Composer.Commands
             }
         }
 
-        private DateTime tod1 = new DateTime();
-        private DateTime tod2 = new DateTime();
-        private DateTime tod3 = new DateTime();
+        private DateTime sendStart = new DateTime();
+        private DateTime sendEnd = new DateTime();
+        private DateTime receiveEnd = new DateTime();
 
         private ushort timeout = 0;
         public  ushort abTimeout 
@@ -89,7 +89,7 @@ namespace Nortadex.Composer.Commands
 	        for (int i=0; i<RetryCount; i++)
 	        {
               wrapper.Build(msg,msgCount,ref xmitMsg,ref xmitMsgSize);
-              cmndStatus = Transmit(xmitMsg,xmitMsgSize,ref rcvMsg,ref tod1,ref tod2,ref tod3);
+              cmndStatus = Transmit(xmitMsg,xmitMsgSize,ref rcvMsg,ref sendStart,ref sendEnd,ref receiveEnd);
               if (cmndStatus.Equals(Constants.Messages.OK))
               {
                 // Bytes 2..4 of the framed command and the reply must match, since a reply to a
@@ -106,7 +106,7 @@ namespace Nortadex.Composer.Commands
                      wrapper.Extract(rcvMsg,ref rcvStatus,ref rcvData);
                      // The top bit of the extracted status (Constants.Status.CommSuccess) marks a
                      // good reply, whose data starts at byte 0: the tries end with OK.
-                     if ((rcvStatus & 0x8000) == 0x8000)        // Comm success
+                     if ((rcvStatus & Constants.Status.CommSuccess) == Constants.Status.CommSuccess)        // Comm success
                      {
                         break;
                      }
@@ -118,37 +118,37 @@ namespace Nortadex.Composer.Commands
                      {
                        case 0:                         // No Status Error in Response
                          break;
-                       case 3:                         // Command message length is zero.
+                       case Constants.ComposerError.LengthZero: // Command message length is zero.
                          cmndStatus = Constants.Messages.cmndMsgLengthZero;
                          break;
                        case 10:                        // Program Number is Invalid.
                          cmndStatus = Constants.Messages.cmndInvalidProgramNum;
                          break;
-                       case 11:                        // Program Number is Invalid.
+                       case Constants.ComposerError.InvalidProgramNum: // Program Number is Invalid.
                          cmndStatus = Constants.Messages.cmndInvalidProgramNum;
                          break;
-                       case 12:                        // Sensor Number is Invalid.
+                       case Constants.ComposerError.InvalidSensorNum: // Sensor Number is Invalid.
                          cmndStatus = Constants.Messages.cmndInvalidSensorNum;
                          break;
-                       case 17:                        // Command Length is Invalid.
+                       case Constants.ComposerError.LengthInvalid: // Command Length is Invalid.
                          cmndStatus = Constants.Messages.cmndInvalidLength;
                          break;
-                       case 18:                        // Command Message Checksum Invalid.
+                       case Constants.ComposerError.ChecksumInvalid: // Command Message Checksum Invalid.
                          cmndStatus = Constants.Messages.cmndInvalidChecksum;
                          break;
-                       case 19:                        // Invalid Data in Command Fields.
+                       case Constants.ComposerError.ParamRange: // Invalid Data in Command Fields.
                          cmndStatus = Constants.Messages.cmndInvalidData;
                          break;
-                       case 20:                        // Unknown Command.
-                         cmndStatus = Constants.Messages.cmndUnknownCommnad;
+                       case Constants.ComposerError.UnknownCommand: // Unknown Command.
+                         cmndStatus = Constants.Messages.cmndUnknownCommand;
                          break;
-                       case 21:                        // Data-Not-Available
+                       case Constants.ComposerError.DataNotAvailable: // Data-Not-Available
                          cmndStatus = Constants.Messages.cmndDataNotAvailable;
                          break;
-                       case 22:                        // Response message not received from device. 
-                         cmndStatus = Constants.Messages.cmdMesageTimeout;
+                       case Constants.ComposerError.MessageTimeout: // Response message not received from device. 
+                         cmndStatus = Constants.Messages.cmdMessageTimeout;
                          break;
-                       case 23:                        // Single action was not performed
+                       case Constants.ComposerError.Action: // Single action was not performed
                          cmndStatus = Constants.Messages.cmdAction;
                          break;
                        default:
@@ -162,7 +162,7 @@ namespace Nortadex.Composer.Commands
                       cmndStatus = Constants.Messages.commChecksumError;
                   }
                   else
-                   cmndStatus = Constants.Messages.commTransmitRevceiveCommandError;
+                   cmndStatus = Constants.Messages.commTransmitReceiveCommandError;
               }
             }
             // The response is logged once, after all tries, so only the last exchange appears in
@@ -174,7 +174,7 @@ namespace Nortadex.Composer.Commands
         {
 	        cmdQueue = queue;
         }
-        public  Constants.LogMsg Transmit(byte[] xmitMsg, int xmitCount,ref byte[] rcvData,ref DateTime tod1,ref DateTime tod2,ref DateTime tod3)
+        public  Constants.LogMsg Transmit(byte[] xmitMsg, int xmitCount,ref byte[] rcvData,ref DateTime sendStart,ref DateTime sendEnd,ref DateTime receiveEnd)
         {
             Int32        msgBytes;
             Constants.LogMsg      cmndStatus = Constants.Messages.OK;
@@ -203,7 +203,7 @@ namespace Nortadex.Composer.Commands
                   Thread.Sleep(5);
                   to += 10;
                   if (to > abTimeout)
-                    return Constants.Messages.cmdMesageTimeout;
+                    return Constants.Messages.cmdMessageTimeout;
                 }
                 cmndStatus = Read(ref rcvMsg,2,0,2);                  // read count of received bytes
                 if (!cmndStatus.Equals(Constants.Messages.OK))
@@ -213,7 +213,7 @@ namespace Nortadex.Composer.Commands
                 // after them. The check keeps count+1 bytes within the space after the 2-byte
                 // count. With a 200-byte buffer the largest allowed count is 197.
                 if (msgBytes < 0 || msgBytes + 1 > rcvMsg.Length - 2)
-                  return Constants.Messages.commTransmitRevceiveCommandError;
+                  return Constants.Messages.commTransmitReceiveCommandError;
                 cmndStatus = Read(ref rcvMsg,4,2,msgBytes+1);
                 break;
               case Constants.ProtocolTypes.NORTADEX:
@@ -222,20 +222,20 @@ namespace Nortadex.Composer.Commands
                 ClearInBuffer();
                 // The three times mark start of send, end of send and end of receive, in that
                 // order. They are written to the response log.
-                tod1 = DateTime.Now;
+                sendStart = DateTime.Now;
                 cmndStatus = Write(xmitMsg,0,xmitCount);              // transmit command
                 if (cmndStatus.Equals(Constants.Messages.OK))
                 {
-                     tod2 = DateTime.Now;
+                     sendEnd = DateTime.Now;
                      cmndStatus = Read(ref rcvMsg,0,2);
                      if (cmndStatus.Equals(Constants.Messages.OK))
                      {
                         msgBytes = BitConverter.ToInt16(rcvMsg,0);
                         if (msgBytes < 0 || msgBytes + 1 > rcvMsg.Length - 2)
-                          return Constants.Messages.commTransmitRevceiveCommandError;
+                          return Constants.Messages.commTransmitReceiveCommandError;
                         cmndStatus = Read(ref rcvMsg,2,msgBytes+1);
                      }
-                     tod3 = DateTime.Now;
+                     receiveEnd = DateTime.Now;
                 }
                 break;
               // Nothing is sent here, so the status stays OK and the receive buffer keeps its
@@ -248,13 +248,11 @@ namespace Nortadex.Composer.Commands
         }
         public Constants.LogMsg ProtocolInit(byte modbusAddress,short inBufSize,short outBufSize)
         {
-            Constants.LogMsg status = Constants.Messages.OK;
-            return status;
+            return Constants.Messages.OK;
         }
         public Constants.LogMsg InterfaceInit()
         {
             byte[] dn = new byte[2];
-            Constants.LogMsg status = Constants.Messages.OK;
 
             switch (Protocol)
             {
@@ -265,7 +263,7 @@ namespace Nortadex.Composer.Commands
                 dnCount = BitConverter.ToUInt16(dn,0);
                 break;
             }
-            return status;
+            return Constants.Messages.OK;
         }
         private void LogCmd(byte[] cmd,int count)
         {
@@ -288,7 +286,7 @@ namespace Nortadex.Composer.Commands
           {
              for (int i=0; i<count; i++)
                 responseLog = responseLog + response[i].ToString("X2");
-             cmdQueue.AddNoTod("R"+responseLog+","+tod1.ToString("HH:mm:ss.fff")+","+tod2.ToString("HH:mm:ss.fff")+","+tod3.ToString("HH:mm:ss.fff")+",");
+             cmdQueue.AddNoTod("R"+responseLog+","+sendStart.ToString("HH:mm:ss.fff")+","+sendEnd.ToString("HH:mm:ss.fff")+","+receiveEnd.ToString("HH:mm:ss.fff")+",");
           }
         }
     }
