@@ -183,7 +183,7 @@ namespace Nortadex.Composer.Commands
             Unused16,
             Unused17,
             Unused18,
-            Amlitude,
+            Amplitude,
             Frequency,
             SampleNumber,
             HeaterStatus2,
@@ -192,7 +192,7 @@ namespace Nortadex.Composer.Commands
             Errors,
             Temperature2,
             Temperature1,
-            Concnetration,
+            Concentration,
             MeasMode
         };
 
@@ -2482,7 +2482,7 @@ namespace Nortadex.Composer.Commands
             else
                 MeasMode = 0;
 
-            if ((sw & (1 << (int)S0Bits.Concnetration)) != 0)
+            if ((sw & (1 << (int)S0Bits.Concentration)) != 0)
             {
                 Concentration = BitConverter.ToSingle(data, index);
                 index += 4;
@@ -2558,7 +2558,7 @@ namespace Nortadex.Composer.Commands
             else
                 Frequency = 0f;
 
-            if ((sw & (1 << (int)S0Bits.Amlitude)) != 0)
+            if ((sw & (1 << (int)S0Bits.Amplitude)) != 0)
             {
                 Amplitude = BitConverter.ToSingle(data, index);
                 index += 4;
