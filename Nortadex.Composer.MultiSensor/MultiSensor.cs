@@ -890,11 +890,11 @@ namespace Nortadex.Composer.MultiSensor
 
             // Compatibility flags are applied even when the operator declined, using the packed
             // number computed above.
-            CheckFirmwareCompatability(controller);
+            CheckFirmwareCompatibility(controller);
             return retValue;
         }
 
-        private void CheckFirmwareCompatability(int version)
+        private void CheckFirmwareCompatibility(int version)
         {
             const int versionWithS0CmdFix = 3035;
             const int versionWith16BitStatus = 9000;
